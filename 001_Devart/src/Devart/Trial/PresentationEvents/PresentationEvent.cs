@@ -1,0 +1,9 @@
+using Devart.Shell;
+
+namespace Devart.Trial.PresentationEvents
+{
+	/// <summary>
+	/// Event whose payload is an ActivationRequest.
+	/// </summary>
+	internal class PresentationEvent : CompositePresentationEvent<ActivationRequest> { }
+}

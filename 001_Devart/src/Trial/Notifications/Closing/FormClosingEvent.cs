@@ -1,0 +1,10 @@
+using Devart.Shell;
+
+using System;
+
+namespace Trial.Notifications.Closing
+{
+    internal class FormClosingEvent : CompositePresentationEvent<EventArgs>
+    {
+    }
+}

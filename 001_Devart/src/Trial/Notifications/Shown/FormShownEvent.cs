@@ -1,0 +1,10 @@
+using Devart.Shell;
+
+using System;
+
+namespace Trial.Notifications.Shown
+{
+    internal class FormShownEvent : CompositePresentationEvent<EventArgs>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Devart.DbForge.Common;
+
+
+namespace Devart.DbForge
+{
+  public class CommandGroups : CommonCommandGroups
+  {
+    public const string PgSqlDatabaseCompare = "PgSqlDatabaseCompare";
+  }
+}

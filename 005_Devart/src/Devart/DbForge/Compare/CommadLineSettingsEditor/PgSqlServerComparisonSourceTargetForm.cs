@@ -1,0 +1,46 @@
+using System;
+using System.Windows.Forms;
+using Devart.DbForge.Compare.Catalog;
+using Devart.DbForge.Compare.Controls;
+using Devart.DbForge.Compare.Wizards;
+using Devart.DbForge.Controls;
+using Devart.DbForge;
+using Devart.DbForge.DbObjects.Data;
+using Devart.DbForge.Compare.PostgreSql;
+
+namespace Devart.DbForge.Compare.CommadLineSettingsEditor
+{
+	/// <summary>
+	/// Source and target picker without projects and without changing the database.
+	/// </summary>
+	public class PgSqlServerComparisonSourceTargetForm : DatabaseComparisonDestinationForm
+	{
+		public PgSqlServerComparisonSourceTargetForm( Shell.IIocContainer container, ComparisonType comparisonType, bool isForCommandLine )
+			: base( container, comparisonType, isForCommandLine )
+		{
+		}
+
+		protected override bool IsProjectsSupported
+		{
+			get { return false; }
+		}
+
+		protected override bool AllowChangeDatabase
+		{
+			get { return false; }
+		}
+
+		/// <summary>
+		/// Non-database destinations go to the base implementation.
+		/// </summary>
+		protected override IMetadataProvider CreateMetadataProvider( IDestination destination )
+		{
+				if( destination.Type != StorageTypes.Database )
+					return base.CreateMetadataProvider( destination );
+
+				// A missing connection passes null connection support instead of throwing.
+				IDataConnection conn = (IDataConnection)destination.GetProperty( DestinationProperty.Connection );
+				return new PgSqlDatabaseMetadataProvider((string)destination.GetProperty( DestinationProperty.SchemaName ), conn != null ? conn.ConnectionSupport : null);
+		}
+	}
+}

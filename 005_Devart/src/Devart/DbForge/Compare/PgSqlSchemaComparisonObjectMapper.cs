@@ -1,0 +1,12 @@
+using Devart.DbForge.Common.PostgreSql;
+using Devart.Shell;
+
+namespace Devart.DbForge.Compare
+{
+	public class PgSqlSchemaComparisonObjectMapper : SchemaComparisonObjectMapper
+	{
+		public PgSqlSchemaComparisonObjectMapper(IIocContainer container) : base(container)
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using Devart.Common;
+
+namespace CryptoTransforms
+{
+    /// <summary>
+    /// Adds no members to ErrorMessages.
+    /// </summary>
+    internal class MessageCatalog : ErrorMessages
+    {
+    }
+}

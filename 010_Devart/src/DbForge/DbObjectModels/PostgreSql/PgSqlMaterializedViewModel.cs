@@ -1,0 +1,34 @@
+using Devart.DbForge.DbObjectModels.ModelHelpers.DefinitionParsers;
+using Devart.DbForge.DbObjectModels.ModelHelpers.CodeGenerators;
+using Devart.Shell.FormatConverters;
+using Devart.Shell.FormatConverters.Converters;
+using Devart.Shell.FormatConverters.Readers;
+using Devart.Shell.FormatConverters.Writers;
+using Devart.DbForge.DbObjectModels.Common;
+
+namespace Devart.DbForge.DbObjectModels.PostgreSql
+{
+    /// <summary>
+    /// Represents PgSql Materialized View Model.
+    /// </summary>
+    public class PgSqlMaterializedViewModel : SourceObjectModel
+    {
+        #region Properties
+
+        #region Identifiers
+        /// <summary>
+        /// Ids are unique only within this model's property bag.
+        /// </summary>
+        public const byte OptionsProperty = 10;
+
+        public const byte TablespaceProperty = 11;
+
+        #endregion
+
+        #endregion
+
+        public PgSqlMaterializedViewModel(ObjectModelName modelName, ILocation location) : base(modelName, DbObjectType.MaterializedView, location)
+        {
+        }
+    }
+}

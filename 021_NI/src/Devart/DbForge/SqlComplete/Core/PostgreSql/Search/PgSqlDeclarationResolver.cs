@@ -1,0 +1,36 @@
+using Devart.DbForge.DeclarationRepository;
+using Devart.DbForge.SqlComplete.Core.DeclarationRepository;
+using Devart.DbForge.SqlComplete.Core.PostgreSql.Features;
+using Devart.DbForge.SqlComplete.Core.Search;
+using Devart.DbForge.SqlComplete.Model;
+using Devart.Shell.Common;
+using Devart.DbForge;
+
+namespace Devart.DbForge.SqlComplete.Core.PostgreSql.Search
+{
+    class PgSqlDeclarationResolver : DeclarationResolver
+    {
+        public PgSqlDeclarationResolver(Devart.Shell.IIocContainer container, ISqlCompleteEnvironmentDescriptor environment)
+            : base(container, environment)
+        {
+        }
+
+        /// <summary>
+        /// Adds to the requested types the owner types under which they can be found.
+        /// </summary>
+        protected override BitSet GetSourceTypes(BitSet type)
+        {
+            BitSet hierarchyType = DeclarationType.None;
+
+            // Schema-level objects are also looked up through schemas.
+            if (IntersectionMasks(DeclarationType.SchemaLevelObjects, type))
+                hierarchyType = hierarchyType | DeclarationType.Schema;
+
+            // The base is given only the owner mask, not the original type. If no schema-level bit
+            // is set, it receives None.
+            hierarchyType = hierarchyType | base.GetSourceTypes(hierarchyType);
+
+            return type | hierarchyType;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Devart.DbForge
+{
+    /// <summary>
+    /// A parameterless callback that starts an object search.
+    /// </summary>
+    public delegate void FindObjectsDelegate();
+}
