@@ -22,10 +22,11 @@ namespace Devart.AnalyticsCore {
     }
 
     /// <summary>
-    /// The id is the current Windows user's SID string, not the account name.
+    /// The id is the current Windows user's SID string, not the account name; where the runtime has no
+    /// Windows identities (Mono), it is the account name.
     /// </summary>
     public static String UserId {
-      get { return WindowsIdentity.GetCurrent().User.Value; }
+      get { try { return WindowsIdentity.GetCurrent().User.Value; } catch (NotImplementedException) { return Environment.UserName; } }
     }
   }
 }

@@ -49,6 +49,10 @@ namespace SetupUtils
             ? null 
             : configuration;
         }
+        catch (System.Reflection.TargetInvocationException)
+        {
+          return null;
+        }
       }
 
       /// <summary>

@@ -1,0 +1,6 @@
+namespace CryptoTransforms
+{
+  internal static class PasswordCrypt
+  {
+  }
+}

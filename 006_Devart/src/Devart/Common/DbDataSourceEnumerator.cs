@@ -1,0 +1,6 @@
+namespace Devart.Common
+{
+  public class DbDataSourceEnumerator : System.Data.Common.DbDataSourceEnumerator
+  {
+  }
+}

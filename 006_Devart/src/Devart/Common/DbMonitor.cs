@@ -1,0 +1,6 @@
+namespace Devart.Common
+{
+  public abstract class DbMonitor : System.ComponentModel.Component
+  {
+  }
+}

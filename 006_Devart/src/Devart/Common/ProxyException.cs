@@ -1,0 +1,6 @@
+namespace Devart.Common
+{
+  public class ProxyException : System.Exception
+  {
+  }
+}

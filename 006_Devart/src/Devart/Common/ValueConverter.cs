@@ -1,0 +1,6 @@
+namespace Devart.Common
+{
+  internal static class ValueConverter
+  {
+  }
+}

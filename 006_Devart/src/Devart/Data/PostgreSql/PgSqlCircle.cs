@@ -1,0 +1,6 @@
+namespace Devart.Data.PostgreSql
+{
+  public struct PgSqlCircle
+  {
+  }
+}

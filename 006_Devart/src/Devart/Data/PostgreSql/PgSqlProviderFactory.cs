@@ -1,0 +1,6 @@
+namespace Devart.Data.PostgreSql
+{
+  public sealed class PgSqlProviderFactory : System.Data.Common.DbProviderFactory
+  {
+  }
+}

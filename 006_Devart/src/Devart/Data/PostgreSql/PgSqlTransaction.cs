@@ -1,0 +1,6 @@
+namespace Devart.Data.PostgreSql
+{
+  public class PgSqlTransaction : System.Data.Common.DbTransaction
+  {
+  }
+}

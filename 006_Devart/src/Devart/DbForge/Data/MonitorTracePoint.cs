@@ -1,0 +1,6 @@
+namespace Devart.DbForge.Data
+{
+  public enum MonitorTracePoint
+  {
+  }
+}

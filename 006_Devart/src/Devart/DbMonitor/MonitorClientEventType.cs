@@ -1,0 +1,6 @@
+namespace Devart.DbMonitor
+{
+  internal enum MonitorClientEventType
+  {
+  }
+}
