@@ -103,8 +103,16 @@ namespace SetupUtils
 		private static bool IsSameProcess(Process process, string processName)
 		{
 			const StringComparison comparison = StringComparison.OrdinalIgnoreCase;
-			return string.Equals(process.ProcessName, processName, comparison) ||
-				string.Equals(process.ProcessName + ".exe", processName, comparison);
+			try
+			{
+				return string.Equals(process.ProcessName, processName, comparison) ||
+					string.Equals(process.ProcessName + ".exe", processName, comparison);
+			}
+			catch (InvalidOperationException)
+			{
+				// Mono reads the name only now, and the process may have exited since the list was taken.
+				return false;
+			}
 		}
 
 		/// <summary>

@@ -1,7 +1,6 @@
 using System.Resources;
 using Devart.DbForge;
 using Devart.Shell;
-using Devart.Shell.Studio.Extensibility;
 
 namespace CommandBarRegistration
 {

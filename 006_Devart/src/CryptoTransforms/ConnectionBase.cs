@@ -39,7 +39,7 @@ namespace CryptoTransforms
             }
             catch (Exception e)
             {
-                GetErrorHandler().OnConnectError(e);
+                GetErrorHandler().ThrowConnectError(e);
             }
         }
 
@@ -52,7 +52,7 @@ namespace CryptoTransforms
             }
             catch (Exception e)
             {
-                GetErrorHandler().OnDisconnectError(e);
+                GetErrorHandler().ThrowTransportError(e);
             }
         }
 
@@ -68,7 +68,7 @@ namespace CryptoTransforms
             }
             catch (Exception e)
             {
-                GetErrorHandler().OnReadError(e);
+                GetErrorHandler().ThrowIoError(e);
             }
             return 0;
         }
@@ -85,7 +85,7 @@ namespace CryptoTransforms
             }
             catch (Exception e)
             {
-                GetErrorHandler().OnWriteError(e);
+                GetErrorHandler().ThrowIoError(e);
             }
         }
 
@@ -103,7 +103,7 @@ namespace CryptoTransforms
         {
             if (errorHandler == null)
             {
-                errorHandler = ConnectionErrorHandler.Default;
+                errorHandler = ConnectionErrorHandler.Instance;
             }
             return errorHandler;
         }

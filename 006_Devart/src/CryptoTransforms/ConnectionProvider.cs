@@ -102,6 +102,11 @@ namespace CryptoTransforms
         pool.Clear();
     }
 
+    protected virtual void Dispose(bool disposing)
+    {
+      PurgePools(true);
+    }
+
     protected virtual StreamSchemaLoader CreateHandle(ProviderConnectionBase item)
     {
       throw new NotSupportedException();

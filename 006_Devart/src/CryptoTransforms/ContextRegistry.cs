@@ -1,6 +1,8 @@
 namespace CryptoTransforms
 {
-  internal class ContextRegistry
+  /// <summary>The pool counters all providers share.</summary>
+  internal class ContextRegistry : ProviderContext
   {
+    public static readonly ContextRegistry Instance = new ContextRegistry();
   }
 }

@@ -1,6 +1,8 @@
 namespace CryptoTransforms
 {
+  /// <summary>Named only in signatures of the SSH interfaces; the SSH core that used it is replaced.</summary>
   internal enum HostKeyCheckResult
   {
+    None = 0
   }
 }

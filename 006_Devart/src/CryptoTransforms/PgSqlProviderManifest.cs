@@ -1,3 +1,5 @@
+using Devart.Data.PostgreSql;
+
 namespace CryptoTransforms
 {
   internal class PgSqlProviderManifest : PgSqlMetaDataFactory

@@ -16,7 +16,7 @@ namespace CryptoTransforms
       Dispose(true);
     }
 
-    protected override ConnectionOptionsBase CreateConnectionOptions(string connectionString, ConnectionOptionsBase baseOptions)
+    protected override ConnectionOptionsBase ParseConnectionOptions(string connectionString, ConnectionOptionsBase baseOptions)
     {
       return new PostgreSqlConnectionOptions(connectionString);
     }
@@ -24,7 +24,7 @@ namespace CryptoTransforms
     /// <summary>
     /// Returns null when pooling is off, which leaves each connection unpooled.
     /// </summary>
-    protected override PoolingSettings GetPoolingSettings(ConnectionOptionsBase builder)
+    protected override PoolingSettings GetPoolKey(ConnectionOptionsBase builder)
     {
       // The cast assumes the options came from CreateConnectionOptions here; any other options
       // type throws InvalidCastException.
@@ -53,7 +53,7 @@ namespace CryptoTransforms
     /// The manifest depends on the live connection's server version and encoding, so it needs an
     /// open connection.
     /// </summary>
-    protected override StreamSchemaLoader CreateProviderManifest(ProviderConnectionBase connection)
+    protected override StreamSchemaLoader CreateHandle(ProviderConnectionBase connection)
     {
       return new PgSqlProviderManifest(connection.ServerVersion, connection.GetEncoding());
     }

@@ -1575,7 +1575,7 @@ namespace CryptoTransforms
             {
                 throw new PgSqlException(ErrorMessages.GetString("CannotConvert"));
             }
-            return PgSqlRow.VDerzZdA7g(rowType, buffer, offset, length, hDXCrAwpN3, 0);
+            return PgSqlRow.Parse(rowType, buffer, offset, length, hDXCrAwpN3, 0);
         }
 
         protected override byte ToByte(byte[] buffer, int offset, int length)

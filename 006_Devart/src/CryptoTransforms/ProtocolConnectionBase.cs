@@ -671,7 +671,7 @@ namespace CryptoTransforms
 					GetCommand().SetCurrentRow(Int32.Parse(status.Substring(1 + status.LastIndexOf(' '))));
 
 				if (status.StartsWith("INSERT"))
-					GetCommand().SetInsertedOid(Int64.Parse(status.Substring(1 + status.IndexOf(' '), status.LastIndexOf(' ') - status.IndexOf(' '))));
+					GetCommand().SetRowTotal(Int64.Parse(status.Substring(1 + status.IndexOf(' '), status.LastIndexOf(' ') - status.IndexOf(' '))));
 			}
             catch (FormatException e)
 			{

@@ -511,7 +511,7 @@ namespace CryptoTransforms
         this.remainingChunks = this.GetCommand().FieldCount;
         return false;
       }
-      if (this.GetCommand() != null && this.GetCommand().GetReadsRawRows())
+      if (this.GetCommand() != null && this.GetCommand().UsesPackedRows())
       {
         byte[] buf = this.GetSocketConnection().ReadBytes(rowLength);
         this.GetCommand().ParseBinaryRow(buf, this.GetCommand().FieldCount, this.GetCommand().GetRows());

@@ -47,6 +47,40 @@ namespace CryptoTransforms
 
     public abstract ConnectionState State { get; }
 
+    /// <summary>The server version as "NN.NN.NN", for ordinal comparisons; empty without a server.</summary>
+    public virtual string ServerVersionNormalized
+    {
+      get { return string.Empty; }
+    }
+
+    public string GetServerVersion()
+    {
+      return ServerVersionNormalized;
+    }
+
+    public string GetServerVersionNormalized()
+    {
+      return ServerVersionNormalized;
+    }
+
+    /// <summary>The normalized server version (as ServerVersionNormalized).</summary>
+    public string mNFJYVkrK8X()
+    {
+      return ServerVersionNormalized;
+    }
+
+    /// <summary>The server version the value writers are given (normalized).</summary>
+    public string ProtocolVersion
+    {
+      get { return ServerVersionNormalized; }
+    }
+
+    /// <summary>The session's text encoding.</summary>
+    public virtual Encoding GetEncoding()
+    {
+      return EncodingProvider.GetDefaultEncoding();
+    }
+
     /// <summary>
     /// By default a connection is pooled and not single-use.
     /// </summary>

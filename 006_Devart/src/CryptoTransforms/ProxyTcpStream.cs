@@ -41,7 +41,7 @@ namespace CryptoTransforms
             direct = value;
         }
 
-        protected override void OpenStream(bool useProxy)
+        protected override void OnProxyConfigured(bool useProxy)
         {
             if (useProxy)
             {
@@ -154,7 +154,7 @@ namespace CryptoTransforms
             }
             if (keepAliveInterval > 0)
             {
-                SocketTuning.SetKeepAlive(tcpClient.Client, keepAliveInterval);
+                SocketTuning.EnableKeepAlive(tcpClient.Client, keepAliveInterval);
             }
             GC.SuppressFinalize(tcpClient.Client);
             return tcpClient.GetStream();

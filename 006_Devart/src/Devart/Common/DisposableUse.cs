@@ -1,6 +1,9 @@
+using System;
+
 namespace Devart.Common
 {
-  public class DisposableUse : System.IDisposable
+  /// <summary>A use scope: disposing it ends the use (see ILocalFailoverManager.StartUse).</summary>
+  public interface DisposableUse : IDisposable
   {
   }
 }

@@ -2,5 +2,8 @@ namespace Devart.Common
 {
   public enum RefreshRowMode
   {
+    None = 0,
+    OnlyNewValues,
+    AllValues
   }
 }

@@ -153,7 +153,7 @@ namespace Devart.DbForge.LanguageService.PgSql {
 
         public override string[] AntlrTokenNames {
             get {
-                return global::PgSqlParser.tokenNames;
+                return PgSqlTokens.TokenNames;
             }
         }
 

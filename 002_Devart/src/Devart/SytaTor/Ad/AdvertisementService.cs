@@ -240,6 +240,7 @@ namespace Devart.SytaTor.Ad
 
             try
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(showInfoPath));
                 if (!File.Exists(showInfoPath))
                 {
                     File.Create(showInfoPath).Close();

@@ -1266,14 +1266,14 @@ namespace Devart.Data.PostgreSql
 				if (pstmt.IsExtendedProtocol())
 				{
 					var pagedSql = CreatePagedSql(Sql, startRecord, maxRecords, behavior, out readAheadDisable);
-					pstmt.SetSql(ProcessSqlParameters(pagedSql, true));
+					pstmt.SetCommandText(ProcessSqlParameters(pagedSql, true));
 					pstmt.SetHasBinaryResult(readAheadDisable);
 				}
 				else
 					pstmt.SetDataBlocks(GetParameterValues(provider.GetServerVersion(), provider.GetEncodingSettings().Encoding, paramS,
 					                            provider.GetBinaryTransfer()));
 
-				PgSqlMonitor.TraceExecute(MonitorTracePoint.BeforeEvent, this, pstmt.GetSql(), -1);
+				PgSqlMonitor.TraceExecute(MonitorTracePoint.BeforeEvent, this, pstmt.GetCommandText(), -1);
 
 				var myBehavior = behavior;
 				// A refcursor column needs real execution, so SchemaOnly is removed.
@@ -1315,7 +1315,7 @@ namespace Devart.Data.PostgreSql
 				else if (reader.IsOutParameterResult())
 					reader.NextResult();
 
-				PgSqlMonitor.TraceExecute(MonitorTracePoint.AfterEvent, this, pstmt.GetSql(), -1);
+				PgSqlMonitor.TraceExecute(MonitorTracePoint.AfterEvent, this, pstmt.GetCommandText(), -1);
 
 				return reader;
 			}

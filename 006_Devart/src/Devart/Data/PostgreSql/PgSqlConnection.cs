@@ -78,11 +78,11 @@ namespace Devart.Data.PostgreSql {
         }
 
         public static void ClearAllPools(bool forced) {
-            PgSqlProviderServices.Instance.zlWVEl6BCH(forced);
+            PgSqlProviderServices.Instance.PurgePools(forced);
         }
 
         public static void ClearPool(PgSqlConnection connection) {
-            PgSqlProviderServices.Instance.mhhVTqrala(connection);
+            PgSqlProviderServices.Instance.ClearConnectionPool(connection);
         }
         
         private void ApplyAutoCommit() {
@@ -771,7 +771,7 @@ namespace Devart.Data.PostgreSql {
                 if ((options == null)) {
                     return "";
                 }
-                return options.uUmacasYuw();
+                return options.GetCharacterSet();
             }
             set {
                 if ((this.Charset != value)) {
@@ -939,7 +939,7 @@ namespace Devart.Data.PostgreSql {
                     if (options == null) {
                         sshOptions = new SshOptions();
                     } else {
-                        sshOptions = new SshOptions(options.GetSshHost(), options.GetSshPort(), options.GetSshUser(), options.GetSshPassword(), options.GetSshCipherList(), options.trRagxPmta(), options.GetSshPassphrase(), options.GetSshAuthenticationType(), options.LprayLCiwy(), options.GetSshStrictHostKeyChecking());
+                        sshOptions = new SshOptions(options.GetSshHost(), options.GetSshPort(), options.GetSshUser(), options.GetSshPassword(), options.GetSshCipherList(), options.GetSshPrivateKey(), options.GetSshPassphrase(), options.GetSshAuthenticationType(), options.GetSshHostKey(), options.GetSshStrictHostKeyChecking());
                     }
                     sshOptions.IdycNyRCAx(new SshOptionChangedHandler(this.OnSshOptionChanged));
                 }
@@ -1029,7 +1029,7 @@ namespace Devart.Data.PostgreSql {
                     if (options == null) {
                         sslOptions = new SslOptions();
                     } else {
-                        sslOptions = new SslOptions(options.GetSslCipherList(), options.GetSslCaCert(), options.GetSslCert(), options.GetSslKey(), options.Fldalbg4P5(), options.GetSslTlsProtocol(), options.GetSslOld());
+                        sslOptions = new SslOptions(options.GetSslCipherList(), options.GetSslCaCert(), options.GetSslCert(), options.GetSslKey(), options.GetSslMode(), options.GetSslTlsProtocol(), options.GetSslOld());
                     }
                     sslOptions.BJ3c2lgdE4(new SslOptionChangedHandler(this.OnSslOptionChanged));
                 }

@@ -545,7 +545,7 @@ using System.Data.Common;
         if (((PgSqlCommand)this.batchCommands[i]).CommandType == CommandType.TableDirect) {
           throw new System.NotSupportedException("TableDirect mode is not supported in ExecuteBatch");
         }
-        ((PgSqlCommand)this.batchCommands[i]).uaviKsimpY();
+        ((PgSqlCommand)this.batchCommands[i]).RebuildParameters();
         // Parameters are inlined into the SQL text, because the combined command carries no
         // parameter collection.
         commandText += ((PgSqlCommand)this.batchCommands[i]).ProcessSqlParameters(((PgSqlCommand)this.batchCommands[i]).BuildSql(), true);

@@ -150,7 +150,7 @@ namespace Devart.Data.PostgreSql
     }
   }
 
-  public class PgSqlDataSourceEnumerator : DbDataSourceEnumerator
+  public class PgSqlDataSourceEnumerator : Devart.Common.DbDataSourceEnumerator
   {
     static PgSqlDataSourceEnumerator instance = null;
     /// <summary>

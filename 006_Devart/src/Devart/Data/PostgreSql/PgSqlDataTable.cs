@@ -1,6 +1,71 @@
+using System.Data;
+using System.Data.Common;
+using Devart.Common;
+
 namespace Devart.Data.PostgreSql
 {
-  public class PgSqlDataTable : Devart.Common.DbDataTable
+  /// <summary>A data table over a PgSqlCommand: Fill reads its rows, Update writes its changes through PgSqlDataAdapter and PgSqlCommandBuilder.</summary>
+  public class PgSqlDataTable : DbDataTable
   {
+    private PgSqlCommand selectCommand = new PgSqlCommand();
+    private bool objectView = true;
+    private bool splitObjects;
+
+    public PgSqlDataTable()
+    {
+    }
+
+    public PgSqlDataTable(string tableName)
+      : base(tableName)
+    {
+    }
+
+    public PgSqlCommand SelectCommand
+    {
+      get { return selectCommand; }
+      set { selectCommand = value; }
+    }
+
+    protected override DbCommand SelectDbCommand
+    {
+      get { return selectCommand; }
+    }
+
+    /// <summary>Composite values stay one object column (true) rather than columns per attribute.</summary>
+    public bool ObjectView
+    {
+      get { return objectView; }
+      set { objectView = value; }
+    }
+
+    public bool SplitObjects
+    {
+      get { return splitObjects; }
+      set { splitObjects = value; }
+    }
+
+    public event PgSqlRowUpdatingEventHandler RowUpdating;
+
+    public event PgSqlRowUpdatedEventHandler RowUpdated;
+
+    public event FillErrorEventHandler FillError;
+
+    protected override System.Data.Common.DbDataAdapter CreateAdapter()
+    {
+      PgSqlDataAdapter adapter = new PgSqlDataAdapter(selectCommand);
+      adapter.RowUpdating += (sender, e) => { PgSqlRowUpdatingEventHandler handler = RowUpdating; if (handler != null) handler(this, e); };
+      adapter.RowUpdated += (sender, e) => { PgSqlRowUpdatedEventHandler handler = RowUpdated; if (handler != null) handler(this, e); };
+      adapter.FillError += (sender, e) => { FillErrorEventHandler handler = FillError; if (handler != null) handler(this, e); };
+      return adapter;
+    }
+
+    protected override System.Data.Common.DbCommandBuilder CreateCommandBuilder(System.Data.Common.DbDataAdapter adapter)
+    {
+      PgSqlCommandBuilder builder = new PgSqlCommandBuilder((PgSqlDataAdapter)adapter);
+      builder.Quoted = Quoted;
+      if (RefreshMode != RefreshRowMode.None)
+        builder.RefreshMode = Devart.Common.RefreshMode.All;
+      return builder;
+    }
   }
 }

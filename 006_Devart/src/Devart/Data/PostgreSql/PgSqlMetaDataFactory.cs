@@ -11,7 +11,7 @@ using Devart.Common;
 
 namespace Devart.Data.PostgreSql
 {
-	internal class PgSqlMetaDataFactory: DbMetaDataFactory
+	internal class PgSqlMetaDataFactory: CryptoTransforms.StreamSchemaLoader
 	{
 		private static Stream GetMetaDataXml()
 		{
@@ -23,7 +23,7 @@ namespace Devart.Data.PostgreSql
 		{
 		}
 
-		public override DataTable GetSchema(DbConnection connection, DbConnectionInternal internalConnection, string collectionName, string[] restrictions)
+		public override DataTable GetSchema(DbConnection connection, CryptoTransforms.ProviderConnectionBase internalConnection, string collectionName, string[] restrictions)
 		{
 			// A null or empty collection name returns the collection list, the same as
 			// MetaDataCollections.

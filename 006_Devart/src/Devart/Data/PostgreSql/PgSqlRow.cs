@@ -136,7 +136,7 @@ namespace Devart.Data.PostgreSql {
     /// overload takes server bytes as they are.
     /// </summary>
     public static PgSqlRow Parse(PgSqlRowType rowType, string value) {
-      Encoding encoding = EncodingProvider.GetDefaultEncoding();
+      Encoding encoding = CryptoTransforms.EncodingProvider.GetDefaultEncoding();
       byte[] rowData = encoding.GetBytes(value);
       return ParseInternal(rowType, rowData, 0, rowData.Length, encoding, 0, true);
     }
@@ -152,12 +152,12 @@ namespace Devart.Data.PostgreSql {
     /// </summary>
     private static void AdjustToQuoteString(StringBuilder queryString, string s, int level) {
       Lexer strParser = new Lexer(s, LexerOptions.Quotes | LexerOptions.EscapedQuotes);
-      strParser.StringQuote = "'";
+      strParser.StringQuotes = "'";
       strParser.PrimaryQuote = "\"";
       strParser.SecondaryQuote = "\"";
       strParser.TertiaryQuote = "\"";
       bool prevType = false;
-      LexerState pars = strParser.CurrentToken();
+      LexerState pars = strParser.CurrentToken;
       while (pars.Kind != SqlTokenKind.EndOfText) {
         SqlTokenKind type = pars.Kind;
         string val = pars.ToString();
@@ -460,7 +460,7 @@ namespace Devart.Data.PostgreSql {
       }
     }
     public override string ToString() {
-      return GetCachedString(EncodingProvider.GetDefaultEncoding());
+      return GetCachedString(CryptoTransforms.EncodingProvider.GetDefaultEncoding());
     }
     internal string GetCachedString(Encoding encoding) {
       if ( !FUpdated)

@@ -1,5 +1,4 @@
 using Devart.DbForge.DbObjectModels.Common;
-using Devart.DbForge.DbObjectModels.Compare;
 using Devart.DbForge.DbObjectModels.Serialize;
 
 namespace Devart.DbForge.DbObjectModels.PostgreSql

@@ -1,9 +1,3 @@
-using Devart.DbForge.DbObjectModels.ModelHelpers.DefinitionParsers;
-using Devart.DbForge.DbObjectModels.ModelHelpers.CodeGenerators;
-using Devart.Shell.FormatConverters;
-using Devart.Shell.FormatConverters.Converters;
-using Devart.Shell.FormatConverters.Readers;
-using Devart.Shell.FormatConverters.Writers;
 using Devart.DbForge.DbObjectModels.Common;
 
 namespace Devart.DbForge.DbObjectModels.PostgreSql

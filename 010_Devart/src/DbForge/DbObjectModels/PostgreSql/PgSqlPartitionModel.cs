@@ -1,10 +1,4 @@
 using Devart.DbForge.DbObjectModels.Common;
-using Devart.DbForge.DbObjectModels.ModelHelpers.CodeGenerators;
-using Devart.DbForge.DbObjectModels.ModelHelpers.DefinitionParsers;
-using Devart.Shell.FormatConverters;
-using Devart.Shell.FormatConverters.Converters;
-using Devart.Shell.FormatConverters.Readers;
-using Devart.Shell.FormatConverters.Writers;
 
 namespace Devart.DbForge.DbObjectModels.PostgreSql
 {

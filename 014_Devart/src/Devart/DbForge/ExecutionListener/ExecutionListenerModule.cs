@@ -21,7 +21,7 @@ namespace Devart.DbForge.ExecutionListener
     /// leave it untouched.
     /// </summary>
     private ExecutionListenerInternals.IExecutionListener service;
-    private ExecutionListenerInternals.ExecutionWarningsBase executionWarningsManager;
+    private ExecutionListenerInternals.ExecutionWarningsHandler executionWarningsManager;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="ExecutionListenerModule"/> class.

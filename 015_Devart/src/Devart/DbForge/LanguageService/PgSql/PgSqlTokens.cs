@@ -3,8 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Text;
 using Devart.Common;
-using Devart.DbForge.Resources;
-using Devart.DbForge.LanguageService.PgSql.Resources;
 
 namespace Devart.DbForge.LanguageService.PgSql
 {

@@ -11,7 +11,7 @@ namespace Devart.DbForge.Repository.PostgreSql
 			// Makes the PostgreSQL binder the implementation supplied wherever an IDbObjectBinder
 			// is requested.
 			builder.Register<PgSqlObjectBinder, IDbObjectBinder>();
-			builder.Register<Describe.PgSql.ServerExecutor, Describe.ServerExecutor>();
+			builder.Register<global::ServerExecution.DbServerExecutor, Describe.ServerExecutor>();
 		}
 	}
 }

@@ -1,0 +1,8 @@
+namespace Devart.DbForge
+{
+    /// <summary>Where a model comes from (a server connection, a script, a snapshot).</summary>
+    public interface ILocation
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using Devart.DbForge.Data;
+
+namespace Devart.DbForge.Utils
+{
+    /// <summary>Runs queries and scripts over a connection support's pooled connections.</summary>
+    public static class QueryHelper
+    {
+        /// <summary>Runs the query on the command's connection; the caller disposes the reader.</summary>
+        public static IDataReader ExecuteReader(IDbCommandExtension command, string sql, IServerInformation serverInformation)
+        {
+            command.CommandText = sql;
+            return command.ExecuteReader();
+        }
+
+        /// <summary>Runs the query on a locked connection (on the database when one is named) and hands each reader to the action.</summary>
+        public static void ExecuteReader(IDataConnectionSupport connectionSupport, string sql, Action<IDataReader> action, string database)
+        {
+            connectionSupport.Open();
+            IDbConnectionExtension connection = connectionSupport.LockIDbConnection(database);
+            try
+            {
+                IDbCommandExtension command = connectionSupport.CreateCommand(sql);
+                command.Connection = connection;
+                using (IDataReader reader = command.ExecuteReader())
+                    action(reader);
+            }
+            finally
+            {
+                connectionSupport.UnlockIDbConnection(connection, true, false);
+            }
+        }
+
+        /// <summary>The column schema of the query's result.</summary>
+        public static DataTable GetSchemaTable(IDataConnectionSupport connectionSupport, string sql, string database)
+        {
+            DataTable result = null;
+            ExecuteReader(connectionSupport, sql, reader => result = reader.GetSchemaTable(), database);
+            return result;
+        }
+
+        /// <summary>Runs a script of several statements on a locked connection.</summary>
+        public static void ExecuteScript(IDataConnectionSupport connectionSupport, string script, string database)
+        {
+            connectionSupport.Open();
+            IDbConnectionExtension connection = connectionSupport.LockIDbConnection(database);
+            try
+            {
+                IDbScript dbScript = connectionSupport.CreateScript(script);
+                dbScript.Connection = connection;
+                dbScript.Execute();
+            }
+            finally
+            {
+                connectionSupport.UnlockIDbConnection(connection, true, false);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Devart.SytaTor.Ad.Model
+{
+    enum Regularity
+    {
+        OnceOnStart,
+        EveryTwoDays,
+        Weekly
+    }
+}

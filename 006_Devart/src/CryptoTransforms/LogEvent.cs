@@ -1,0 +1,6 @@
+namespace CryptoTransforms
+{
+  internal class LogEvent
+  {
+  }
+}

@@ -1,0 +1,10 @@
+namespace CryptoTransforms
+{
+  internal enum LogLevel
+  {
+    None = 0,
+    Comment,
+    Warning,
+    Error
+  }
+}

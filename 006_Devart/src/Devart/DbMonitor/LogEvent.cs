@@ -1,6 +1,0 @@
-namespace Devart.DbMonitor
-{
-  internal class LogEvent
-  {
-  }
-}

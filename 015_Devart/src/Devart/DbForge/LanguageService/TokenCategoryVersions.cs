@@ -1,0 +1,9 @@
+namespace Devart.DbForge.LanguageService
+{
+	/// <summary>
+	/// The keyword categories of a dialect for a range of server versions.
+	/// </summary>
+	public class TokenCategoryVersions
+	{
+	}
+}

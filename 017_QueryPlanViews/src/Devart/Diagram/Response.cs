@@ -1,0 +1,11 @@
+namespace Devart.Diagram
+{
+	/// <summary>
+	/// How a shape answers the mouse.
+	/// </summary>
+	public enum Response
+	{
+		None,
+		HitTest
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in for DevExpress DevExpress.XtraGrid.Views.Grid.GridOptionsView: a thin WinForms class with only the members the parts call.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsView
+    {
+        public bool ColumnAutoWidth { get; set; } = true;
+
+        public bool ShowColumnHeaders { get; set; } = true;
+
+        public bool ShowIndicator { get; set; } = true;
+
+        public bool ShowGroupPanel { get; set; } = true;
+    }
+}

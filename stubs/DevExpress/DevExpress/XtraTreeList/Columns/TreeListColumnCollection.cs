@@ -1,0 +1,10 @@
+// Stand-in for DevExpress DevExpress.XtraTreeList.Columns.TreeListColumnCollection: a thin WinForms class with only the members the parts call.
+using System.Collections.Generic;
+
+namespace DevExpress.XtraTreeList.Columns
+{
+    public class TreeListColumnCollection : List<TreeListColumn>
+    {
+        public TreeListColumn this[string name] => Find(c => c.Name == name);
+    }
+}

@@ -1,0 +1,219 @@
+// Stand-in for the host IDE framework (Devart.DbForge.Shell.DbForgeShell): the standalone shell. Start sets the
+// features (InitializeFeatures), loads the part assemblies beside the program and runs their registrations; a
+// command-line verb named in argv runs headless and gives the exit code; otherwise it builds the main window (menus
+// and toolbars from the registered bars and commands, tool windows, document tabs), starts the [Module] classes and,
+// on the first idle once the main window has a handle, asks the product to validate its licence.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Devart.DbForge.Core.Trial;
+using Devart.Shell;
+using Devart.Shell.Integration.Interfaces;
+using Devart.Shell.Studio;
+
+namespace Devart.DbForge.Shell
+{
+    public class DbForgeShell : IShell, ICommandsIntegration, IDisposable
+    {
+        private readonly StudioInitParameters parameters;
+        private readonly List<IModule> modules = new List<IModule>();
+        private IActivationCommands activationCommands;
+        private MainForm mainForm;
+        private Exception idleFailure;
+        private bool validated;
+
+        public DbForgeShell(StudioInitParameters parameters)
+        {
+            this.parameters = parameters;
+        }
+
+        public StudioInitParameters Parameters => parameters;
+
+        public IProductInfo ProductInfo => parameters.ProductInfo;
+
+        public IdeType IdeType => IdeType.Standalone;
+
+        public CultureInfo Culture => CultureInfo.CurrentUICulture;
+
+        /// <summary>The shell's own command target: handlers registered here run the main window's commands.</summary>
+        public CommandTarget CommandTarget => ((CommandsService)ServiceManager.Commands).Target;
+
+        public ICommandService Commands => ServiceManager.Commands;
+
+        public ICommandBarService CommandBars => ServiceManager.CommandBars;
+
+        public IActivationCommands ActivationCommands => activationCommands;
+
+        /// <summary>The modules the shell started, in start order.</summary>
+        public IList<IModule> Modules => modules;
+
+        public MainForm MainForm => mainForm;
+
+        /// <summary>The exit code of a command-line verb this run served (null: a GUI run).</summary>
+        public int? ExitCode { get; private set; }
+
+        public event CancelEventHandler Closing;
+
+        public event EventHandler Unload;
+
+        public string GetRegistryRoot() => "Software\\" + (parameters.ApplicationName ?? "Studio") + "\\";
+
+        public string GetDirectory(ShellDirectoryType type)
+        {
+            string root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), parameters.ApplicationName ?? "Studio");
+            string folder = type == ShellDirectoryType.Data ? root : Path.Combine(root, type.ToString());
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        public void Restart()
+        {
+            mainForm?.Close();
+            System.Diagnostics.Process.Start(Assembly.GetEntryAssembly()?.Location ?? GetType().Assembly.Location);
+        }
+
+        public virtual void RegisterCommands(ICommandsIntegration integration)
+        {
+        }
+
+        protected virtual void InitializeFeatures(IFeaturesContainer container)
+        {
+        }
+
+        protected virtual void RegisterCommandHandlers()
+        {
+        }
+
+        protected virtual IActivationCommands CreateActivationCommands() => null;
+
+        public void Start() => Start(Environment.GetCommandLineArgs().Skip(1).ToArray());
+
+        public void Start(string[] args)
+        {
+            ServiceManager.RegisterService<IShell>(this);
+            InitializeFeatures(ServiceManager.Features);
+            IList<Assembly> assemblies = ServiceManager.LoadPartAssemblies(GetType().Assembly);
+            ServiceManager.RegisterParts(assemblies);
+
+            int? exitCode = CommandLineHost.TryRun(args, assemblies);
+            if (exitCode != null)
+            {
+                ExitCode = exitCode;
+                Environment.ExitCode = exitCode.Value;
+                return;
+            }
+
+            Application.EnableVisualStyles();
+            if (ServiceManager.TryGetService<INotificationService>() == null)
+                ServiceManager.RegisterService<INotificationService>(new NotificationService());
+            AnalyticsServiceHost.Start();
+
+            mainForm = new MainForm(this) { Text = parameters.MainFormCaption ?? parameters.ApplicationName };
+            ServiceManager.MainWindow = mainForm;
+            ServiceManager.SyncInvoke = new Dispatcher(mainForm);
+            ServiceManager.RegisterService<IWindowService>(mainForm);
+
+            RegisterCommands(this);
+            RegisterCommandHandlers();
+            activationCommands = CreateActivationCommands();
+            StartModules(assemblies);
+            mainForm.AddToolWindows(assemblies);
+            mainForm.BuildBars();
+
+            Application.Idle += OnFirstIdle;
+            try
+            {
+                Application.Run(mainForm);
+            }
+            finally
+            {
+                Application.Idle -= OnFirstIdle;
+                StopModules();
+                Unload?.Invoke(this, EventArgs.Empty);
+                AnalyticsServiceHost.Stop();
+            }
+            if (idleFailure != null)
+                throw idleFailure;
+        }
+
+        private void StartModules(IEnumerable<Assembly> assemblies)
+        {
+            foreach (Type type in assemblies.SelectMany(ServiceManager.GetLoadableTypes)
+                .Where(t => !t.IsAbstract && typeof(IModule).IsAssignableFrom(t)))
+            {
+                var attribute = type.GetCustomAttribute<ModuleAttribute>(false);
+                if (attribute == null || attribute.IsShell || (attribute.Feature != null && !ServiceManager.Features.IsAvailable(attribute.Feature)))
+                    continue;
+                try
+                {
+                    modules.Add((IModule)Activator.CreateInstance(type, true));
+                }
+                catch (Exception e)
+                {
+                    ServiceManager.TraceException(this, e);
+                }
+            }
+            RunModules(m => m.Attach());
+            RunModules(m => m.InitializeCommands());
+            RunModules(m => m.Setup());
+        }
+
+        private void RunModules(Action<IModule> action)
+        {
+            foreach (IModule module in modules)
+            {
+                try
+                {
+                    action(module);
+                }
+                catch (Exception e)
+                {
+                    ServiceManager.TraceException(module, e);
+                }
+            }
+        }
+
+        private void StopModules()
+        {
+            RunModules(m => m.Detach());
+            modules.Clear();
+        }
+
+        /// <summary>Called by the main window when it is asked to close; a handler may cancel.</summary>
+        public bool OnClosing()
+        {
+            var e = new CancelEventArgs();
+            Closing?.Invoke(this, e);
+            return !e.Cancel;
+        }
+
+        private void OnFirstIdle(object sender, EventArgs e)
+        {
+            if (validated || mainForm == null || !mainForm.IsHandleCreated)
+                return;
+            validated = true;
+            Application.Idle -= OnFirstIdle;
+            try
+            {
+                (ProductInfo as ILicenseInfo)?.ValidateLicense(true);
+            }
+            catch (OperationCanceledException exception)
+            {
+                // The product ends the run quietly: leave the message loop and let Start rethrow it.
+                idleFailure = exception;
+                mainForm.Close();
+            }
+        }
+
+        public virtual void Dispose()
+        {
+            mainForm?.Dispose();
+            mainForm = null;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the host IDE framework (Devart.Shell): a node of a hierarchy (Database Explorer, project).
+namespace Devart.Shell
+{
+    public interface INode
+    {
+        string Text { get; }
+    }
+}

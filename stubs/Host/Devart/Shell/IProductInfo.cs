@@ -1,0 +1,24 @@
+// Stand-in for the host IDE framework (Devart.Shell): what the host knows of the product it runs (names, version, images).
+using System;
+using System.Drawing;
+using DevExpress.Utils.Svg;
+
+namespace Devart.Shell
+{
+    public interface IProductInfo
+    {
+        Version Version { get; }
+
+        BuildType BuildType { get; }
+
+        Icon Icon { get; }
+
+        string GetString(string name);
+
+        string GetString(ProductInfoString id);
+
+        Image GetImage(ProductImage id);
+
+        SvgImage GetLogo();
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for the host IDE framework (Devart.Shell): the named colors of the visual style.
+namespace Devart.Shell
+{
+    public enum SkinColors
+    {
+        Window,
+        WindowText,
+        Control,
+        ControlText,
+        Hilight,
+        HilightText,
+        TabNormal,
+        TabHot,
+        TabSelected,
+        Info,
+        InfoText,
+        GridLines,
+        ToolWindowBorder
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for the host IDE framework (Devart.Shell): the one plain visual style, the system colors of WinForms.
+using System;
+using System.Drawing;
+
+namespace Devart.Shell
+{
+    public class VisualStyleService : IVisualStyleService
+    {
+        public event EventHandler VisualStyleChanged;
+
+        public Color GetColor(SkinColors color)
+        {
+            switch (color)
+            {
+                case SkinColors.Window: return SystemColors.Window;
+                case SkinColors.WindowText: return SystemColors.WindowText;
+                case SkinColors.Control: return SystemColors.Control;
+                case SkinColors.ControlText: return SystemColors.ControlText;
+                case SkinColors.Hilight: return SystemColors.Highlight;
+                case SkinColors.HilightText: return SystemColors.HighlightText;
+                case SkinColors.TabNormal: return SystemColors.ControlLight;
+                case SkinColors.TabHot: return SystemColors.HotTrack;
+                case SkinColors.TabSelected: return SystemColors.Highlight;
+                case SkinColors.Info: return SystemColors.Info;
+                case SkinColors.InfoText: return SystemColors.InfoText;
+                case SkinColors.GridLines: return SystemColors.ControlDark;
+                case SkinColors.ToolWindowBorder: return SystemColors.ControlDark;
+                default: return SystemColors.Control;
+            }
+        }
+
+        public void RaiseVisualStyleChanged() => VisualStyleChanged?.Invoke(this, EventArgs.Empty);
+    }
+}
