@@ -6,7 +6,7 @@ namespace Devart.DbForge.ScriptSupport.PostgreSql
     using DbForge.DbObjectModels;
     using DbForge.DbObjectModels.PostgreSql;
     using DbForge.Repository;
-    using Shell;
+    using Devart.Shell;
 
     /// <summary>
     /// PostgreSQL builder for script object models; it only creates user data types, and table,

@@ -39,6 +39,10 @@ namespace Tests015
             Assert.Equal("create", words.CurrentToken.Text);
             Assert.True(words.NextToken());
             Assert.Equal("MATERIALIZED", words.CurrentToken.Text.ToUpper());
+
+            // Unclosed strings and comments run to the end of the text.
+            Assert.Equal("15:x|13: |17:'a; b", Dump(provider.GetTokens("x 'a; b", false)));
+            Assert.Equal("15:x|13: |11:/* a /* b */", Dump(provider.GetTokens("x /* a /* b */", false)));
         }
 
         [Fact]
@@ -90,6 +94,8 @@ namespace Tests015
             options["IgnoreComments"] = true;
             options["IgnoreWhiteSpace"] = false;
             Assert.False(comparer.Compare("select a", "select  a", settings));
+            // Options the settings do not support are not ignored.
+            Assert.False(comparer.Compare("select a", "SELECT a", new Settings { Options = new Options() }));
         }
 
         [Fact]
@@ -112,6 +118,8 @@ namespace Tests015
 
             var upper = new PgSqlCodeFormatter(new PgSqlFormatProfile { TextCase_Keywords = TextCase.Upper });
             Assert.Equal("SELECT a.\"b\" FROM t", upper.FormatText("select a.\"b\" from t"));
+            // A line comment keeps its line end; a dollar-quoted body stays as written.
+            Assert.Equal("SELECT 1 -- one\nFROM f($b$ x  \n y $b$)", upper.FormatText("select  1 -- one\n   from f( $b$ x  \n y $b$ )").Replace(Environment.NewLine, "\n"));
         }
     }
 }

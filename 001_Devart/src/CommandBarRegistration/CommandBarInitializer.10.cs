@@ -13,7 +13,7 @@ namespace CommandBarRegistration
 	/// Builds the main menu and wires its commands; every handler here has the delegate shape
 	/// (command, ref status, argument).
 	/// </summary>
-	internal class CommandBarInitializer
+	internal partial class CommandBarInitializer
 	{
 		/// <summary>
 		/// Creates the top-level menu bar, then hangs each top-level item off it by the bar name

@@ -6,7 +6,7 @@ namespace CommandBarRegistration
     /// supply the identifiers, so any two calls that pass the same lookup index refer to the same
     /// command or bar.
     /// </summary>
-    internal class CommandBarInitializer
+    internal partial class CommandBarInitializer
     {
 		/// <summary>
 		/// This method has no return value and no state. Calling it again repeats every

@@ -7,7 +7,7 @@ namespace CommandBarRegistration
 	/// Static registration entry points. Each method adds its controls through the shell command
 	/// bar service and checks feature availability first.
 	/// </summary>
-	internal class CommandBarInitializer
+	internal partial class CommandBarInitializer
 	{
 		public static void RegisterMainBarControls()
 		{

@@ -4,7 +4,7 @@ using StringLookup = StringResources.StringLookup;
 
 namespace CommandBarRegistration
 {
-	internal class CommandBarInitializer
+	internal partial class CommandBarInitializer
 	{
 		/// <summary>
 		/// Registers the comparison menu, the filter toolbar and two popup panels, then fills them

@@ -3,7 +3,7 @@ using Devart.DbForge;
 
 namespace CommandBarRegistration
 {
-    internal class CommandBarInitializer
+    internal partial class CommandBarInitializer
     {
         public static void RegisterCommands()
         {

@@ -6,7 +6,7 @@ using StringResources;
 
 namespace CommandBarRegistration
 {
-    internal class CommandBarInitializer
+    internal partial class CommandBarInitializer
     {
         public static void RegisterCommandBars()
         {

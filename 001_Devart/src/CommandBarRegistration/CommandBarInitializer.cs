@@ -8,7 +8,7 @@ namespace CommandBarRegistration
 	/// Registers the tool commands on the shared command service; the SQL editor is added
 	/// unconditionally, the rest only when their feature is available.
 	/// </summary>
-	internal class CommandBarInitializer
+	internal partial class CommandBarInitializer
 	{
 		public static void RegisterToolCommands()
 		{

@@ -70,7 +70,7 @@ namespace LicenseImages
             // When the initials are empty the bitmap is returned transparent, with no background
             // or text drawn.
             var result = new Bitmap(width, height);
-            var str = ct.LicenseTexts.MakeInitials(first, second);
+            var str = global::LicenseTexts.MakeInitials(first, second);
             if (!string.IsNullOrEmpty(str))
             {
                 using (var cache = new GraphicsCache(Graphics.FromImage(result)))

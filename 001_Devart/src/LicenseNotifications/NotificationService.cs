@@ -53,7 +53,7 @@ namespace LicenseNotifications
             LicenseNotificationInfo notification = new(1)
             {
                 Caption = info.GetString("ProductName"),
-                Text = ct.LicenseTexts.LookupString("NotificationSupportUpdateExpired"),
+                Text = global::LicenseTexts.LookupString("NotificationSupportUpdateExpired"),
                 Image = info.GetImage(ProductImage.Tiny),
                 AutoHideDelay = 20 * 1000,
                 ItemClick = uid => ServiceContainer.Resolve<ISecureStorage>().Save(uid),
@@ -73,15 +73,15 @@ namespace LicenseNotifications
 
             StringBuilder text = new();
             _ = text.AppendFormat(
-                ct.LicenseTexts.LookupString(daysLeft == 1 ? "NotificationLicenseExpiresInSingle" : "NotificationLicenseExpiresInPlural"),
-                 ct.LicenseTexts.GetLicensePeriodName(type), daysLeft)
+                global::LicenseTexts.LookupString(daysLeft == 1 ? "NotificationLicenseExpiresInSingle" : "NotificationLicenseExpiresInPlural"),
+                 global::LicenseTexts.GetLicensePeriodName(type), daysLeft)
                 .Append(" ")
-                .Append(ct.LicenseTexts.LookupString("ActivationCheckPricingOptions"));
+                .Append(global::LicenseTexts.LookupString("ActivationCheckPricingOptions"));
 
             if (ProductLicense.ExpressAllowed)
             {
                 _ = text.Append(" ")
-                        .Append(ct.LicenseTexts.LookupString("ActivationAlternativelyUseExpress"));
+                        .Append(global::LicenseTexts.LookupString("ActivationAlternativelyUseExpress"));
             }
 
             LicenseNotificationInfo notification = new(2)

@@ -12,7 +12,7 @@ namespace StartPage
         {
             if (disposing)
             {
-                ((Devart.DbForge.Shell.StartPage.Model.StartPageModel)model).Dispose();
+                ((Devart.DbForge.Shell.StartPage.Model.StartPageModel)model)?.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -609,7 +609,7 @@ namespace CryptoTransforms
             {
                 int dataIndex = recordNr * 2;
                 int nullIndex = fieldNr + fieldCount;
-                return ((int[])rows[dataIndex])[nullIndex] == 0;
+                return ((int[])rows[dataIndex])[nullIndex] < 0;
             }
 
             return rows[recordNr * fieldCount + fieldNr] == null;

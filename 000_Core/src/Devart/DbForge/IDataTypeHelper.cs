@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Devart.DbForge
@@ -12,5 +13,8 @@ namespace Devart.DbForge
         string GetDefaultValue(string typeName);
 
         IList<string> GetTypesForCategory(string category);
+
+        /// <summary>A reference to the type the (property, text) pairs describe; its Object is the built type model.</summary>
+        IDbObjectReference CreateTypeReference(IList<Tuple<DataTypeModelProperty, string>> properties, object location);
     }
 }

@@ -30,8 +30,5 @@ namespace Devart.DbForge
         void Cancel();
 
         event EventHandler<SqlStatementExecutedEventArgs> StatementExecuted;
-
-        /// <summary>Messages the server sent during the run (notices).</summary>
-        event EventHandler<string> InfoMessage;
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Activation
 {
-	internal partial class ActivationForm : cb.AboutViewModel
+	internal partial class ActivationForm : global::AboutViewModel
 	{
 		public ActivationForm(Devart.Shell.IProductInfo productInfo, App.Licensing.LicenseManager2 licenseManager, global::Licensing.Registry.ILicenseStore licenseStore, bool useStoredKey) : base(productInfo)
 		{
@@ -88,11 +88,11 @@ namespace App.Activation
 		{
 			this.LicenseInformationUser = license.Owner.FirstName + " " + license.Owner.LastName;
 			this.LicenseInformationEmail = license.Owner.Email;
-			this.LicenseInformationAvatar = ct.LicenseTexts.MakeInitials(license.Owner.FirstName, license.Owner.LastName);
+			this.LicenseInformationAvatar = global::LicenseTexts.MakeInitials(license.Owner.FirstName, license.Owner.LastName);
 			this.LicenseInformationAvatarColor = dj.SkinColorProvider.GetEditionColor(license.Edition);
-			this.LicenseInformationLicense = ct.LicenseTexts.GetLicenseTypeName(license.Type);
+			this.LicenseInformationLicense = global::LicenseTexts.GetLicenseTypeName(license.Type);
 			// Without an expiry date, null is formatted, so the placeholder becomes empty.
-			this.LicenseInformationExpirationDate = string.Format(ct.LicenseTexts.LookupString("ProductActivationExpirationDate"), license.ExpirationDate.HasValue ? license.ExpirationDate.Value.ToShortDateString() : null);
+			this.LicenseInformationExpirationDate = string.Format(global::LicenseTexts.LookupString("ProductActivationExpirationDate"), license.ExpirationDate.HasValue ? license.ExpirationDate.Value.ToShortDateString() : null);
 		}
 
 		private void SetMode(ActivationForm.ActivationMode newMode)
@@ -203,19 +203,19 @@ namespace App.Activation
 			string hint;
 			if (this.mode == ActivationForm.ActivationMode.Manual)
 			{
-				hint = Devart.DbForge.TrialRes.ActivationForm_ActivationRequest + " " + ct.LicenseTexts.LookupString("ActivationRequestUse");
+				hint = Devart.DbForge.TrialRes.ActivationForm_ActivationRequest + " " + global::LicenseTexts.LookupString("ActivationRequestUse");
 			}
 			else
 			{
 				if (this.UseExpressVisible)
 				{
-					hint = ct.LicenseTexts.LookupString("ActivationAlternativelyUseExpress");
+					hint = global::LicenseTexts.LookupString("ActivationAlternativelyUseExpress");
 				}
 				else
 				{
 					if (this.licenseManager.GetDeferred())
 					{
-						hint = ct.LicenseTexts.LookupString("ActivationKeysExpressOption");
+						hint = global::LicenseTexts.LookupString("ActivationKeysExpressOption");
 					}
 					else
 					{
@@ -225,15 +225,15 @@ namespace App.Activation
 			}
 			this.Title = Devart.DbForge.TrialRes.ActivationForm_lbTitle_Text;
 			// The portal note is appended, after a blank line, only in Online mode.
-			this.TitleText = Devart.DbForge.TrialRes.ActivationForm_ToStartUsing + " " + hint + ((this.mode == ActivationForm.ActivationMode.Online) ? ("\r\n\r\n" + ct.LicenseTexts.LookupString("ActivationKeysInPortal")) : string.Empty);
+			this.TitleText = Devart.DbForge.TrialRes.ActivationForm_ToStartUsing + " " + hint + ((this.mode == ActivationForm.ActivationMode.Online) ? ("\r\n\r\n" + global::LicenseTexts.LookupString("ActivationKeysInPortal")) : string.Empty);
 			// An expired licence replaces the title with one naming its licence period, but only
 			// when that period has a name.
 			if (LicenseState.LicenseManager2.License.IsExpired)
 			{
-				string text = ct.LicenseTexts.GetLicensePeriodName(LicenseState.LicenseManager2.License.Type);
+				string text = global::LicenseTexts.GetLicensePeriodName(LicenseState.LicenseManager2.License.Type);
 				if (!string.IsNullOrEmpty(text))
 				{
-					this.Title = string.Format(ct.LicenseTexts.LookupString("ProductActivationExpired"), text);
+					this.Title = string.Format(global::LicenseTexts.LookupString("ProductActivationExpired"), text);
 				}
 			}
 		}
@@ -325,7 +325,7 @@ namespace App.Activation
 				this.SetActivationResult(null);
 				if (!this.License.Licensed)
 				{
-					this.SetActivationResult(this.License.IsExpired ? new Trial.Licensing.Results.ActivationErrorResult(Devart.ComponentModel.Runtime.Severity.Error, ct.LicenseTexts.LookupString("ProductActivationInvalidExpired"), bv.ActivationErrorCode.LicenseExpired) : new Trial.Licensing.Results.ActivationErrorResult(Devart.ComponentModel.Runtime.Severity.Error, ct.LicenseTexts.LookupString("ProductActivationInvalidLicense"), bv.ActivationErrorCode.InvalidLicense));
+					this.SetActivationResult(this.License.IsExpired ? new Trial.Licensing.Results.ActivationErrorResult(Devart.ComponentModel.Runtime.Severity.Error, global::LicenseTexts.LookupString("ProductActivationInvalidExpired"), bv.ActivationErrorCode.LicenseExpired) : new Trial.Licensing.Results.ActivationErrorResult(Devart.ComponentModel.Runtime.Severity.Error, global::LicenseTexts.LookupString("ProductActivationInvalidLicense"), bv.ActivationErrorCode.InvalidLicense));
 				}
 				base.OnLicenseLoaded(args);
 			}
@@ -384,7 +384,7 @@ namespace App.Activation
 				e.Cancel = false;
 				return;
 			}
-			if (av.ServiceLocator.GetMessageService().AskQuestion((System.Windows.Forms.IWin32Window)this.GetContext(), ct.LicenseTexts.LookupString("ProductActivationCancel")))
+			if (av.ServiceLocator.GetMessageService().AskQuestion((System.Windows.Forms.IWin32Window)this.GetContext(), global::LicenseTexts.LookupString("ProductActivationCancel")))
 			{
 				// The source is copied to a local because the finally block in RunActivation may
 				// set the field to null while the question is still open.
@@ -429,7 +429,7 @@ namespace App.Activation
 						}
 						else
 						{
-							result = new Trial.Licensing.Results.ActivationErrorResult(Devart.ComponentModel.Runtime.Severity.Error, ct.LicenseTexts.LookupString("ProductActivationInvalidLicense"), bv.ActivationErrorCode.InvalidLicense);
+							result = new Trial.Licensing.Results.ActivationErrorResult(Devart.ComponentModel.Runtime.Severity.Error, global::LicenseTexts.LookupString("ProductActivationInvalidLicense"), bv.ActivationErrorCode.InvalidLicense);
 						}
 					}
 				}

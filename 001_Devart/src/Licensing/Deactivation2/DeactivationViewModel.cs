@@ -13,8 +13,6 @@ namespace Licensing.Deactivation2
 
     using App.Licensing;
     using av;
-    using cb;
-    using ct;
     using cu;
     using Licensing.Results;
     using Licensing.Storage2;

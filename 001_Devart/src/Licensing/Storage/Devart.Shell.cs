@@ -15,7 +15,6 @@ using Newtonsoft.Json;
 using App.Licensing.LicenseEvents;
 using aw;
 using bx;
-using ct;
 using dk;
 using HardwareLocking;
 using LicenseConfiguration;

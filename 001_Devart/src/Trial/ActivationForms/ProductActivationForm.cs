@@ -1,9 +1,5 @@
-using a;
-using aj;
 using App.Activation;
 using App.Forms.Base;
-using bq;
-using cj;
 using Devart.DbForge;
 using Devart.Shell;
 using Devart.Windows.Forms;

@@ -1,5 +1,4 @@
 using App.Licensing.Errors;
-using ct;
 using cu;
 using Devart.ComponentModel.Runtime;
 using Devart.DbForge;

@@ -14,5 +14,13 @@ namespace Devart.Shell
         public static string AbortButton => "Abort";
 
         public static string General => "General";
+
+        public static string ApplyButton => "Apply";
+
+        public static string YesToAllButton => "Yes to All";
+
+        public static string AnyFileFilter => "All Files (*.*)|*.*";
+
+        public static string Databases => "Databases";
     }
 }

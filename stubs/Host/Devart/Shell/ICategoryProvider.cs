@@ -13,5 +13,7 @@ namespace Devart.Shell
         void Update(Guid id, ICategory category);
 
         void Remove(Guid id);
+
+        void Remove(ICategory category);
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the host IDE framework (Devart.Shell): what the host knows of the product it runs (names, version, images).
+// Stand-in for the host IDE framework (Devart.Shell): what the host knows of the product it runs (names, version,
+// images). The ProductInfoString ids are read through the extension ProductInfoExtensions.GetString.
 using System;
 using System.Drawing;
 using DevExpress.Utils.Svg;
@@ -15,9 +16,9 @@ namespace Devart.Shell
 
         string GetString(string name);
 
-        string GetString(ProductInfoString id);
-
         Image GetImage(ProductImage id);
+
+        Image GetImage(ProductImage id, double width, double height);
 
         SvgImage GetLogo();
     }

@@ -1,5 +1,6 @@
 // Stand-in for the host IDE framework (Devart.Shell): base of the option groups. Its options are the public fields and
-// properties of the group class, read and written by name; [DefaultValue] gives the start value of a field.
+// properties of the group class, read and written by name; [DefaultValue] gives the start value of a field. A group may
+// also add named options at run time (AddOption, ChangeDefaultValue); an empty name adds nothing.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -30,10 +31,40 @@ namespace Devart.Shell
             return (MemberInfo)GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public) ?? GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public);
         }
 
-        public bool IsOptionSupported(string name) => FindMember(name) != null;
+        private Dictionary<string, object> namedValues = new Dictionary<string, object>();
+        private Dictionary<string, object> namedDefaults = new Dictionary<string, object>();
+
+        /// <summary>Adds a named option with its default value.</summary>
+        protected void AddOption(string name, object defaultValue)
+        {
+            if (string.IsNullOrEmpty(name))
+                return;
+            namedDefaults[name] = defaultValue;
+            namedValues[name] = defaultValue;
+        }
+
+        /// <summary>Gives an option another default value (and that value, as nothing was set yet).</summary>
+        protected void ChangeDefaultValue(string name, object defaultValue)
+        {
+            if (string.IsNullOrEmpty(name))
+                return;
+            if (FindMember(name) != null)
+            {
+                SetValue(name, defaultValue);
+                return;
+            }
+            AddOption(name, defaultValue);
+        }
+
+        /// <summary>The names of the options added by AddOption.</summary>
+        public IEnumerable<string> NamedOptions => namedValues.Keys.ToList();
+
+        public bool IsOptionSupported(string name) => FindMember(name) != null || (name != null && namedValues.ContainsKey(name));
 
         public object GetValue(string name)
         {
+            if (FindMember(name) == null && name != null && namedValues.TryGetValue(name, out object named))
+                return named;
             switch (FindMember(name))
             {
                 case FieldInfo field: return field.GetValue(this);
@@ -46,6 +77,11 @@ namespace Devart.Shell
 
         public void SetValue(string name, object value)
         {
+            if (FindMember(name) == null && name != null && namedValues.ContainsKey(name))
+            {
+                namedValues[name] = value;
+                return;
+            }
             switch (FindMember(name))
             {
                 case FieldInfo field: field.SetValue(this, value); break;
@@ -55,7 +91,13 @@ namespace Devart.Shell
         }
 
         /// <summary>A copy the options pages edit; groups holding objects override it to copy them too.</summary>
-        public virtual object Clone() => MemberwiseClone();
+        public virtual object Clone()
+        {
+            var copy = (OptionGroup)MemberwiseClone();
+            copy.namedValues = new Dictionary<string, object>(namedValues);
+            copy.namedDefaults = new Dictionary<string, object>(namedDefaults);
+            return copy;
+        }
 
         /// <summary>The options that are saved, loaded and exported: the public fields and properties marked [Persistent].</summary>
         private IEnumerable<MemberInfo> PersistentMembers =>
@@ -74,6 +116,8 @@ namespace Devart.Shell
         /// <summary>Gives every option with a [DefaultValue] that value.</summary>
         public virtual void SetDefaults()
         {
+            foreach (KeyValuePair<string, object> pair in namedDefaults)
+                namedValues[pair.Key] = pair.Value;
             foreach (MemberInfo member in GetType().GetFields(BindingFlags.Instance | BindingFlags.Public).Cast<MemberInfo>()
                 .Concat(GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public).Where(p => p.CanWrite && p.GetIndexParameters().Length == 0)))
             {

@@ -1,5 +1,4 @@
 using System;
-using cb;
 using Devart.Windows.Forms;
 using DevExpress.XtraEditors;
 

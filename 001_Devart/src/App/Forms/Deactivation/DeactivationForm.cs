@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using aj;
 using App.Forms.Base;
 using Devart.DbForge;
 using Devart.Shell;

@@ -1,6 +1,5 @@
 using System;
 using av;
-using ct;
 using Devart.Common;
 using Devart.DbForge.Trial;
 using Devart.Shell;

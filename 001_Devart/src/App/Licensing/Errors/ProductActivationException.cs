@@ -3,7 +3,6 @@ using System.Net;
 using System.Net.Http;
 using System.ServiceModel;
 using bv;
-using ct;
 using Devart.Shell;
 
 namespace App.Licensing.Errors

@@ -1,5 +1,4 @@
 using App.Licensing.Errors;
-using ct;
 using Devart.ComponentModel.Runtime;
 using Devart.Shell;
 using Licensing.Results;

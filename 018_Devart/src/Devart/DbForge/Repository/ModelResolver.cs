@@ -16,7 +16,8 @@ namespace Devart.DbForge.Repository
 
         protected IObjectRepository Repository { get; }
 
-        public abstract DbObjectType ModelType { get; }
+        /// <summary>The kind of models this resolver serves (none for the default resolver).</summary>
+        public virtual DbObjectType ModelType => DbObjectType.Unknown;
 
         public void Resolve(BinderModelInfo modelInfo)
         {

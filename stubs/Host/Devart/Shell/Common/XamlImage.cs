@@ -16,5 +16,11 @@ namespace Devart.Shell.Common
         }
 
         public static Image Load(string xaml, int width, int height, bool cache) => Load(xaml, width, height, Color.Transparent, cache);
+
+        /// <summary>The image of the given size scaled to the asked target size.</summary>
+        public static Image Load(string xaml, int width, int height, double targetWidth, double targetHeight)
+        {
+            return Load(xaml, targetWidth > 0 ? (int)targetWidth : width, targetHeight > 0 ? (int)targetHeight : height, false);
+        }
     }
 }

@@ -1,6 +1,5 @@
 using App.Activation;
 using av;
-using ct;
 using Devart.ComponentModel.Runtime;
 using Devart.Shell;
 using Devart.Shell.Core.CommandLine;

@@ -20,9 +20,12 @@ namespace Devart.DbForge.LanguageService.PgSql
 		{
 		}
 
+		/// <summary>
+		/// With a null profile (as when the container hands a null argument on) the default profile applies.
+		/// </summary>
 		public PgSqlCodeFormatter(PgSqlFormatProfile profile)
 		{
-			this.profile = profile;
+			this.profile = profile ?? new PgSqlFormatProfile();
 		}
 
 		public string FormatText(string text)

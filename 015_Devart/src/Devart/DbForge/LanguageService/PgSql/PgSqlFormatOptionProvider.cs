@@ -115,7 +115,7 @@ namespace Devart.DbForge.LanguageService.PgSql
 			AddReplacementMap((int)ParserLanguageElements.IndexDefinition, map);
 		}
 
-		public PgSqlFormatOptionProvider(Shell.IOptionGroup profile)
+		public PgSqlFormatOptionProvider(Devart.Shell.IOptionGroup profile)
 			: base(profile)
 		{
 		}

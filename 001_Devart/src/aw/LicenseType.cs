@@ -1,0 +1,15 @@
+namespace aw
+{
+    /// <summary>
+    /// The kind of licence a licence file or the licence state gives.
+    /// </summary>
+    internal enum LicenseType
+    {
+        None,
+        Trial,
+        Perpetual,
+        Subscription,
+        Saas,
+        DbForgePostgreSQLStd
+    }
+}

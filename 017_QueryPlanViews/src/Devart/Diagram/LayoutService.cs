@@ -1,0 +1,7 @@
+namespace Devart.Diagram
+{
+	public class LayoutService
+	{
+		public Router Router { get; } = new Router();
+	}
+}
