@@ -18,6 +18,15 @@ internal class AboutViewModel : ViewModelBase, IDisposable
   private WaitableForm context;
   private IProductInfo productInfo;
 
+  protected AboutViewModel(IProductInfo productInfo)
+  {
+    this.productInfo = productInfo;
+    this.productTitle = productInfo?.GetString(ProductInfoString.ProductName);
+    this.productCopyright = productInfo?.GetString(ProductInfoString.Copyright);
+    this.version = productInfo?.Version?.ToString();
+    this.closeButtonText = GlossaryRes.CloseButton;
+  }
+
   public string GetProductTitle() => this.productTitle;
 
   public string GetProductCopyright() => this.productCopyright;

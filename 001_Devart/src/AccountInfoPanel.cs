@@ -18,6 +18,21 @@ internal class AccountInfoPanel : DXtraUserControl, INotifyPropertyChanged
   private readonly DLabelControl infoLabel;
   private PropertyChangedEventHandler propertyChanged;
 
+  public AccountInfoPanel()
+  {
+    this.avatarLabel = new DLabelControl { Name = "avatarLabel", AutoSize = false, Size = new Size(48, 48), TextAlign = ContentAlignment.MiddleCenter, ForeColor = Color.White };
+    this.userLabel = new DLabelControl { Name = "userLabel" };
+    this.emailLabel = new DLabelControl { Name = "emailLabel" };
+    this.licenseLabel = new DLabelControl { Name = "licenseLabel" };
+    this.expirationDateLabel = new DLabelControl { Name = "expirationDateLabel" };
+    this.infoLabel = new DLabelControl { Name = "infoLabel", Text = Devart.DbForge.TrialRes.LicenseInformation_lbInfoLine1_Text };
+    var lines = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, FlowDirection = System.Windows.Forms.FlowDirection.TopDown };
+    lines.Controls.AddRange(new System.Windows.Forms.Control[] { this.userLabel, this.emailLabel, this.licenseLabel, this.expirationDateLabel, this.infoLabel });
+    this.avatarLabel.Dock = System.Windows.Forms.DockStyle.Left;
+    this.Controls.Add(lines);
+    this.Controls.Add(this.avatarLabel);
+  }
+
   public string User
   {
     get => this.userLabel.Text;

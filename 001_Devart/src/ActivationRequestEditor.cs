@@ -7,6 +7,21 @@ internal class ActivationRequestEditor : DXtraUserControl
   private ActivationRequestViewModel request;
   private readonly DMemoEdit requestMemo;
 
+  public ActivationRequestEditor()
+  {
+    this.Dock = System.Windows.Forms.DockStyle.Fill;
+    this.requestMemo = new DMemoEdit { Name = "requestMemo", ReadOnly = true, Dock = System.Windows.Forms.DockStyle.Fill };
+    var buttons = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Bottom, AutoSize = true };
+    var copyButton = new DSimpleButton { Name = "btnCopy", Text = "Copy" };
+    copyButton.Click += this.OnCopyClick;
+    var saveButton = new DSimpleButton { Name = "btnSave", Text = "Save" };
+    saveButton.Click += this.OnSaveClick;
+    buttons.Controls.Add(copyButton);
+    buttons.Controls.Add(saveButton);
+    this.Controls.Add(this.requestMemo);
+    this.Controls.Add(buttons);
+  }
+
   public ActivationRequestViewModel GetActivationRequest()
   {
     return this.request;

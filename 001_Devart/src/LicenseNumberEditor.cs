@@ -12,6 +12,17 @@ internal class LicenseNumberEditor : DXtraUserControl
   private readonly DMemoEdit licenseNumberMemo;
   internal TextEdit LicenseNumber => (TextEdit) this.licenseNumberMemo;
 
+  public LicenseNumberEditor()
+  {
+    this.Dock = System.Windows.Forms.DockStyle.Fill;
+    this.licenseNumberMemo = new DMemoEdit { Name = "licenseNumberMemo", Dock = System.Windows.Forms.DockStyle.Fill };
+    this.licenseNumberMemo.TextChanged += this.OnLicenseNumberChanged;
+    var portalLink = new System.Windows.Forms.LinkLabel { Name = "portalLink", Text = global::LicenseTexts.LookupString("ActivationKeysInPortal"), Dock = System.Windows.Forms.DockStyle.Bottom, AutoSize = true };
+    portalLink.Click += OpenPortal;
+    this.Controls.Add(this.licenseNumberMemo);
+    this.Controls.Add(portalLink);
+  }
+
   public void ShowError(string error) => this.LicenseNumber.ErrorText = error;
 
   /// <summary>

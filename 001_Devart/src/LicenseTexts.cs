@@ -6,6 +6,7 @@ using Devart.Shell;
 using Interop;
 using Licensing.Express;
 using Licensing.Status;
+using aw;
 
 /// <summary>
 /// Supplies the license screen texts: localized strings, avatar initials and the license kind,
@@ -93,7 +94,7 @@ internal static class LicenseTexts
   internal static string GetExpirationText(ILicenseInfo2 c)
   {
     string str = GetLicensePeriodName(c.Type);
-    if (!string.IsNullOrEmpty(str) && !(c.GetEdition() == ExpressLicense.ExpressEdition))
+    if (!string.IsNullOrEmpty(str) && !(c.GetSource() == ExpressLicense.ExpressEdition))
     {
       if (!c.IsExpired)
       {

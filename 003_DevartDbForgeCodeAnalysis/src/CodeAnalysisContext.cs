@@ -1,7 +1,5 @@
 using System;
 using Devart.DbForge.CodeEditor;
-using Devart.DbForge.CodeEditor.Source;
-using Devart.DbForge.Properties;
 using Devart.Shell;
 
 namespace Devart.DbForge.CodeAnalysis

@@ -1,5 +1,4 @@
 using Devart.DbForge.Controls;
-using Devart.DbForge.Properties;
 using Devart.Shell;
 using Devart.Shell.Common.OptionGroup.Profiles;
 using Devart.Shell.Controls;

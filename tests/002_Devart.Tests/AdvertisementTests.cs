@@ -20,12 +20,14 @@ namespace Devart.Tests
     // The product the shell runs for: its strings, and its assembly's configuration file holding the adConfig setting.
     public class ExpressProductInfo : IProductInfo
     {
+        public string Edition { get; set; } = "Exp";
         public Version Version => new Version(1, 0);
         public BuildType BuildType => default(BuildType);
         public Icon Icon => null;
-        public string GetString(string name) => name == "CompanyName" ? "Company" : name == "EditionName" ? "Express" : string.Empty;
+        public string GetString(string name) => name == "CompanyName" ? "Company" : name == "EditionName" ? "Express" : name == "ProductEditionSite" ? Edition : string.Empty;
         public string GetString(ProductInfoString id) => GetString(id.ToString());
         public Image GetImage(ProductImage id) => null;
+        public Image GetImage(ProductImage id, double width, double height) => null;
         public SvgImage GetLogo() => null;
     }
 
@@ -73,7 +75,7 @@ namespace Devart.Tests
 
         private static Scheduler StartRun(AdvertisementService service)
         {
-            service.Start().Wait();
+            System.Threading.Tasks.Task.Run(() => service.Start()).Wait();
             return (Scheduler)typeof(AdvertisementService).GetField("scheduler", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service);
         }
 
@@ -108,11 +110,31 @@ namespace Devart.Tests
         }
 
         [Fact]
-        public void ModuleStartsOnlyUnderTheAdvertisementFeature()
+        public void OnlyTheExpressEditionStartsTheServiceAndFetchesTheList()
         {
-            var attribute = typeof(AdvertisementModule).GetCustomAttribute<ModuleAttribute>();
-            Assert.Equal("Advertisement", attribute.Feature);
-            Assert.False(ServiceManager.Features.IsAvailable(attribute.Feature));
+            foreach (string edition in new[] { "Exp", "Ent" })
+            {
+                ServiceManager.Reset();
+                var product = new ExpressProductInfo { Edition = edition };
+                var shell = new DbForgeShell(new StudioInitParameters(product));
+                ServiceManager.RegisterService<IShell>(shell);
+                ServiceManager.RegisterService<INotificationService>(notifications);
+                // The edition's features, as the program's start applies them.
+                Type registry = Type.GetType("Features.FeatureRegistry, dbforgepostgresql", true);
+                registry.GetMethod("ApplyEdition", BindingFlags.Static | BindingFlags.Public).Invoke(null, new object[] { product, ServiceManager.Features });
+                System.Threading.Tasks.Task.Run(() => shell.StartModules(new[] { typeof(AdvertisementModule).Assembly })).Wait();
+
+                AdvertisementModule module = shell.Modules.OfType<AdvertisementModule>().SingleOrDefault();
+                Assert.Equal(edition == "Exp", module != null);
+                if (module == null)
+                    continue;
+                var service = (AdvertisementService)typeof(AdvertisementModule).GetField("service", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(module);
+                FieldInfo schedulerField = typeof(AdvertisementService).GetField("scheduler", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 0; i < 100 && schedulerField.GetValue(service) == null; i++)
+                    System.Threading.Thread.Sleep(50);
+                Assert.Equal("weekly", ((Scheduler)schedulerField.GetValue(service)).Name);
+                service.Dispose();
+            }
         }
     }
 }

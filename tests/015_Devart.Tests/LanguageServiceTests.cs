@@ -67,6 +67,7 @@ namespace Tests015
             public object GetValue(string name) => this[name];
             public T GetValue<T>(string name) => (T)this[name];
             public void SetValue(string name, object value) => this[name] = value;
+            public void SetDefaults() => Clear();
         }
 
         private class Settings : ICompareSettings

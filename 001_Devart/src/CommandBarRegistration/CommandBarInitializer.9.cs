@@ -1,4 +1,3 @@
-using Devart.DbForge.Interfaces;
 using Devart.Shell;
 using StringResources;
 using System;

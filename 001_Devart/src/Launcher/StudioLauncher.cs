@@ -15,8 +15,20 @@ namespace Launcher
         {
             System.ComponentModel.LicenseManager.Validate(typeof(StudioLauncher));
 
-            uint securityResult = Licensing.NativeSecurity.ComNativeMethods.CoInitializeSecurity(IntPtr.Zero, -1, IntPtr.Zero, IntPtr.Zero, Licensing.NativeSecurity.ComNativeMethods.ComAuthnLevel.Default, Licensing.NativeSecurity.ComNativeMethods.ComImpersonationLevel.Identify, IntPtr.Zero, Licensing.NativeSecurity.ComNativeMethods.ComAuthnCapabilities.None, IntPtr.Zero);
-            TraceSecurityResult(securityResult);
+            try
+            {
+                uint securityResult = Licensing.NativeSecurity.ComNativeMethods.CoInitializeSecurity(IntPtr.Zero, -1, IntPtr.Zero, IntPtr.Zero, Licensing.NativeSecurity.ComNativeMethods.ComAuthnLevel.Default, Licensing.NativeSecurity.ComNativeMethods.ComImpersonationLevel.Identify, IntPtr.Zero, Licensing.NativeSecurity.ComNativeMethods.ComAuthnCapabilities.None, IntPtr.Zero);
+                TraceSecurityResult(securityResult);
+            }
+            catch (DllNotFoundException e)
+            {
+                // No COM (ole32) where the program runs under Mono: there is no COM security to set up.
+                Devart.Shell.Common.Tracer.WriteLine(e.Message);
+            }
+            catch (EntryPointNotFoundException e)
+            {
+                Devart.Shell.Common.Tracer.WriteLine(e.Message);
+            }
             RunStudio();
         }
 

@@ -88,6 +88,19 @@ namespace LicenseConfiguration
 
         #endregion Properties
 
+        /// <summary>
+        /// The settings of the program's configuration file, then those the licence store keeps for the product.
+        /// </summary>
+        public LicenseSettings(Devart.Shell.IProductInfo productInfo, ILicenseStore licenseStore)
+        {
+            // Licence files are kept in the user's application data unless the configuration names an existing folder.
+            string folder = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "Licenses");
+            System.IO.Directory.CreateDirectory(folder);
+            SetLicenseFolder(folder);
+            SetAppConfigSettings(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None));
+            DeserializeSettings(productInfo, licenseStore);
+        }
+
         #region Serialization/Deserialization LicenseSettings
 
         /// <summary>

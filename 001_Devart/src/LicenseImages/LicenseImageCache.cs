@@ -13,7 +13,6 @@ using PixelFormat = System.Drawing.Imaging.PixelFormat;
 using SmoothingMode = System.Drawing.Drawing2D.SmoothingMode;
 using StringFormat = System.Drawing.StringFormat;
 using System.Drawing;
-using DevExpress.Utils.Extensions;
 
 namespace LicenseImages
 {

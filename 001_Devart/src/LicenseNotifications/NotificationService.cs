@@ -56,7 +56,7 @@ namespace LicenseNotifications
                 Text = global::LicenseTexts.LookupString("NotificationSupportUpdateExpired"),
                 Image = info.GetImage(ProductImage.Tiny),
                 AutoHideDelay = 20 * 1000,
-                ItemClick = uid => ServiceContainer.Resolve<ISecureStorage>().Save(uid),
+                ItemClick = uid => ServiceContainer.Resolve<ISecureStorage>().Save(uid.ToString()),
             };
             ScheduleNotification(notification, random.Next(10 * 1000, 30 * 1000));
             // The flag is set once the notification is queued, not when it appears, so a process
@@ -90,7 +90,7 @@ namespace LicenseNotifications
                 Text = text.ToString(),
                 Image = info.GetImage(ProductImage.Tiny),
                 AutoHideDelay = 20 * 1000,
-                ItemClick = uid => ServiceContainer.Resolve<ISecureStorage>().Save(uid),
+                ItemClick = uid => ServiceContainer.Resolve<ISecureStorage>().Save(uid.ToString()),
             };
             ScheduleNotification(notification, random.Next(5 * 1000, 10 * 1000));
         }

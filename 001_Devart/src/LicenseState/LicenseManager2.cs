@@ -17,7 +17,7 @@ namespace LicenseState
         {
             get
             {
-                return ServiceContainer.Resolve<IProductIdentity>().__nbcee62123b56349773cc853b();
+                return ServiceContainer.Resolve<IProductIdentity>().GetIdentifier();
             }
         }
 

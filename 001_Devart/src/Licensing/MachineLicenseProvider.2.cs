@@ -809,26 +809,26 @@ namespace Licensing
 							{
 								if (num2 != 3)
 								{
-									registryKey = Registry.CurrentUser;
+									registryKey = Microsoft.Win32.Registry.CurrentUser;
 								}
 								else
 								{
-									registryKey = Registry.LocalMachine;
+									registryKey = Microsoft.Win32.Registry.LocalMachine;
 								}
 							}
 							else
 							{
-								registryKey = Registry.Users;
+								registryKey = Microsoft.Win32.Registry.Users;
 							}
 						}
 						else
 						{
-							registryKey = Registry.ClassesRoot;
+							registryKey = Microsoft.Win32.Registry.ClassesRoot;
 						}
 					}
 					else
 					{
-						registryKey = Registry.CurrentUser;
+						registryKey = Microsoft.Win32.Registry.CurrentUser;
 					}
 					RegistryKey registryKey2 = null;
 					if (keyPath == null)
@@ -876,7 +876,7 @@ namespace Licensing
 			}
 			try
 			{
-				if (cx.FeatureFlags.GetLocation(assemblyType.Assembly).ToString().Length > 0 && File.Exists(cx.FeatureFlags.GetLocation(assemblyType.Assembly).ToString()))
+				if (cx.FeatureFlags.GetLocation(assemblyType.Assembly).ToString().Length > 0 && System.IO.File.Exists(cx.FeatureFlags.GetLocation(assemblyType.Assembly).ToString()))
 				{
 					PayloadCipher kd = new PayloadCipher();
 					string text2 = MachineLicenseProvider.TryReadFileText(Path.GetDirectoryName(cx.FeatureFlags.GetLocation(assemblyType.Assembly).ToString()), text);
@@ -1048,7 +1048,7 @@ namespace Licensing
 				}
 				// The folder is joined to the ProgramData path without a separator, so it must
 				// carry its own separators. The file is read as UTF-16.
-				if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + text + name))
+				if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + text + name))
 				{
 					PayloadCipher kd = new PayloadCipher();
 					kd.ParseEncryptedLicense(Encoding.Unicode.GetString(MachineLicenseProvider.ReadAllBytes(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + text + name)), MachineLicenseProvider.KeyBytes, MachineLicenseProvider.IvBytes);

@@ -73,7 +73,7 @@ namespace Licensing {
                     // 100-byte blob with a 64-byte signature, that leaves 100 - 4 - 64 = 32 bytes.
                     byte[] content = reader.ReadBytes((int)(input.Length - 4L - signature.Length));
                     reader.Close();
-                    return VerifySignature(CachedInstance, content, signature);
+                    return MachineLicenseProvider.VerifySignature(CachedInstance, content, signature);
                 }
                 catch
                 {

@@ -161,7 +161,7 @@ namespace Licensing
 			private string licenseKey;
 		}
 
-		internal class LicenseCallbackTable : RSA
+		internal partial class LicenseCallbackTable : RSA
 		{
 			static LicenseCallbackTable()
 			{

@@ -14,6 +14,8 @@ using System.Text;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
+using cx;
+using AppHost;
 
 namespace Licensing
 {
@@ -225,11 +227,10 @@ namespace Licensing
         [DllImport("kernel32.dll", SetLastError = true)]
         public static extern uint GetModuleFileName([In] IntPtr p0, [Out] StringBuilder p1, [In][MarshalAs(UnmanagedType.U4)] int p2);
 
-        [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        internal static extern bool TerminateProcess(IntPtr p0, int p1);
+        // kernel32 is absent under Mono: the process is ended through the managed fallback, so the check stays in force.
+        internal static bool TerminateProcess(IntPtr p0, int p1) => Devart.Common.UnsafeNativeMethods.TerminateProcess(p0, p1);
 
-        [DllImport("kernel32.dll", CharSet = CharSet.Ansi, SetLastError = true)]
-        internal static extern IntPtr GetCurrentProcess();
+        internal static IntPtr GetCurrentProcess() => Devart.Common.UnsafeNativeMethods.GetCurrentProcess();
 
         [DllImport("kernel32", SetLastError = true)]
         private static extern uint GetFileSize(uint p0, IntPtr p1);

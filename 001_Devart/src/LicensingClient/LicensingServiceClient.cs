@@ -15,7 +15,7 @@ namespace LicensingClient
     {
         public ProductLicense2 Activate2(LicenseSettings sourceLicenseInfo, IProductInfo info, string key, string name, CancellationToken ct)
         {
-            ProductLicense2 result = GetClient(sourceLicenseInfo).Activate(new ActivationRequest(info, key, name, sourceLicenseInfo.LockFlags.pa()));
+            ProductLicense2 result = GetClient(sourceLicenseInfo).Activate(new ActivationRequest(info, key, name, sourceLicenseInfo.LockFlags?.GetLockFlags() ?? default(Devart.LicensingService.LockFlags)));
             // The token is checked only after the call returns, so cancelling does not stop a
             // request in progress; it only throws away its result.
             ct.ThrowIfCancellationRequested();

@@ -179,7 +179,7 @@ namespace ServiceLocation
                 Factory.Register<IActivationDialog, ProductActivationForm>();
                 Factory.Register<ILicenseOptions, TrialActivationGuard>();
                 Factory.Register<ILicenseWatcher, LicenseFileWatcher>();
-                Factory.RegisterSingleton<ILicenseInitializer, NotificationService>();
+                Factory.RegisterSingleton<ILicenseInitializer, LicenseNotifications.NotificationService>();
             }
         }
 

@@ -6,6 +6,7 @@ namespace aw
     internal enum LicenseType
     {
         None,
+        Free,
         Trial,
         Perpetual,
         Subscription,

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 
 using Devart.Data.PostgreSql;
-using Devart.SytaTor;
-using Devart.SytaTor.Compare;
-using Devart.SytaTor.Compare.PostgreSql;
-using Devart.SytaTor.Compare.Cache;
+using Devart.DbForge;
+using Devart.DbForge.Compare;
+using Devart.DbForge.Compare.PostgreSql;
+using Devart.DbForge.Compare.Cache;
 using Devart.Shell;
 
 namespace CompareAdapters
@@ -34,27 +34,27 @@ namespace CompareAdapters
     /// <summary>
     /// Writes header rows only for database storage. Other storage types add nothing to the header.
     /// </summary>
-    protected virtual void AddConnectionInfo(DatabaseMetadataProvider metadataProvider, string prefix, bool isSource)
+    protected override void AddConnectionInfo(DatabaseMetadataProvider metadataProvider, string prefix, bool isSource)
     {
-      if (metadataProvider.Type == Devart.SytaTor.StorageTypes.Database)
+      if (metadataProvider.Type == Devart.DbForge.StorageTypes.Database)
       {
         // Host, port and database come from the connection string, while the server version comes
         // from the metadata provider.
         var dataSource = new PgSqlConnectionStringBuilder(metadataProvider.ConnectionSupport.ConnectionString);
 
         this.ReportBuilder.AddRecord("MainHeader", string.Format(isSource
-          ? Devart.SytaTor.CompareSR.CmdLineSource : Devart.SytaTor.CompareSR.CmdLineTarget, Devart.SytaTor.SR.DataSourceType_Database));
+          ? Devart.DbForge.CompareSR.CmdLineSource : Devart.DbForge.CompareSR.CmdLineTarget, Devart.DbForge.SR.DataSourceType_Database));
 
-        this.ReportBuilder.AddRecord("MainHeader", prefix, Devart.SytaTor.PostgreSql.PgSqlCompareSR.CmdLineHost, 
+        this.ReportBuilder.AddRecord("MainHeader", prefix, Devart.DbForge.PostgreSql.PgSqlCompareSR.CmdLineHost, 
           "=", dataSource.Host);
 
-        this.ReportBuilder.AddRecord("MainHeader",  prefix, Devart.SytaTor.PostgreSql.PgSqlCompareSR.CmdLinePort,
+        this.ReportBuilder.AddRecord("MainHeader",  prefix, Devart.DbForge.PostgreSql.PgSqlCompareSR.CmdLinePort,
           "=", dataSource.Port);
 
-        this.ReportBuilder.AddRecord("MainHeader", prefix, Devart.SytaTor.CompareSR.CmdLineDatabase, 
+        this.ReportBuilder.AddRecord("MainHeader", prefix, Devart.DbForge.CompareSR.CmdLineDatabase, 
           "=", dataSource.Database);
 
-        this.ReportBuilder.AddRecord("MainHeader", prefix, Devart.SytaTor.CompareSR.CmdLineServerVersion,
+        this.ReportBuilder.AddRecord("MainHeader", prefix, Devart.DbForge.CompareSR.CmdLineServerVersion,
           "=", metadataProvider.ServerInformation.ServerVersion);
       }
     }
@@ -84,7 +84,7 @@ namespace CompareAdapters
         ICommandLineOption commandLineOption;
         if (options.TryGetValue(optionInfo.MemberInfo.Name, out commandLineOption))
         {
-          this.ReportBuilder.AddRecord("Error", string.Format(Devart.SytaTor.CompareSR.CmdLineSyncOptionWarning, commandLineOption.Name));
+          this.ReportBuilder.AddRecord("Error", string.Format(Devart.DbForge.CompareSR.CmdLineSyncOptionWarning, commandLineOption.Name));
         }
       }
     }
@@ -154,7 +154,7 @@ namespace CompareAdapters
       {
         switch (reportOptions.ReportType)
         {
-          case Devart.SytaTor.Compare.ReportType.Html:
+          case Devart.DbForge.Compare.ReportType.Xlsx:
             renderer = new DataComparisonDmlReportRenderer(
             reportOptions,
             (DataComparison)comparison,
@@ -162,7 +162,7 @@ namespace CompareAdapters
             this.factory.Resolve<IDmlGenerator>());
             break;
           
-          case Devart.SytaTor.Compare.ReportType.Txt:
+          case Devart.DbForge.Compare.ReportType.Html:
             renderer = new DataComparisonScriptReportRenderer(
               reportOptions,
               (DataComparison)comparison,
@@ -170,7 +170,7 @@ namespace CompareAdapters
               this.factory.Resolve<IDmlGenerator>());
             break;
           
-          case Devart.SytaTor.Compare.ReportType.Xml:
+          case Devart.DbForge.Compare.ReportType.Csv:
             renderer = new PgSqlDataComparisonCsvRenderer(
               reportOptions,
               (DataComparison)comparison,

@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using Devart.DbForge;
 using Devart.DbForge.Compare.Cache;
 using Devart.DbForge.Compare;
-using Devart.DbForge.Compare.DataBaseModel;
 using Devart.DbForge.Compare.Report;
 
 using Devart.Shell;
-using Devart.Shell.ExceptionManaging;
 using Devart.DbForge.Common;
 using Devart.DbForge.PostgreSql;
 using Devart.Data.PostgreSql;

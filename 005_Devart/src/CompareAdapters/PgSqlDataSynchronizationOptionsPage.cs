@@ -9,10 +9,7 @@ using Devart.DbForge.Compare.Wizards;
 using Devart.Shell;
 using Devart.Shell.Wizards;
 
-using Devart.Shell.Options;
 using Devart.Shell.Common;
-using Devart.Shell.ExceptionManaging;
-using Devart.DbForge.Controls.PostgreSql;
 
 namespace CompareAdapters
 {

@@ -1,6 +1,90 @@
+using System;
+using System.Diagnostics;
+using Devart.DbMonitor;
+
 namespace CryptoTransforms
 {
-  internal class MonitorClient
+  /// <summary>Sends monitor events to the monitor application at Host:Port over the wire messages.</summary>
+  internal class MonitorClient : IDisposable
   {
+    private readonly SocketMessagePacker packer = new SocketMessagePacker();
+    private string clientName;
+
+    public string Host
+    {
+      get { return packer.Host; }
+      set { packer.Host = value; }
+    }
+
+    public int Port
+    {
+      get { return packer.Port; }
+      set { packer.Port = value; }
+    }
+
+    /// <summary>Sets the name the client introduces itself with.</summary>
+    public void XYCkVjs82M(string name)
+    {
+      clientName = name;
+    }
+
+    /// <summary>Connects and sends the startup message.</summary>
+    public void LFRkZ9QTwQ()
+    {
+      if (!packer.Open())
+        throw new InvalidOperationException("The monitor is not reachable.");
+      StartupMessage startup = new StartupMessage();
+      startup.ExeName = clientName ?? Process.GetCurrentProcess().ProcessName;
+      startup.TimeStamp = DateTime.Now;
+      packer.WriteMessage(startup);
+    }
+
+    /// <summary>Sends the start of an event.</summary>
+    public void QD6k8wpmbM(LogEvent logEvent)
+    {
+      EventStartMessage message = new EventStartMessage();
+      message.EventID = logEvent.BSveNae00E();
+      message.EventType = logEvent.EventType;
+      message.Description = logEvent.lEXeBSsmj6();
+      message.TimeStamp = logEvent.TimeStamp;
+      message.StartTime = Environment.TickCount;
+      message.ObjectName = logEvent.mT7e8I0vLT();
+      message.ObjectType = logEvent.ObjectType;
+      message.Sql = logEvent.hMGk4kJF5S();
+      Send(message);
+    }
+
+    /// <summary>Sends the end of an event.</summary>
+    public void kwAkKi5OVl(LogEvent logEvent)
+    {
+      EventEndMessage message = new EventEndMessage();
+      message.EventID = logEvent.BSveNae00E();
+      message.EventType = logEvent.EventType;
+      message.Description = logEvent.lEXeBSsmj6();
+      message.TimeStamp = logEvent.TimeStamp;
+      message.EndTime = Environment.TickCount;
+      message.Failed = logEvent.ErrorText != null ? 1 : 0;
+      message.ErrorText = logEvent.ErrorText;
+      message.RowsAffected = logEvent.RowsAffected;
+      Send(message);
+    }
+
+    private void Send(MonitorMessage message)
+    {
+      if (!packer.IsActive)
+        throw new InvalidOperationException("The monitor connection is closed.");
+      packer.WriteMessage(message);
+    }
+
+    /// <summary>Disconnects from the monitor.</summary>
+    public void f63kWc6cSW()
+    {
+      packer.Close();
+    }
+
+    public void Dispose()
+    {
+      packer.Dispose();
+    }
   }
 }

@@ -70,7 +70,10 @@ namespace CryptoTransforms
         transport = tcp;
       }
       transport.SetTimeout(connectionTimeout * 1000);
+      transport.SetErrorHandler(PgSqlConnectionErrorHandler.Instance);
       transport.Connect();
+      // Reads return what has arrived (this class buffers), rather than waiting for the whole count.
+      transport.SetBuffering(false);
       stream = transport.GetStream();
       if (sslOptions != null)
         StartSsl(host, sslOptions);
@@ -271,6 +274,11 @@ namespace CryptoTransforms
       WriteBuffer(data, 0, data.Length);
     }
 
+    public void WriteBytes(byte[] data, int offset, int count)
+    {
+      WriteBuffer(data, offset, count);
+    }
+
     public void WriteData(byte[] data)
     {
       WriteBytes(data);
@@ -337,7 +345,8 @@ namespace CryptoTransforms
       if (readLength <= 0)
       {
         readLength = 0;
-        throw new VioIsClosedException();
+        VioIsClosedException closed = new VioIsClosedException();
+        throw new PgSqlException(closed.Message, "08006", closed);
       }
     }
 
@@ -409,7 +418,10 @@ namespace CryptoTransforms
           {
             int read = stream.Read(buffer, offset, count);
             if (read <= 0)
-              throw new VioIsClosedException();
+            {
+              VioIsClosedException closed = new VioIsClosedException();
+              throw new PgSqlException(closed.Message, "08006", closed);
+            }
             offset += read;
             count -= read;
             continue;
@@ -439,6 +451,11 @@ namespace CryptoTransforms
       byte[] data = new byte[count];
       ReadInto(data, 0, count);
       return data;
+    }
+
+    public void ReadBytes(byte[] buffer, int offset, int count)
+    {
+      ReadInto(buffer, offset, count);
     }
 
     public byte[] ReadByteArray(int count)

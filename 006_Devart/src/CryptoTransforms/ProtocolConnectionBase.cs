@@ -86,6 +86,12 @@ namespace CryptoTransforms
                 GetSocketConnection().SetTimeout(a * 1000);
         }
 
+        /// <summary>The command timeout in seconds: how long a read may wait; 0 waits without limit.</summary>
+        public void SetCommandTimeout(int a)
+        {
+            SetConnectionTimeout(a);
+        }
+
         public NetworkConnection GetSocketConnection() { return connection; }
 
         public Encoding Encoding

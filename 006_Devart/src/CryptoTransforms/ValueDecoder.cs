@@ -17,6 +17,12 @@ namespace CryptoTransforms
 
     protected DbType dbType;
 
+    /// <summary>The connection's encoding for text fields (as hDXCrAwpN3).</summary>
+    protected Encoding Encoding
+    {
+      get { return hDXCrAwpN3; }
+    }
+
     protected DbType providerDbType;
 
     protected ValueDecoder(DbType dbType, DbType providerDbType, Encoding encoding)

@@ -39,7 +39,7 @@ namespace PostgreSqlMetadata
       }
       SortedList<string, object> sortedList = new SortedList<string, object>();
       AddFilterParameter(sortedList);
-      return DbForgeUtils.Format("\r\nSELECT\r\n  pi.indexrelid,\r\n  pa.attname,\r\n  {if(no_include)}pi.indnatts{else}pi.indnkeyatts AS indnatts{endif},\r\n  pi.indclass,\r\n  pa.attnum,\r\n  {if(no_collation)}NULL AS indcollation{else}pi.indcollation{endif},\r\n{if(no_sort)}  NULL AS sort_order,\r\n  NULL AS nulls_order\r\n{else}  CASE\r\n    WHEN pg_index_column_has_property(pi.indexrelid, pa.attnum, 'asc') THEN 'asc'\r\n    WHEN pg_index_column_has_property(pi.indexrelid, pa.attnum, 'desc') THEN 'desc'\r\n  END AS sort_order,\r\n  CASE\r\n    WHEN pg_index_column_has_property(pi.indexrelid, pa.attnum, 'nulls_first') THEN 'first'\r\n    WHEN pg_index_column_has_property(pi.indexrelid, pa.attnum, 'nulls_last') THEN 'last'\r\n  END AS nulls_order\r\n{endif}FROM\r\n  pg_attribute pa\r\n  LEFT JOIN pg_index pi ON pa.attrelid = pi.indexrelid\r\nWHERE pa.attrelid IN ({filter})\r\nORDER BY pi.indrelid, pi.indexrelid, pa.attnum;", sortedList);
+      return DbForgeUtils.Format("\r\nSELECT\r\n  pi.indexrelid,\r\n  pa.attname,\r\n  {if(no_include)}pi.indnatts{else}pi.indnkeyatts AS indnatts{endif},\r\n  pi.indclass,\r\n  pa.attnum,\r\n  {if(no_collation)}NULL AS indcollation{else}pi.indcollation{endif},\r\n{if(no_sort)}  NULL AS sort_order,\r\n  NULL AS nulls_order\r\n{else}  CASE\r\n    WHEN pg_index_column_has_property(pi.indexrelid, pa.attnum, 'asc') THEN 'asc'\r\n    WHEN pg_index_column_has_property(pi.indexrelid, pa.attnum, 'desc') THEN 'desc'\r\n  END AS sort_order,\r\n  CASE\r\n    WHEN pg_index_column_has_property(pi.indexrelid, pa.attnum, 'nulls_first') THEN 'first'\r\n    WHEN pg_index_column_has_property(pi.indexrelid, pa.attnum, 'nulls_last') THEN 'last'\r\n  END AS nulls_order\r\n{endif},\r\n  pi.indkey[pa.attnum - 1] AS indkey_attnum\r\nFROM\r\n  pg_attribute pa\r\n  LEFT JOIN pg_index pi ON pa.attrelid = pi.indexrelid\r\nWHERE pa.attrelid IN ({filter})\r\nORDER BY pi.indrelid, pi.indexrelid, pa.attnum;", sortedList);
     }
 
     public override void Read(IDataReader reader)
@@ -84,10 +84,9 @@ namespace PostgreSqlMetadata
       PgSqlIndexColumnReference pgSqlIndexColumnReference = index.Columns.Where((IDbObjectReference column) => column.Description == "TargetColumns").ElementAtOrDefault(columnPosition) as PgSqlIndexColumnReference;
       if (pgSqlIndexColumnReference == null)
       {
-        pgSqlIndexColumnReference = new PgSqlIndexColumnReference(reader.GetString(1))
-        {
-          Data = reader.GetInt16(4)
-        };
+        pgSqlIndexColumnReference = reader.GetInt16(8) == 0 && IndexReader.Expressions.TryGetValue(index, out var expressions) && expressions.Count > 0
+          ? new PgSqlIndexColumnReference(expressions.Dequeue()) { IsExpression = true }
+          : new PgSqlIndexColumnReference(reader.GetString(1)) { Data = reader.GetInt16(4) };
         pgSqlIndexColumnReference.Parent = index.Parent;
         index.AddReference(pgSqlIndexColumnReference);
       }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Devart.DbForge;
 using Devart.DbForge.DbObjectModels;
 using Devart.DbForge.DbObjectModels.PostgreSql;
@@ -89,7 +90,7 @@ ORDER BY pi.indrelid, pi.indexrelid;", args, '{', '}');
 			if (!string.IsNullOrEmpty(comment))
 				index.Properties.SetProperty(CommentPropertyId, comment);
 
-			// Each top-level part of index_expr is added as an expression column.
+			// Each top-level part of index_expr is kept for IndexColumnLoader, which places it in key order.
 			ReadIndexColumns(index, dr.GetString(2));
 			
 			this.SetSortedProperty(ParseOptionPairs(dr.GetString(4)), index, OptionsPropertyId);
@@ -114,10 +115,12 @@ ORDER BY pi.indrelid, pi.indexrelid;", args, '{', '}');
 			args.Add("no_partitions", Context.ServerInfo.ServerVersionNumber < 11000000);
 		}
 
+		// The expression texts of each index, taken by IndexColumnLoader in key order (where indkey is 0).
+		internal static readonly ConditionalWeakTable<PgSqlIndexModel, Queue<string>> Expressions = new ConditionalWeakTable<PgSqlIndexModel, Queue<string>>();
+
 		private void ReadIndexColumns(PgSqlIndexModel index, string expression)
 		{
-			foreach (string columnExpression in this.SplitTopLevelArguments(expression))
-				index.AddReference(new PgSqlIndexColumnReference(columnExpression) { IsExpression = true });
+			Expressions.Add(index, new Queue<string>(this.SplitTopLevelArguments(expression)));
 		}
 	}
 }

@@ -346,6 +346,13 @@ namespace PostgreSqlMetadata {
       this.AddModel(model, null);
     }
 
+    // The reference to the sequence's data type; its Object is the type model with the type's range, which
+    // DefaultMinValue/DefaultMaxValue read.
+    private IDbObjectReference EW(string typeName) {
+      IDataTypeHelper helper = Devart.Shell.ServiceManager.GetContainer(Constants.PgSqlProviderId).Resolve<IDataTypeHelper>();
+      return helper.CreateTypeReference(new List<Tuple<DataTypeModelProperty, string>> { Tuple.Create(DataTypeModelProperty.Name, typeName) }, this.GetLocation());
+    }
+
     protected override void AddFilterParameter(SortedList<string, object> parameters) {
       // This must agree with the version threshold used for partitions, because both rely on
       // catalog features from the same release.

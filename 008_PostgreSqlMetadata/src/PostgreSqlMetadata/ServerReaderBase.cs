@@ -177,7 +177,7 @@ namespace PostgreSqlMetadata {
 		/// </summary>
 		protected static IDbObjectModel FindModel(IDescribeModelCollection collection, ref int i, Predicate<IDbObjectModel> predicate) {
 			for (int j = i; j < collection.Count; j++) {
-				IDbObjectModel model = collection.Get<IDbObjectModel>(j);
+				IDbObjectModel model = collection.Get(j);
 				if (predicate(model)) {
 					i = j;
 					return model;

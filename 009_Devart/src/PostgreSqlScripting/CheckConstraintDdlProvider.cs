@@ -27,7 +27,7 @@ namespace PostgreSqlScripting
 			switch (action.Type)
 			{
 				case CreateAction:
-					return GenerateCreateSql(model);
+					return GenerateCreateSql(model, serverInfo);
 				case DropAction:
 					return GenerateDropSql(model);
 				default:
@@ -40,13 +40,13 @@ namespace PostgreSqlScripting
 
 		#region Methods
 
-		private string GenerateCreateSql(PgSqlCheckConstraintModel model)
+		private string GenerateCreateSql(PgSqlCheckConstraintModel model, IServerInformation serverInfo)
 		{
 			// The constraint's parent must be a table model; the ALTER TABLE targets its full
 			// name.
 			DbObjectModel table = (DbObjectModel)model.Parent.Object;
 
-			IModelScriptBuilder builder = ServiceManager.GetContainer(Constants.PgSqlProviderId).Resolve<IModelScriptBuilder>();
+			IModelScriptBuilder builder = ServiceManager.GetContainer(Constants.PgSqlProviderId).Resolve<IModelScriptBuilder>(serverInfo);
 			// The constraint body comes from the shared script builder, so the output reads "ALTER
 			// TABLE <table>" then "ADD <constraint body>" on the next line.
 			return string.Format("ALTER TABLE {0}\r\n   ADD {1}", table.ModelName.ValidFullName, builder.GetDdlText(model, GenerateContentType.Base));

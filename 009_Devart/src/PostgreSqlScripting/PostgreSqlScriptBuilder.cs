@@ -97,6 +97,11 @@ namespace PostgreSqlScripting
                         sb.Append(this.GetDropText(model));
                         break;
                     }
+                case GenerateContentType.Base:
+                    {
+                        sb.Append(this.GetConstraintText(model));
+                        break;
+                    }
                 case GenerateContentType.DropAndCreate:
                     {
                         sb.Append(this.GetDropText(model));
@@ -936,10 +941,6 @@ namespace PostgreSqlScripting
 
         private string GetCreateViewText(PgSqlViewModel model)
         {
-            // Recursive views return their stored definition text as is, without any generated
-            // header.
-            if (model.Properties.GetProperty<bool>(ViewIsRecursiveProperty))
-                return model.DefinitionText;
             string str = model.Properties.GetProperty<bool>(ViewIsTemporaryProperty) ? "temp " : string.Empty;
             StringBuilder sb = new StringBuilder("create or replace " + str + "view " + this.GetModelName(model));
             this.AppendStorageParameters(((IDbObjectModel) model).Properties.GetProperty<IDictionary<string, string>>(ViewStorageParametersProperty), (Func<StringBuilder>) (() => sb.AppendLine()));

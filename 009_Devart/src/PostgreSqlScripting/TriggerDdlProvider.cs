@@ -59,7 +59,7 @@ namespace PostgreSqlScripting
 
 		private string GenerateDropSql(PgSqlTriggerModel model, IOptionGroup options, IServerInformation serverInfo)
 		{
-			return string.Format("DROP TRIGGER {0}", model.ModelName.ValidFullName);
+			return string.Format("DROP TRIGGER {0} ON {1}", model.ModelName.ValidName, (model.Target ?? model.Parent).Object.ModelName.ValidFullName);
 		}
 
 		private string GenerateEnableTrigger(PgSqlTriggerModel model, IOptionGroup options, IServerInformation serverInfo)

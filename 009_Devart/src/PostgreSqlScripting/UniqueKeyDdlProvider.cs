@@ -27,7 +27,7 @@ namespace PostgreSqlScripting
 			switch (action.Type)
 			{
 				case CreateAction:
-					return GenerateCreateSql(model);
+					return GenerateCreateSql(model, serverInfo);
 				case DropAction:
 					return GenerateDropSql(model);
 				default:
@@ -40,11 +40,11 @@ namespace PostgreSqlScripting
 
 		#region Methods
 
-		private string GenerateCreateSql(PgSqlUniqueKeyModel model)
+		private string GenerateCreateSql(PgSqlUniqueKeyModel model, IServerInformation serverInfo)
 		{
 			DbObjectModel table = (DbObjectModel)model.Parent.Object;
 
-			IModelScriptBuilder builder = ServiceManager.GetContainer(Constants.PgSqlProviderId).Resolve<IModelScriptBuilder>();
+			IModelScriptBuilder builder = ServiceManager.GetContainer(Constants.PgSqlProviderId).Resolve<IModelScriptBuilder>(serverInfo);
 			// The key body comes from the shared script builder and is appended after ADD on the
 			// next line.
 			return string.Format("ALTER TABLE {0}\r\n   ADD {1}", table.ModelName.ValidFullName, builder.GetDdlText(model, GenerateContentType.Base));

@@ -1,4 +1,5 @@
 using System.Data.Common;
+using DbConnectionStringBuilder = System.Data.Common.DbConnectionStringBuilder;
 using Devart.Common;
 using Devart.Data.PostgreSql;
 using Devart.DbForge.Provider;

@@ -1,4 +1,3 @@
-using Devart.Shell.Common.Interfaces;
 using System.Runtime.InteropServices;
 using Devart.Shell;
 using Devart.DbForge;

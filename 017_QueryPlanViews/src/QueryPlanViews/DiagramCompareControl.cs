@@ -127,11 +127,11 @@ namespace QueryPlanViews
         public bool CanShowElements(IEnumerable<IQueryProfilerElement> elements)
         {
             bool hasDiagrams = false;
-            // An empty selection, or any element that is not an explain table, cannot be shown
+            // An empty selection, or any element that is not a plan diagram, cannot be shown
             // here.
             foreach (IQueryProfilerElement element in elements)
             {
-                if (element.ElementType != ProfilerElementType.QueryExplainTable)
+                if (element.ElementType != ProfilerElementType.PlanDiagram)
                 {
                     return false;
                 }

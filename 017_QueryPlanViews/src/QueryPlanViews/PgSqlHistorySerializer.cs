@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Devart.DbForge.Common.PostgreSql;
 using Devart.DbForge.QueryProfiler;
-using Devart.DbForge.Resources;
 using Devart.Shell;
 
 namespace QueryPlanViews

@@ -11,7 +11,6 @@ using System.Xml;
 using Devart.Data.PostgreSql;
 using Devart.DbForge;
 using Devart.DbForge.Documents.ParametersEditor;
-using Devart.DbForge.Resources;
 using Devart.Shell;
 
 namespace QueryPlanViews
@@ -145,19 +144,22 @@ namespace QueryPlanViews
 			{
 				command.CommandText = this.BuildExplainCommand();
 				// Only the first column of the first row is read; no rows gives a null plan.
-				IDataReader dataReader = command.ExecuteReader();
-				PlanNode planNode;
-				if (!dataReader.Read())
+				// The reader is closed before the ROLLBACK in finally runs on the same connection.
+				using (IDataReader dataReader = command.ExecuteReader())
 				{
-					planNode = null;
-				}
-				else
-				{
-					planNode = new PlanNode(dataReader.GetString(0));
-					planNode.StatementText = this.queryText;
-				}
+					PlanNode planNode;
+					if (!dataReader.Read())
+					{
+						planNode = null;
+					}
+					else
+					{
+						planNode = new PlanNode(dataReader.GetString(0));
+						planNode.StatementText = this.queryText;
+					}
 
-				return planNode;
+					return planNode;
+				}
 			}
 			catch (PgSqlException ex)
 			{

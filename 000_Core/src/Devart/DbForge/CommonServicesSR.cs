@@ -14,5 +14,11 @@ namespace Devart.DbForge
         public static string UserSettings_ProfilerPrint => "Query Profiler Print";
 
         public static string UserSettings_ProfilerPrintDescription => "Page and print settings of the Query Profiler";
+
+        public static string ProfilerHistoryMenu => "Profiler History";
+
+        public static string Connection => "Connection";
+
+        public static string SqlMenu => "SQL";
     }
 }

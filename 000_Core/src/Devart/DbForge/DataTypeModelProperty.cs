@@ -8,6 +8,7 @@ namespace Devart.DbForge
         Precision,
         Scale,
         Dimension,
-        HasBrackets
+        HasBrackets,
+        ArrayDimentions
     }
 }

@@ -7,7 +7,7 @@ namespace Devart.DbForge
     /// The object cache of one connection: one instance per full name and class, made on first request from the
     /// constructor arguments given, with how fully each is described.
     /// </summary>
-    public class DbObjectManager
+    public class DbObjectManager : IDbObjectManager
     {
         private readonly Dictionary<string, IDbObject> objects = new Dictionary<string, IDbObject>(StringComparer.Ordinal);
         private readonly Dictionary<IDbObject, CacheItemState> states = new Dictionary<IDbObject, CacheItemState>();
@@ -62,7 +62,7 @@ namespace Devart.DbForge
         }
 
         /// <summary>Marks a changed object to be described again on next use.</summary>
-        public void ModifyObject(IDbObject dbObject)
+        public void ModifyObject(IDbObject dbObject, bool withChildren = false)
         {
             SetObjectCacheState(dbObject, CacheItemState.Minimal);
         }

@@ -60,6 +60,9 @@ namespace Devart.DbForge
         public static readonly DbObjectType CteTable = Next("CteTable");
         public static readonly DbObjectType ColumnPrefix = Next("ColumnPrefix");
         public static readonly DbObjectType ColumnAlias = Next("ColumnAlias");
+        public static readonly DbObjectType Sql92DataType = Next("Sql92DataType");
+        public static readonly DbObjectType Synonym = Next("Synonym");
+        public static readonly DbObjectType Variable = Next("Variable");
 
         public static readonly DbObjectType SystemDataTypes = SystemDataType | SystemSuperType;
         public static readonly DbObjectType AllDataTypes = SystemDataType | UserDataType | UserTableType | SystemSuperType | CollectionType;
@@ -87,6 +90,12 @@ namespace Devart.DbForge
             names.Add(new KeyValuePair<string, DbObjectType>(name, type));
             return type;
         }
+
+        /// <summary>The single kinds a set holds.</summary>
+        public static IEnumerable<DbObjectType> KindsOf(BitSet set) => names.Select(p => p.Value).Where(kind => !ReferenceEquals(set, null) && set.Contains(kind)).ToList();
+
+        /// <summary>The kinds of a plain bit set (the masks of the completion core) as a DbObjectType.</summary>
+        public static DbObjectType From(BitSet set) => set as DbObjectType ?? new DbObjectType(set);
 
         public static DbObjectType operator |(DbObjectType a, DbObjectType b) => new DbObjectType((BitSet)a | b);
 

@@ -32,5 +32,7 @@ namespace Devart.DbForge
         public static string OrderMenu => "Order";
 
         public static string LayoutMenu => "Layout";
+
+        public static string HorizontalSpacingMenu => "Horizontal Spacing";
     }
 }

@@ -13,6 +13,12 @@ namespace Devart.DbForge
 
         public string ConvertType { get; set; }
 
+        /// <summary>The column's own type name (ConvertType is the type it is converted to).</summary>
+        public string ColumnType { get; set; }
+
+        /// <summary>What a SELECT reads instead of the bare column name (a cast, a trim...); null for the column itself.</summary>
+        public string Expression { get; set; }
+
         public int? ColumnPrecision { get; set; }
 
         public int? ColumnScale { get; set; }

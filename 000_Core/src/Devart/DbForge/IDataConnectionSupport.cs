@@ -11,7 +11,7 @@ namespace Devart.DbForge
     /// A provider's access to one connection: its connection string and server information, a pool of
     /// provider connections handed out by Lock/Unlock, commands, scripts, data tables, and the object tree.
     /// </summary>
-    public interface IDataConnectionSupport : ICloneable
+    public interface IDataConnectionSupport : ICloneable, DbObjects.IDbObjectDescriberHost
     {
         Guid Provider { get; }
 
@@ -29,7 +29,7 @@ namespace Devart.DbForge
 
         IIocContainer Container { get; }
 
-        DbObjectManager DbObjectManager { get; }
+        IDbObjectManager DbObjectManager { get; }
 
         IDataConnection DataConnection { get; set; }
 
@@ -58,7 +58,7 @@ namespace Devart.DbForge
         IDbConnectionExtension CreateIDbConnection();
 
         /// <summary>Takes a connection of the pool (opened, on the database when one is named) for the caller's use.</summary>
-        IDbConnectionExtension LockIDbConnection(string database);
+        IDbConnectionExtension LockIDbConnection(string database = null);
 
         /// <summary>Gives a locked connection back to the pool; <paramref name="remove"/> closes it instead.</summary>
         void UnlockIDbConnection(IDbConnection connection, bool restoreDatabase, bool remove);

@@ -1,7 +1,7 @@
 namespace Devart.DbForge
 {
     /// <summary>An object of a database (database, schema, table, column...) read from a connection.</summary>
-    public interface IDbObject
+    public interface IDbObject : DbObjects.IDbObjectDescriberHost
     {
         string Name { get; set; }
 
@@ -10,11 +10,27 @@ namespace Devart.DbForge
         /// <summary>The kind of the object, for example "Table" or "Database".</summary>
         string ObjectType { get; }
 
+        string SchemaName { get; }
+
         IDataConnectionSupport ConnectionSupport { get; }
 
         IServerInformation ServerInformation { get; }
 
         /// <summary>Reads the named parts of the object's description from the server.</summary>
+        /// <summary>The object's id on the server (the oid).</summary>
+        long ObjectId { get; }
+
+        /// <summary>The owner name: the database for schema objects, the table for triggers.</summary>
+        string Owner { get; }
+
+        /// <summary>The object model this object was made from or describes to.</summary>
+        IDbObjectModel Model { get; }
+
+        /// <summary>The object this one belongs to (the table of a column), or null.</summary>
+        IDbObject OwnerObject { get; }
+
+        string GetDatabaseName();
+
         void PartialDescribe(bool force, params string[] data);
     }
 }

@@ -15,6 +15,8 @@ namespace Devart.DbForge
 
         string RootUID { get; set; }
 
+        bool IsSystem { get; set; }
+
         ILocation Location { get; }
 
         IDbObjectReference Parent { get; set; }

@@ -6,6 +6,9 @@ namespace Devart.DbForge
     {
         bool IsUnique { get; set; }
 
+        /// <summary>The qualified name (for messages).</summary>
+        string FullName { get; }
+
         IEnumerable<IDbObjectReference> Columns { get; }
     }
 }

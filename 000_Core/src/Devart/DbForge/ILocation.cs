@@ -4,5 +4,7 @@ namespace Devart.DbForge
     public interface ILocation
     {
         string Name { get; }
+
+        LocationType Type { get; }
     }
 }

@@ -13,9 +13,6 @@ namespace Devart.DbForge
         public static readonly Guid SqlSearch = new Guid("5A0C1F3E-2B7D-4E59-8C61-0D9E7A4B3C03");
         public static readonly Guid DataSource = new Guid("5A0C1F3E-2B7D-4E59-8C61-0D9E7A4B3C04");
         public static readonly Guid Summary = new Guid("5A0C1F3E-2B7D-4E59-8C61-0D9E7A4B3C05");
-        public static readonly Guid GroupAndSortWindow = new Guid("5A0C1F3E-2B7D-4E59-8C61-0D9E7A4B3C06");
-        public static readonly Guid ScripErrorsToolWindow = new Guid("5A0C1F3E-2B7D-4E59-8C61-0D9E7A4B3C07");
-        public static readonly Guid ToolboxWindow = new Guid("5A0C1F3E-2B7D-4E59-8C61-0D9E7A4B3C08");
         public static readonly Guid PropertyBrowser = Devart.Shell.ShellToolWindows.PropertyBrowser;
         public static readonly Guid Output = Devart.Shell.ShellToolWindows.Output;
     }

@@ -121,7 +121,7 @@ namespace App.Activation
 					// The manual request is built from the current key, the hardware ID and the
 					// lock code. This happens each time Manual is entered, so a key edited in
 					// Online mode is carried over.
-					this.GetActivationService().SetActivationRequest(new Devart.LicensingService.ActivationRequest(this.GetProductInfo(), this.ActivationKey, LicenseState.LicenseManager2.HardwareID, this.licenseManager.Parameters.LockFlags.ToLockCode()));
+					this.GetActivationService().SetActivationRequest(new Devart.LicensingService.ActivationRequest(this.GetProductInfo(), this.ActivationKey, LicenseState.LicenseManager2.HardwareID, this.licenseManager.Parameters.LockFlags?.GetLockFlags() ?? default(Devart.LicensingService.LockFlags)));
 					this.UpdateTitle();
 					this.NoteStatus = ((this.lastResult != null && !this.lastResult.Severity.IsOK()) ? new Devart.Windows.Forms.Data.Status(Devart.Windows.Forms.Data.StatusKind.Warning, this.BuildErrorText(this.lastResult, this.mode)) : new Devart.Windows.Forms.Data.Status(Devart.Windows.Forms.Data.StatusKind.Information, Devart.DbForge.TrialRes.ActivationForm_ActivationHelp));
 				}
@@ -453,7 +453,7 @@ namespace App.Activation
 			// The form closes only for a run that asked for it, and only when the loaded licence
 			// is the Express edition or the result is OK with no restart pending. When a restart
 			// is possible, the dialog stays open so the close button can offer it.
-			if (closeAfterActivate && ((this.activator.License != null && this.activator.License.GetLicenseEdition() == global::Licensing.Express.ExpressLicense.ExpressEdition) || (this.lastResult != null && this.lastResult.Severity.IsOK() && !this.activator.CanRestart())))
+			if (closeAfterActivate && ((this.activator.License != null && this.activator.License.GetSource() == global::Licensing.Express.ExpressLicense.ExpressEdition) || (this.lastResult != null && this.lastResult.Severity.IsOK() && !this.activator.CanRestart())))
 			{
 				((System.Windows.Forms.Form)this.GetContext()).Close();
 			}

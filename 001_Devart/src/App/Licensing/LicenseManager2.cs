@@ -182,7 +182,7 @@ namespace App.Licensing
                 ResetLicenseStatus();
                 result = GetActivator().Activate(Parameters, product, key, LicenseState.LicenseManager2.HardwareID);
 
-                if (result.ErrorCode == LisenseActivationResultCode.Success)
+                if (result.ErrorCode == bv.ActivationErrorCode.None)
                 {
                     // The pending key is set only by ActivateLicenseWatched, so after a plain
                     // ActivateLicense it is usually null and nothing is stored here.
@@ -281,7 +281,7 @@ namespace App.Licensing
                 IActivationResult result = dw.Activate(Parameters, product, key, LicenseState.LicenseManager2.HardwareID,
                     activationCancel, cleanupLicense);
 
-                if (result.ErrorCode == LisenseActivationResultCode.Success)
+                if (result.ErrorCode == bv.ActivationErrorCode.None)
                     OnLicenseUpdated(product, true);
 
                 return result;
@@ -588,7 +588,7 @@ namespace App.Licensing
 
         private void OnLicenseProviderWatcher_licenseChanged_Event(object sender, LicenseChangedEventArgs e)
         {
-            DispatcherExtensions.BeginInvoke(ServiceLocator.GetDispatcher(), new Action(() => OnLicenseUpdated(e.Product, e.IsValid())));
+            DispatcherExtensions.BeginInvoke(ServiceLocator.GetDispatcher(), new Action(() => OnLicenseUpdated(e.Product, e.IsValid)));
         }
     }
 }

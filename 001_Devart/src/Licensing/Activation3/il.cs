@@ -118,7 +118,7 @@ namespace Licensing.Status
         /// Also marked SpecialName; the key is exposed through a method rather than a property.
         /// </summary>
         [SpecialName]
-        string GetActivationKey();
+        string GetSource();
 
         string LicenseNumber { get; }
 
@@ -139,6 +139,18 @@ namespace Licensing.Status
         string HardwareID { get; }
 
         Devart.Shell.ILicenseOwner Owner { get; }
+
+        /// <summary>True when the licence is malformed (no edition).</summary>
+        bool CheckLicenseValid();
+
+        bool HasExpired();
+
+        /// <summary>True when the licence is there but cannot be used yet, so the unlicensed edition applies.</summary>
+        bool IsPendingActivation();
+
+        System.Collections.SortedList GetKeyValues();
+
+        System.Collections.SortedList GetProperties();
 
         void Refresh();
     }

@@ -26,6 +26,8 @@ using Licensing.Registry;
 using Licensing.Status;
 using Licensing.Storage;
 using ServiceLocation;
+using AppHost;
+using ActivationTypes;
 
 namespace Licensing.Storage
 {
@@ -44,6 +46,11 @@ namespace Licensing.Storage
 			this.path = path;
 			this.hardwareId = hardwareId;
 			this.productInfo = productInfo;
+		}
+
+		public LicenseFile(IProductInfo productInfo, LicenseSettings settings, string hardwareId)
+			: this(productInfo, Path.Combine(settings.GetLicenseFolder(), BuildFileName(productInfo, hardwareId)), hardwareId)
+		{
 		}
 
 		public string GetFilePath()
@@ -358,6 +365,12 @@ namespace Licensing.Express
 			return innerLicense.IsExpired;
 		}
 
+		public bool IsPendingActivation() => false;
+
+		public SortedList GetKeyValues() => KeyValueList;
+
+		public SortedList GetProperties() => KeyValueList;
+
 		public bool CheckLicenseValid()
 		{
 			return innerLicense.CheckLicenseValid();
@@ -601,6 +614,16 @@ namespace Licensing.File
 		{
 			return currentVersion;
 		}
+
+		public bool CheckLicenseValid() => Invalid;
+
+		public bool HasExpired() => IsExpired;
+
+		public bool IsPendingActivation() => Invalid;
+
+		public SortedList GetKeyValues() => KeyValueList;
+
+		public SortedList GetProperties() => KeyValueList;
 
 		private void SetIsCurrentVersion(bool value)
 		{
@@ -968,6 +991,8 @@ namespace Licensing.Activation2
 		{
 			return false;
 		}
+
+		public bool GetIsTrial() => isTrial;
 
 		public void Lock()
 		{

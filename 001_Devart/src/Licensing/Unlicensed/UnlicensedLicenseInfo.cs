@@ -23,7 +23,7 @@ namespace Licensing.Unlicensed
             };
         }
 
-        public string GetId() => id;
+        public string GetSource() => id;
 
         public bool Licensed => false;
 
@@ -48,6 +48,12 @@ namespace Licensing.Unlicensed
         public bool IsExpired => false;
 
         public bool IsPendingActivation() => false;
+
+        public bool CheckLicenseValid() => false;
+
+        public bool HasExpired() => false;
+
+        public SortedList GetKeyValues() => props;
 
         public void Refresh()
         {

@@ -24,6 +24,7 @@ namespace Devart.DbForge
         public static string CmdLineDescReportFormat => "The report format: html, csv or xlsx (html by default).";
         public static string CmdLineDescSync => "Synchronizes the target: writes the synchronization script to the file, or, without a file, executes it on the target.";
         public static string CmdLineDescLog => "Writes the console output to the file too.";
+        public static string CmdLineDescMappings => "Schema pairs to compare: source=target, separated by ',' (with /mapping:SelectedOnly only these).";
         public static string CmdLineDescOption => "yes or no";
         public static string CmdLineComparing => "Comparing {0} with {1}...";
         public static string CmdLineObjectResult => "{0}: {1}";
@@ -46,6 +47,8 @@ namespace Devart.DbForge
         public static string DataSynchronizationSummaryPage_Caption => "Summary";
         public static string DataSynchronizationSummaryPage_Description => "Review the synchronization actions.";
         public static string DataSynchronizationWizardCaption => "Data Synchronization";
+        public static string DataComparisonWizardCaption => "New Data Comparison";
+        public static string DataComparisonDocumentCaption => "Data Comparison";
         public static string DataSynchronizationWizardConfirmation => "The data of {0} will be changed. Go on?";
         public static string ScriptDisablingDmlTriggers => "Disable DML triggers on {0}";
         public static string ScriptEnablingDmlTriggers => "Enable DML triggers on {0}";

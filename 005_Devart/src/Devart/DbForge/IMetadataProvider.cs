@@ -9,6 +9,8 @@ namespace Devart.DbForge
 
         bool IsValid { get; }
 
+        IServerInformation ServerInformation { get; }
+
         void Close();
     }
 }

@@ -191,6 +191,8 @@ namespace Devart.Common
       switch (commandType)
       {
         case CommandType.StoredProcedure:
+          // The call is built from the parameter collection, so it exists even when no parameter was added.
+          DbParameterCollection.GetType();
           return CreateStoredProcSql(commandText);
         case CommandType.TableDirect:
           return "SELECT * FROM " + commandText;

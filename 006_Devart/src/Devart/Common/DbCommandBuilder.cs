@@ -13,7 +13,7 @@ namespace Devart.Common
   public abstract class DbCommandBuilder : System.Data.Common.DbCommandBuilder, IDbCommandBuilder
   {
     private bool quoted;
-    private RefreshMode refreshMode = RefreshMode.Disable;
+    private Devart.Data.PostgreSql.RefreshMode refreshMode = Devart.Data.PostgreSql.RefreshMode.Disable;
     private string keyFields = string.Empty;
     private string updatingTable = string.Empty;
     private string updatingFields = string.Empty;
@@ -30,7 +30,7 @@ namespace Devart.Common
       set { quoted = value; }
     }
 
-    public RefreshMode RefreshMode
+    public Devart.Data.PostgreSql.RefreshMode RefreshMode
     {
       get { return refreshMode; }
       set { refreshMode = value; }
@@ -100,6 +100,12 @@ namespace Devart.Common
         return;
       schemaRows = new DataRow[table.Rows.Count];
       table.Rows.CopyTo(schemaRows, 0);
+    }
+
+    /// <summary>Lets the framework builder fill in the generated command of a row being updated.</summary>
+    protected void RowUpdatingHandler(object sender, RowUpdatingEventArgs e)
+    {
+      RowUpdatingHandler(e);
     }
 
     protected virtual void AddRefreshSql(IDbCommand command, string[] fields, bool useColumnsForParameterNames, StatementType statementType)

@@ -15,6 +15,12 @@ namespace Devart.Common
     internal static readonly object EventInternalRowUpdating = new object();
     internal static readonly object EventInternalRowUpdated = new object();
 
+    /// <summary>The name of the source table a reader fills when none is named.</summary>
+    protected new string DefaultSourceTableName
+    {
+      get { return System.Data.Common.DbDataAdapter.DefaultSourceTableName; }
+    }
+
     /// <summary>Lets a derived adapter adjust the columns of tables it has just filled.</summary>
     protected virtual void CustomizeDataTableColumns(DataTable[] tables)
     {

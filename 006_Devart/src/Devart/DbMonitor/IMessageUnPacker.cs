@@ -1,6 +1,10 @@
 namespace Devart.DbMonitor
 {
+  /// <summary>Reads the monitor wire messages' integers and strings.</summary>
   internal interface IMessageUnPacker
   {
+    int ReadInteger();
+
+    string ReadString();
   }
 }

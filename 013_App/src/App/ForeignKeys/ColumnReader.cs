@@ -31,8 +31,8 @@ namespace App.ForeignKeys
 			int id = reader.GetInt32(0);
 			string name = reader.GetString(1);
 			
-			var dataType = ColumnTypeInfo.Parse(reader.GetString(2));
-			dataType.SetArrayDimensions(reader.GetInt32(5));
+			var dataType = ColumnTypeInfo.LoadFromScript(reader.GetString(2));
+			dataType?.SetDimension(reader.GetInt32(5));
 
 			var tvDeclaration = new ColumnDeclaration(id, name, dataType, Location);
 			tvDeclaration.Description = reader.GetString(4);

@@ -115,9 +115,13 @@ namespace App.ForeignKeys
         }
 
         private ColumnTypeInfo(ColumnTypeInfo src)
-            : base(src.Name, src.Precision, src.Scale, src.Length)
+            : base(src.Name)
         {
             this.schemaName = src.schemaName;
+            Length = src.Length;
+            Precision = src.Precision;
+            Scale = src.Scale;
+            dimension = src.dimension;
         }
 
         public override string DefaultValue

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Devart.DbForge.DeclarationRepository;
 using Devart.Shell;
 
@@ -33,8 +34,7 @@ namespace App.ForeignKeys
 			if (string.IsNullOrEmpty(members))
 				return;
 
-			// Columns must already be loaded, since conkey numbers are mapped by position: key 3
-			// becomes the third column.
+			// Columns must already be loaded; conkey numbers are attnums, which are the column ids.
 			IList<IDeclaration> loColumns = table.Members.GetMembersOfType(DeclarationType.Column);
 			if (loColumns == null || loColumns.Count == 0)
 				return;
@@ -45,10 +45,11 @@ namespace App.ForeignKeys
 			foreach (string colName in loColNames)
 			{
 				int colNum;
-				// Numbers that don't parse or lie outside 1..column count are skipped.
-				if (int.TryParse(colName, out colNum) && colNum >= 1 && colNum <= loColumns.Count)
+				// Numbers that don't parse or name no loaded column are skipped.
+				IDeclaration column;
+				if (int.TryParse(colName, out colNum) && (column = loColumns.FirstOrDefault(c => c.Id == colNum)) != null)
 				{
-					loIndex.Columns.Add(loColumns[colNum - 1].Name);
+					loIndex.Columns.Add(column.Name);
 				}
 			}
 

@@ -11,7 +11,7 @@ namespace Devart.DbForge
     /// The dialog that asks for what a connection lacks (a password not saved): it shows where the connection goes
     /// (the info lines), the provider's authentication groups, and writes what the user gave into the connection string.
     /// </summary>
-    public class ConnectFormBase : Form
+    public class ConnectFormBase : Form, IDataConnectionPromptDialog
     {
         private readonly FlowLayoutPanel infoPanel = new FlowLayoutPanel { Dock = DockStyle.Top, FlowDirection = FlowDirection.TopDown, AutoSize = true };
         private readonly Panel groupsPanel = new Panel { Dock = DockStyle.Top, AutoSize = true };

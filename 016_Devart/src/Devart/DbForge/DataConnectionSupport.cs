@@ -32,7 +32,7 @@ namespace Devart.DbForge
 
         public IIocContainer Container { get; }
 
-        public DbObjectManager DbObjectManager { get; } = new DbObjectManager();
+        public IDbObjectManager DbObjectManager { get; } = new DbObjectManager();
 
         public object StructureSyncRoot { get; } = new object();
 
@@ -157,7 +157,7 @@ namespace Devart.DbForge
         }
 
         /// <summary>A connection of the pool, open and on the database given (else the current one), kept for the caller until unlocked.</summary>
-        public IDbConnectionExtension LockIDbConnection(string database)
+        public IDbConnectionExtension LockIDbConnection(string database = null)
         {
             string target = string.IsNullOrEmpty(database) ? Database : database;
             IDbConnectionExtension connection = null;
@@ -292,6 +292,13 @@ namespace Devart.DbForge
         }
 
         protected virtual IDbCommandExtension TuneCommand(IDbCommandExtension command) => command;
+
+        /// <summary>A row a data table could not read: traced; reading goes on unless the error leaves the connection unusable.</summary>
+        protected void ProcessTableFillError(object sender, FillErrorEventArgs e)
+        {
+            Devart.Shell.Common.Tracer.WriteException(e.Errors);
+            e.Continue = !IsFatalError(e.Errors);
+        }
 
         /// <summary>True when the statement only reads, so it can run again (for example to refresh a result).</summary>
         protected virtual bool CanReexecute(string statement) => true;

@@ -1,9 +1,10 @@
 using System;
+using Devart.Shell;
 
 namespace Devart.DbForge
 {
-    /// <summary>The base of a provider's description.</summary>
-    public class DatabaseProvider : IDatabaseProvider
+    /// <summary>The base of a provider's description; it makes the provider's objects through the provider's object factory.</summary>
+    public class DatabaseProvider : IDatabaseProvider, IFactory
     {
         public DatabaseProvider(Guid id, Guid moduleId, string name)
         {
@@ -17,5 +18,10 @@ namespace Devart.DbForge
         public Guid ModuleId { get; }
 
         public string Name { get; }
+
+        public object CreateObject(string objectType)
+        {
+            return ServiceManager.GetContainer(Id).Resolve<IDatabaseProviderObjectFactory>().CreateObject(objectType);
+        }
     }
 }

@@ -10,13 +10,11 @@ using DevExpress.Utils;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors;
 using Devart.Shell;
-using Devart.Shell.Utils;
 using Devart.Shell.Controls;
 using Devart.Shell.UI;
 using Wintellect.PowerCollections;
 
 using Devart.DbForge.Utils;
-using Devart.DbForge.DbObjectControllers;
 
 using ConnectionSettings;
 

@@ -16,7 +16,6 @@ namespace Devart.DbForge
   using Devart.Shell.Common.Utils;
   using Devart.Shell.Controls;
   using Devart.Shell.LanguageService;
-  using Devart.Shell.Settings;
 
   /// <summary>
   /// Represents Preview form for changes.

@@ -5,15 +5,16 @@ using System.Data;
 using Devart.Common;
 using Devart.DbForge.Data;
 using Devart.Shell;
+using Devart.Shell.Common.AsyncOperation;
 
 namespace Devart.DbForge
 {
     /// <summary>
     /// Runs a script statement by statement: the lexer of the provider splits it at semicolons, each statement goes
     /// through the dynamic parameters, runs on one connection and reports its rows or its error (with the line and
-    /// position in the script). The run stops at the first error or when cancelled.
+    /// position in the script). The run stops at the first error (unless PropertyStopOnError is off) or when cancelled.
     /// </summary>
-    public abstract class SqlExecutor : ISqlExecutor
+    public abstract class SqlExecutor : AsyncOperation, ISqlExecutor
     {
         /// <summary>The parameters the user gave last time, kept for the next run.</summary>
         protected IDbCommandExtension paramCommand;
@@ -29,8 +30,9 @@ namespace Devart.DbForge
         protected ErrorCategory infoMessageType = ErrorCategory.Error;
 
         private readonly ArrayList errors = new ArrayList();
-        private volatile bool cancelRequested;
-        private volatile bool executing;
+        private bool stopOnError = true;
+        private bool showErrorMessages;
+        private bool succeeded;
 
         protected SqlExecutor()
         {
@@ -50,6 +52,8 @@ namespace Devart.DbForge
 
         public IDbConnection Connection { get; set; }
 
+        public string Sql { get; set; }
+
         public string Moniker { get; set; }
 
         public IErrorProvider ErrorProvider { get; set; }
@@ -63,22 +67,39 @@ namespace Devart.DbForge
         /// <summary>An error moves the editor's caret to its place.</summary>
         public bool NavigateToError { get; set; }
 
-        public bool Executing => executing;
-
-        public bool Cancelled => cancelRequested;
-
         public IList Errors => errors;
 
         protected virtual Guid EditorFactoryId => Guid.Empty;
 
         public event EventHandler<SqlStatementExecutedEventArgs> StatementExecuted;
 
-        public virtual bool IsPropertySupported(string propertyName) => false;
+        /// <summary>PropertyStopOnError: the run stops at the first failing statement (on by default); ShowErrorMessages: errors are also shown in a message box.</summary>
+        public virtual bool IsPropertySupported(string propertyName) => propertyName == "PropertyStopOnError" || propertyName == "ShowErrorMessages";
 
-        public virtual object GetProperty(string propertyName) => null;
+        public virtual object GetProperty(string propertyName)
+        {
+            switch (propertyName)
+            {
+                case "PropertyStopOnError":
+                    return stopOnError;
+                case "ShowErrorMessages":
+                    return showErrorMessages;
+                default:
+                    return null;
+            }
+        }
 
         public virtual void SetProperty(string propertyName, object value)
         {
+            switch (propertyName)
+            {
+                case "PropertyStopOnError":
+                    stopOnError = (bool)value;
+                    break;
+                case "ShowErrorMessages":
+                    showErrorMessages = (bool)value;
+                    break;
+            }
         }
 
         protected virtual Lexer GetLexer(string text) => new Lexer(text, null, ";", LexerBehavior.None);
@@ -119,11 +140,20 @@ namespace Devart.DbForge
             return result;
         }
 
+        /// <summary>Runs the script here; false when a statement failed or the run was cancelled.</summary>
         public bool Execute(string script)
         {
+            Sql = script;
+            Start(true);
+            if (Error != null)
+                throw Error;
+            return succeeded;
+        }
+
+        protected override void DoWork()
+        {
             errors.Clear();
-            cancelRequested = false;
-            executing = true;
+            succeeded = false;
             IDbConnection connection = Connection;
             bool locked = false;
             try
@@ -134,19 +164,23 @@ namespace Devart.DbForge
                     connection = connectionSupport.LockIDbConnection(null);
                     locked = true;
                 }
-                foreach (StatementInfo statement in SplitStatements(script))
+                bool failed = false;
+                foreach (StatementInfo statement in SplitStatements(Sql ?? string.Empty))
                 {
-                    if (cancelRequested)
-                        return false;
+                    if (CancelRequested)
+                        return;
                     StatementInfo = statement;
                     if (!ExecuteStatement(connection, statement))
-                        return false;
+                    {
+                        failed = true;
+                        if (stopOnError || CancelRequested)
+                            return;
+                    }
                 }
-                return !cancelRequested;
+                succeeded = !failed && !CancelRequested;
             }
             finally
             {
-                executing = false;
                 if (locked)
                     connectionSupport.UnlockIDbConnection(connection, false, false);
             }
@@ -166,7 +200,7 @@ namespace Devart.DbForge
                 {
                     if (!PrepareParameters(connection))
                     {
-                        cancelRequested = true;
+                        Cancel();
                         return false;
                     }
                 }
@@ -183,7 +217,7 @@ namespace Devart.DbForge
                         if (reader.FieldCount > 0)
                             result = ReadResult(reader);
                     }
-                    while (!cancelRequested && reader.NextResult());
+                    while (!CancelRequested && reader.NextResult());
                     recordsAffected = reader.RecordsAffected;
                 }
             }
@@ -191,6 +225,8 @@ namespace Devart.DbForge
             {
                 IList statementErrors = ProcessErrorParsing(statement, e.Message, e);
                 errors.AddRange(statementErrors);
+                if (showErrorMessages)
+                    ServiceManager.Messages.ShowError(null, e.Message);
                 StatementExecuted?.Invoke(this, new SqlStatementExecutedEventArgs(statement.StatementText, statement.StartLine, result, recordsAffected, e, statementErrors));
                 return false;
             }
@@ -235,24 +271,12 @@ namespace Devart.DbForge
                 table.Columns.Add(unique, typeof(object));
             }
             var values = new object[reader.FieldCount];
-            while (!cancelRequested && reader.Read())
+            while (!CancelRequested && reader.Read())
             {
                 reader.GetValues(values);
                 table.Rows.Add(values);
             }
             return table;
-        }
-
-        public void Cancel()
-        {
-            cancelRequested = true;
-            if (executing)
-                DoCancel();
-        }
-
-        /// <summary>Stops the command on the server; the base only marks the run as cancelled.</summary>
-        protected virtual void DoCancel()
-        {
         }
 
         protected virtual void TuneCommand(IDbCommandExtension command)

@@ -1,6 +1,9 @@
 // Stand-in for DevExpress DevExpress.XtraEditors.LabelControl: a thin WinForms class with only the members the parts call.
+// With AllowHtmlString, a click on a label whose text holds <href=link>...</href> raises HyperlinkClick with the first link.
+using System;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
@@ -15,7 +18,23 @@ namespace DevExpress.XtraEditors
             AutoSize = true;
         }
 
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+
+        public IStyleController StyleController { get; set; }
+
         public bool AllowHtmlString { get; set; }
+
+        public LabelAutoSizeMode AutoSizeMode { get; set; }
+
+        public event HyperlinkClickEventHandler HyperlinkClick;
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            Match link = AllowHtmlString ? Regex.Match(text, "<href\\s*=\\s*\"?([^\">]*)\"?\\s*>(.*?)</href>", RegexOptions.IgnoreCase) : Match.Empty;
+            if (link.Success)
+                HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Link = link.Groups[1].Value, Text = link.Groups[2].Value });
+        }
 
         public new BorderStyles BorderStyle
         {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public class SimpleButton : Button
+    public class SimpleButton : BaseButton
     {
         private readonly System.Windows.Forms.ToolTip toolTip = new System.Windows.Forms.ToolTip();
         private string toolTipText;

@@ -6,8 +6,10 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace DevExpress.XtraGrid
 {
     /// <summary>A grid over a DataGridView bound to the data source; its MainView is a GridView.</summary>
-    public class GridControl : UserControl
+    public class GridControl : UserControl, System.ComponentModel.ISupportInitialize
     {
+        private GridView mainView;
+
         private readonly DataGridView dataGridView;
 
         public GridControl()
@@ -23,12 +25,32 @@ namespace DevExpress.XtraGrid
                 AutoGenerateColumns = true
             };
             Controls.Add(dataGridView);
-            MainView = new GridView(this);
+            mainView = new GridView(this);
         }
 
         public DataGridView DataGridView => dataGridView;
 
-        public GridView MainView { get; }
+        /// <summary>The view the grid shows (a designer assigns its own view and then the view's GridControl).</summary>
+        public GridView MainView
+        {
+            get => mainView;
+            set
+            {
+                mainView = value;
+                if (value != null && value.GridControl != this)
+                    value.GridControl = this;
+            }
+        }
+
+        public System.Collections.Generic.List<DevExpress.XtraGrid.Views.Base.BaseView> ViewCollection { get; } = new System.Collections.Generic.List<DevExpress.XtraGrid.Views.Base.BaseView>();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
 

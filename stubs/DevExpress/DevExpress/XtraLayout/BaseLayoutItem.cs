@@ -42,6 +42,29 @@ namespace DevExpress.XtraLayout
 
         public bool TextVisible { get; set; } = true;
 
+        public string Name { get; set; }
+
+        public virtual string Text { get; set; }
+
+        public string CustomizationFormText { get; set; }
+
+        public Size TextSize { get; set; }
+
+        public DevExpress.Utils.Locations TextLocation { get; set; }
+
+        /// <summary>Takes the item out of the layout (into the customization form, which the stand-in does not show).</summary>
+        public void HideToCustomization()
+        {
+            if (Owner == null)
+                return;
+            for (int i = 0; i < Owner.Items.Count; i++)
+                if (Owner.Items[i] == this)
+                {
+                    Owner.Items.RemoveAt(i);
+                    break;
+                }
+        }
+
         public void BeginInit()
         {
         }

@@ -19,6 +19,10 @@ namespace DevExpress.XtraLayout
 
         public bool ShowInCustomizationForm { get; set; }
 
+        public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+
         public void Clear() => Items.Clear();
 
         internal void Attach(BaseLayoutItem item)

@@ -20,9 +20,23 @@ namespace Devart.Shell
         {
         }
 
+        /// <summary>The id of the option group the page edits.</summary>
+        public virtual string OptionGroupId => null;
+
+        /// <summary>Fills the controls from the given option group.</summary>
+        public virtual void LoadToControls(IOptionGroup optionGroup)
+        {
+        }
+
         public virtual void UpdateFromGroup(IOptionGroup optionGroup)
         {
         }
+
+        /// <summary>Called before ApplyChanges; false keeps the dialog open (the page shows why).</summary>
+        public virtual bool BeforeApplyChanges(IWin32Window owner) => true;
+
+        /// <summary>Checks the values typed; false (or a MessageException) keeps the dialog open.</summary>
+        public virtual bool ValidateControls() => true;
 
         public virtual void ApplyChanges()
         {

@@ -28,7 +28,7 @@ namespace Devart.Shell
                 return controls.Where(c => c.Bar == bar).OrderBy(c => c.Position).ToList();
         }
 
-        public void AddCommandBar(CommandBarType type, string name, string caption, string parent, int position, bool visible, string parentControl, string parentControlGroup, Guid owner)
+        public void AddCommandBar(CommandBarType type, string name, string caption, string parent, int position, bool visible, string parentControl = null, string parentControlGroup = null, Guid owner = default(Guid))
         {
             if (string.IsNullOrEmpty(name))
                 return;
@@ -40,7 +40,7 @@ namespace Devart.Shell
             Changed?.Invoke(this, EventArgs.Empty);
         }
 
-        public void AddBarControl(CommandBarControlType type, string name, string group, string bar, int position, string popupBar, CommandBarItemFlags flags = CommandBarItemFlags.None)
+        public void AddBarControl(CommandBarControlType type, string name, string group, string bar, int position, string popupBar = null, CommandBarItemFlags flags = CommandBarItemFlags.None)
         {
             Add(new CommandBarControlInfo { Type = type, Name = name, Group = group, Bar = bar, Position = position, PopupBar = popupBar, Flags = flags });
         }

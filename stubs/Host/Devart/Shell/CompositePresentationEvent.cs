@@ -9,10 +9,11 @@ namespace Devart.Shell
     {
         private readonly List<Action<TPayload>> subscribers = new List<Action<TPayload>>();
 
-        public void Subscribe(Action<TPayload> action)
+        public SubscriptionToken Subscribe(Action<TPayload> action)
         {
             lock (subscribers)
                 subscribers.Add(action);
+            return new SubscriptionToken();
         }
 
         public void Unsubscribe(Action<TPayload> action)

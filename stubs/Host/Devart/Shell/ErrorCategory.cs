@@ -3,6 +3,8 @@ namespace Devart.Shell
 {
     public enum ErrorCategory
     {
+        /// <summary>No category given (a rule then keeps its default status).</summary>
+        Undefined,
         Error,
         Warning,
         Message

@@ -8,10 +8,10 @@ namespace Devart.Shell
     public interface ICommandBarService
     {
         /// <summary>Adds a bar (menu bar, menu, toolbar, popup); an empty name adds nothing.</summary>
-        void AddCommandBar(CommandBarType type, string name, string caption, string parent, int position, bool visible, string parentControl, string parentControlGroup, Guid owner);
+        void AddCommandBar(CommandBarType type, string name, string caption, string parent, int position, bool visible, string parentControl = null, string parentControlGroup = null, Guid owner = default(Guid));
 
         /// <summary>Places a command on a bar; popupBar names the bar a popup control opens. Empty names add nothing.</summary>
-        void AddBarControl(CommandBarControlType type, string name, string group, string bar, int position, string popupBar, CommandBarItemFlags flags = CommandBarItemFlags.None);
+        void AddBarControl(CommandBarControlType type, string name, string group, string bar, int position, string popupBar = null, CommandBarItemFlags flags = CommandBarItemFlags.None);
 
         void AddBarControl(CommandBarControlType type, string name, string group, string bar, int position, int imageIndex, CommandBarItemFlags flags = CommandBarItemFlags.None);
 

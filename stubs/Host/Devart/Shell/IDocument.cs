@@ -10,6 +10,9 @@ namespace Devart.Shell
 
         bool Modified { get; }
 
+        /// <summary>Reads the document's content from the file.</summary>
+        void Load(string moniker);
+
         /// <summary>The window showing the document (null until CreateDocumentWindow).</summary>
         IDocumentWindow Window { get; set; }
     }

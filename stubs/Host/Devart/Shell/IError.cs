@@ -13,5 +13,11 @@ namespace Devart.Shell
 
         /// <summary>Where the error is (a <see cref="TextSpan"/> for text documents).</summary>
         object Value { get; }
+
+        /// <summary>The line of the error's start (0 when it has no text position).</summary>
+        int Line { get; }
+
+        /// <summary>The column of the error's start (0 when it has no text position).</summary>
+        int Column { get; }
     }
 }

@@ -21,7 +21,10 @@ namespace Devart.Shell
 
         int ShowMessage(IWin32Window owner, string text, string caption, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon);
 
-        /// <summary>As ShowMessage, with a check box under the text (none when checkText is empty); isChecked tells its state.</summary>
-        int ShowMessage(IWin32Window owner, string text, string caption, string helpKeyword, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon, string checkText, out bool isChecked);
+        /// <summary>As ShowMessage, with a check box under the text (none when checkText is empty); isChecked gives its state in and out (the callers pass ref).</summary>
+        int ShowMessage(IWin32Window owner, string text, string caption, string helpKeyword, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon, string checkText, ref bool isChecked);
+
+        /// <summary>As above, with a detail text under the message instead of a help keyword; the check box starts cleared (014 passes out).</summary>
+        int ShowMessage(IWin32Window owner, string text, string caption, object detail, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon, string checkText, out bool isChecked);
     }
 }

@@ -4,5 +4,10 @@ namespace Devart.Shell
     public interface INode
     {
         string Text { get; }
+
+        /// <summary>The object the node shows.</summary>
+        object NodeObject { get; }
+
+        INode ParentNode { get; }
     }
 }

@@ -10,5 +10,8 @@ namespace Devart.Shell
         T GetValue<T>(string name);
 
         void SetValue(string name, object value);
+
+        /// <summary>Gives every option its default value.</summary>
+        void SetDefaults();
     }
 }

@@ -8,5 +8,8 @@ namespace Devart.Shell
         void OutputString(string pane, string text, bool activate);
 
         void OutputErrorString(string pane, string text, bool activate);
+
+        /// <summary>Writes an error line that stands for (and leads to) the given error.</summary>
+        void OutputErrorString(string pane, string text, IError error);
     }
 }

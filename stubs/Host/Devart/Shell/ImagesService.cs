@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Devart.Shell
 {
-    public class ImagesService : IImagesService
+    public class ImagesService : IImageRepository
     {
         private readonly Dictionary<int, int> indexes = new Dictionary<int, int>();
 
@@ -26,5 +26,8 @@ namespace Devart.Shell
         }
 
         public Image GetImage(int imageId) => ImageList.Images[GetImageIndex(imageId)];
+
+        /// <summary>The image at the given size; the colour scheme does not change a blank slot.</summary>
+        public Image GetImage(int imageId, int width, int height, SkinColors color) => new Bitmap(GetImage(imageId), width, height);
     }
 }

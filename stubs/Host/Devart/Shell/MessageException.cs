@@ -9,6 +9,14 @@ namespace Devart.Shell
         {
         }
 
+        /// <summary>A message for the user; isWarning shows it as a warning rather than an error.</summary>
+        public MessageException(string message, bool isWarning) : base(message)
+        {
+            IsWarning = isWarning;
+        }
+
+        public bool IsWarning { get; }
+
         public MessageException(string message, Exception innerException) : base(message, innerException)
         {
         }

@@ -27,16 +27,26 @@ namespace Devart.Shell
         public int ShowMessage(IWin32Window owner, string text, string caption, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon) =>
             ShowMessage(owner, text, caption, null, buttons, defaultButton, cancelButton, icon);
 
-        public int ShowMessage(IWin32Window owner, string text, string caption, string helpKeyword, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon) =>
-            ShowMessage(owner, text, caption, helpKeyword, buttons, defaultButton, cancelButton, icon, null, out bool _);
+        public int ShowMessage(IWin32Window owner, string text, string caption, string helpKeyword, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon)
+        {
+            bool isChecked = false;
+            return ShowMessage(owner, text, caption, helpKeyword, buttons, defaultButton, cancelButton, icon, null, ref isChecked);
+        }
 
-        public int ShowMessage(IWin32Window owner, string text, string caption, string helpKeyword, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon, string checkText, out bool isChecked)
+        public int ShowMessage(IWin32Window owner, string text, string caption, object detail, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon, string checkText, out bool isChecked)
+        {
+            isChecked = false;
+            string message = string.IsNullOrEmpty(detail as string) ? text : text + Environment.NewLine + Environment.NewLine + detail;
+            return ShowMessage(owner, message, caption, null, buttons, defaultButton, cancelButton, icon, checkText, ref isChecked);
+        }
+
+        public int ShowMessage(IWin32Window owner, string text, string caption, string helpKeyword, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon, string checkText, ref bool isChecked)
         {
             using (var form = new Form { Text = string.IsNullOrEmpty(caption) ? DefaultCaption : caption, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, StartPosition = FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink })
             {
                 var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(12) };
                 layout.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new Size(480, 0) });
-                var check = new CheckBox { Text = checkText, AutoSize = true };
+                var check = new CheckBox { Text = checkText, AutoSize = true, Checked = isChecked };
                 if (!string.IsNullOrEmpty(checkText))
                     layout.Controls.Add(check);
                 var buttonPanel = new FlowLayoutPanel { AutoSize = true };

@@ -28,6 +28,12 @@ namespace Devart.Shell
         {
             if (info == null)
                 throw new ArgumentNullException(nameof(info));
+            // Callers may publish from a worker thread; the toast belongs to the UI thread.
+            if (ServiceManager.SyncInvoke.InvokeRequired)
+            {
+                ServiceManager.SyncInvoke.InvokeIfRequired(() => ShowNotivication(info), false);
+                return;
+            }
 
             var toast = new Form
             {

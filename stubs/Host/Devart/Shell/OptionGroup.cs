@@ -59,9 +59,9 @@ namespace Devart.Shell
         /// <summary>The names of the options added by AddOption.</summary>
         public IEnumerable<string> NamedOptions => namedValues.Keys.ToList();
 
-        public bool IsOptionSupported(string name) => FindMember(name) != null || (name != null && namedValues.ContainsKey(name));
+        public virtual bool IsOptionSupported(string name) => FindMember(name) != null || (name != null && namedValues.ContainsKey(name));
 
-        public object GetValue(string name)
+        public virtual object GetValue(string name)
         {
             if (FindMember(name) == null && name != null && namedValues.TryGetValue(name, out object named))
                 return named;
@@ -75,7 +75,7 @@ namespace Devart.Shell
 
         public T GetValue<T>(string name) => (T)GetValue(name);
 
-        public void SetValue(string name, object value)
+        public virtual void SetValue(string name, object value)
         {
             if (FindMember(name) == null && name != null && namedValues.ContainsKey(name))
             {
@@ -90,10 +90,21 @@ namespace Devart.Shell
             }
         }
 
-        /// <summary>A copy the options pages edit; groups holding objects override it to copy them too.</summary>
+        /// <summary>A copy the options pages edit: a new group of the same type (so its private state is its own) with the
+        /// public and named options copied; groups holding objects override it to copy them too.</summary>
         public virtual object Clone()
         {
-            var copy = (OptionGroup)MemberwiseClone();
+            OptionGroup copy;
+            if (GetType().GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null)
+                copy = (OptionGroup)MemberwiseClone();
+            else
+            {
+                copy = (OptionGroup)Activator.CreateInstance(GetType(), true);
+                foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                    field.SetValue(copy, field.GetValue(this));
+                foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public).Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
+                    property.SetValue(copy, property.GetValue(this));
+            }
             copy.namedValues = new Dictionary<string, object>(namedValues);
             copy.namedDefaults = new Dictionary<string, object>(namedDefaults);
             return copy;
@@ -125,6 +136,13 @@ namespace Devart.Shell
                 if (attribute != null && (attribute.Value == null ? !MemberType(member).IsValueType : MemberType(member).IsInstanceOfType(attribute.Value)))
                     SetValue(member.Name, attribute.Value);
             }
+        }
+
+        /// <summary>The [DefaultValue] of an option (the type's default when it has none).</summary>
+        public T GetDefaultValue<T>(string name)
+        {
+            var attribute = FindMember(name)?.GetCustomAttribute<DefaultValueAttribute>();
+            return attribute?.Value is T value ? value : default(T);
         }
 
         /// <summary>Copies the persistent options to another group of the same kind.</summary>

@@ -34,7 +34,11 @@ namespace Devart.Shell
             Type type = FindGroupType(id);
             if (type == null)
                 return null;
-            var group = (IOptionGroup)Activator.CreateInstance(type, true);
+            // Groups that take the container (the completion groups) get the root container.
+            bool takesContainer = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(IIocContainer) }, null) != null;
+            var group = (IOptionGroup)(takesContainer
+                ? Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { ServiceManager.Container }, null)
+                : Activator.CreateInstance(type, true));
             if (group is OptionGroup optionGroup)
                 optionGroup.GroupName = id;
             return group;

@@ -18,6 +18,8 @@ namespace Devart.Shell
 
         public void OutputErrorString(string pane, string text, bool activate) => Write(pane, text, activate, true);
 
+        public void OutputErrorString(string pane, string text, IError error) => Write(pane, text, false, true);
+
         private void Write(string pane, string text, bool activate, bool error)
         {
             pane = pane ?? "General";

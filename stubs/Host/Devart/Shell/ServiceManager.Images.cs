@@ -3,15 +3,15 @@ namespace Devart.Shell
 {
     public static partial class ServiceManager
     {
-        public static IImagesService Images
+        public static IImageRepository Images
         {
             get
             {
-                IImagesService service = TryGetService<IImagesService>();
+                IImageRepository service = TryGetService<IImageRepository>();
                 if (service == null)
                 {
                     service = new ImagesService();
-                    RegisterService<IImagesService>(service);
+                    RegisterService<IImageRepository>(service);
                 }
                 return service;
             }

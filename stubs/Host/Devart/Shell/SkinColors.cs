@@ -15,6 +15,11 @@ namespace Devart.Shell
         Info,
         InfoText,
         GridLines,
-        ToolWindowBorder
+        ToolWindowBorder,
+        Blue,
+        MountainMeadow,
+        Maroon,
+        Mango,
+        Molten
     }
 }

@@ -25,6 +25,10 @@ namespace Devart.Shell
                 case SkinColors.InfoText: return SystemColors.InfoText;
                 case SkinColors.GridLines: return SystemColors.ControlDark;
                 case SkinColors.ToolWindowBorder: return SystemColors.ControlDark;
+                case SkinColors.Blue: return Color.FromArgb(0x1E, 0x6F, 0xC8);
+                case SkinColors.MountainMeadow: return Color.FromArgb(0x1A, 0xB3, 0x85);
+                case SkinColors.Maroon: return Color.FromArgb(0x80, 0x00, 0x00);
+                case SkinColors.Mango: return Color.FromArgb(0xF5, 0x9E, 0x2A);
                 default: return SystemColors.Control;
             }
         }

@@ -22,6 +22,9 @@ namespace Devart.DbForge.DbObjectModels
             set { references["DataType"] = value; }
         }
 
+        /// <summary>The name of the column's collation (its "Collation" reference), or null.</summary>
+        public string Collation => GetReference("Collation")?.Name;
+
         [SnapshotSerializable]
         public bool Nullable
         {

@@ -64,6 +64,21 @@ namespace Devart.DbForge.DbObjectModels
             set { Properties.SetProperty(DimensionProperty, value); }
         }
 
-        public bool IsSystem => DbObjectType.SystemDataTypes.Contains(Type);
+        private bool? isSystemType;
+
+        /// <summary>Whether the type is a system one: as set by the describer, else by its object type.</summary>
+        public bool IsSystemType
+        {
+            get { return isSystemType ?? DbObjectType.SystemDataTypes.Contains(Type); }
+            set { isSystemType = value; }
+        }
+
+        bool IDataTypeModel.IsSystem => IsSystemType;
+
+        /// <summary>The type a domain is based on ("BaseType" reference), or null.</summary>
+        public DataTypeModel BaseType => GetReference("BaseType")?.Object as DataTypeModel;
+
+        /// <summary>Whether values of the type carry a time zone.</summary>
+        public bool IsDateTimeOffset => Name != null && Name.EndsWith("with time zone", System.StringComparison.OrdinalIgnoreCase);
     }
 }

@@ -69,6 +69,9 @@ namespace Devart.DbForge.DbObjectModels
 
         public string RootUID { get; set; }
 
+        /// <summary>Whether the object belongs to the server (a system schema, a system type).</summary>
+        public bool IsSystem { get; set; }
+
         public IDbObjectReference Parent { get; set; }
 
         public long ObjectId
@@ -82,6 +85,12 @@ namespace Devart.DbForge.DbObjectModels
         public IModelMembers Members => members;
 
         public IEnumerable<IDbObjectReference> References => references;
+
+        /// <summary>The references not resolved to a model.</summary>
+        public IEnumerable<IDbObjectReference> UnresolvedReferences => references.Where(r => r.Object == null).ToList();
+
+        /// <summary>The parts of the model name, outermost first.</summary>
+        public IList<string> GetFullName() => modelName?.Parts.Values.ToList() ?? new List<string>();
 
         public void AddReference(IDbObjectReference reference) => references.Add(reference);
 

@@ -35,6 +35,9 @@ namespace Devart.DbForge.DbObjectModels
 
         public void Add(string key, string value) => this[key] = value;
 
+        /// <summary>The value of the part (null when there is none).</summary>
+        public string Get(string key) => ContainsKey(key) ? this[key] : null;
+
         public bool ContainsKey(string key) => IndexOf(key) >= 0;
 
         public bool Remove(string key)

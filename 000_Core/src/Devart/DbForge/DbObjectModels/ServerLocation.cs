@@ -11,6 +11,8 @@ namespace Devart.DbForge.DbObjectModels
 
         public string Name { get; }
 
+        public LocationType Type => LocationType.Server;
+
         public IDataConnectionSupport Connection { get; }
 
         public override string ToString() => Name;

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace Devart.DbForge.DbObjectModels
 {
-    public class TableModel : DbObjectModel
+    public class TableModel : DbObjectModel, ITableModel
     {
         public TableModel(IObjectModelName modelName, ILocation location)
             : base(modelName, DbObjectType.Table, location)

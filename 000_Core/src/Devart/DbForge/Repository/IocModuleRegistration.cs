@@ -11,6 +11,8 @@ namespace Devart.DbForge.Repository
             builder.Register<ServerObjectSourceConnection, IDbObjectSourceConnection>("ServerSource");
             builder.Register<ObjectRepository, IObjectRepository>();
             builder.Register<ServerObjectMapper, IServerObjectMapper>();
+            builder.Register<ScriptDataTypeMapper, IObjectMapper>("ScriptMapper");
+            builder.Register<ScriptSourceConnection, IScriptSourceConnection>();
         }
     }
 }

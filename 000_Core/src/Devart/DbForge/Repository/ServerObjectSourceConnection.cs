@@ -9,6 +9,15 @@ namespace Devart.DbForge.Repository
             DatabaseName = databaseName;
         }
 
+        /// <summary>A source with its server location (the connection's name), as the data comparison describes it.</summary>
+        public ServerObjectSourceConnection(Devart.Shell.IIocContainer container, IDataConnectionSupport connectionSupport, string databaseName)
+            : this(connectionSupport, databaseName)
+        {
+            Location = new DbObjectModels.ServerLocation(connectionSupport.Name, connectionSupport);
+        }
+
+        public IServerLocation Location { get; }
+
         public IDataConnectionSupport ConnectionSupport { get; }
 
         public string DatabaseName { get; }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Devart.DbForge.Data;
+using Devart.Shell;
 
 namespace Devart.DbForge.Utils
 {
@@ -55,6 +56,18 @@ namespace Devart.DbForge.Utils
             {
                 connectionSupport.UnlockIDbConnection(connection, true, false);
             }
+        }
+
+        /// <summary>Writes a line to the "SqlLog" pane of the Output window (errors as errors).</summary>
+        public static void OutputTextToSqlLog(OutputMessageType type, string text, bool activate, IServerInformation serverInformation)
+        {
+            IOutputService output = ServiceManager.Output;
+            if (output == null)
+                return;
+            if (type == OutputMessageType.Error)
+                output.OutputErrorString("SqlLog", text, activate);
+            else
+                output.OutputString("SqlLog", text, activate);
         }
     }
 }

@@ -12,6 +12,24 @@ namespace App.Forms.Base
         private IDisposable _waitOverlay;
         private readonly AboutViewModel _model;
 
+        protected WaitableForm(AboutViewModel model)
+        {
+            _model = model;
+            model?.SetContext(this);
+            mainTableLayoutPanel = new DTableLayoutPanel { Name = "mainTableLayoutPanel", Padding = new System.Windows.Forms.Padding(12) };
+            buttonsTableLayoutPanel = new DTableLayoutPanel { Name = "buttonsTableLayoutPanel", Dock = System.Windows.Forms.DockStyle.Bottom, Padding = new System.Windows.Forms.Padding(12) };
+            SuspendLayout();
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            MinimizeBox = false;
+            MaximizeBox = false;
+            Size = new System.Drawing.Size(560, 420);
+            InitializeComponent(mainTableLayoutPanel, buttonsTableLayoutPanel);
+            Controls.Add(mainTableLayoutPanel);
+            Controls.Add(buttonsTableLayoutPanel);
+            ResumeLayout(true);
+        }
+
         /// <summary>
         /// Returns the view model that subclasses cast to their own model type.
         /// </summary>

@@ -42,12 +42,14 @@ namespace App.Licensing.Activation
     /// <summary>
     /// Both conditions are required. A licensed state with no owner counts as not activated.
     /// </summary>
-    public bool ProductIsActivatedAndValid => LicenseStateManager.IsLicensed && LicenseStateManager.GetLicenseOwner() != null;
+    public bool ProductIsActivatedAndValid => LicenseStateManager.IsLicensed() && LicenseStateManager.GetLicenseOwner() != null;
 
     public bool GetIsOffline()
     {
       return isOffline;
     }
+
+    public bool GetIsTrial() => isTrial;
 
     #region - Activation and deactivation -
 
@@ -57,7 +59,7 @@ namespace App.Licensing.Activation
     /// </summary>
     public void ResetOptions()
     {
-      if (ShouldCheckLicense() && !LicenseStateManager.IsLicensed && !restarted)
+      if (ShouldCheckLicense() && !LicenseStateManager.IsLicensed() && !restarted)
       {
         if (terminateOnInvalid)
         {
@@ -133,9 +135,9 @@ namespace App.Licensing.Activation
 
       // In trial mode, the check applies only while the product is unlicensed.
       if (isTrial)
-        return !LicenseStateManager.IsLicensed;
+        return !LicenseStateManager.IsLicensed();
 
-      if (!LicenseStateManager.IsLicensed)
+      if (!LicenseStateManager.IsLicensed())
       {
         // Tries to activate interactively. On success the guard switches to trial mode, and later
         // calls take the branch above.

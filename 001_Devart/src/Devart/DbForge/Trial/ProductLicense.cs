@@ -278,7 +278,7 @@ namespace Devart.DbForge.Trial
 
             GetLicenseController().CheckLicense(c);
 
-            if (GetLicenseMonitor().__nb48b1bb41eeaed1c46d7ec74())
+            if (GetLicenseMonitor().GetIsTrial())
             {
                 GetLicenseController().GetLicenseStatusAsync(c);
             }
@@ -573,7 +573,7 @@ namespace Devart.DbForge.Trial
             }
             finally
             {
-                validating = true;
+                validating = false;
             }
         }
         #endregion

@@ -16,6 +16,11 @@ namespace Trial.Licensing.Results
             this.errorCode = errorCode;
         }
 
+        public ActivationErrorResult(App.Licensing.Errors.ProductActivationException exception)
+            : this(Severity.Error, exception.Message, exception.Code)
+        {
+        }
+
         public bool CanActivateManually
         {
             get

@@ -13,6 +13,8 @@ namespace Devart.DbForge.Compare
 
         public bool IsValid => Objects.Count > 0;
 
+        public IServerInformation ServerInformation => System.Linq.Enumerable.FirstOrDefault(Objects)?.ServerInformation;
+
         public void Close()
         {
         }

@@ -1,7 +1,5 @@
-using Devart.DbForge.Common.PostgreSql.SchemaMetadata;
 using Devart.DbForge.DbObjectModels.Controllers.PostgreSql;
 using Devart.Shell;
-using Devart.Shell.Settings;
 
 namespace Devart.DbForge.Compare
 {

@@ -1,4 +1,3 @@
-using Devart.DbForge.Common.PostgreSql;
 using Devart.DbForge.Compare.PostgreSql;
 using Devart.DbForge.Synchronization.Schema;
 using Devart.Shell;

@@ -1,4 +1,3 @@
-using Devart.DbForge.Common.PostgreSql;
 using Devart.Shell;
 
 namespace Devart.DbForge.Compare

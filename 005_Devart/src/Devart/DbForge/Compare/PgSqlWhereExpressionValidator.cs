@@ -1,4 +1,3 @@
-using Devart.DbForge.Common.PostgreSql.SchemaMetadata;
 using Devart.DbForge.DbObjectModels.Controllers.PostgreSql;
 
 namespace Devart.DbForge.Compare

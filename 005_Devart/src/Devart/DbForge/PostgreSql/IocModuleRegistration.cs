@@ -10,7 +10,6 @@ using Devart.DbForge.DbObjectModels.Controllers;
 using Devart.DbForge.DbObjectModels.Controllers.PostgreSql;
 using Devart.DbForge.Synchronization.Schema;
 using Devart.Shell;
-using Devart.Shell.Settings;
 
 namespace Devart.DbForge.PostgreSql
 {

@@ -8,7 +8,6 @@ using System.Runtime.Remoting;
 using System.Security;
 using System.Text;
 using Devart.Common;
-using Devart.Common.Data;
 using Devart.DbForge.Data;
 using CryptoTransforms;
 
@@ -1000,6 +999,7 @@ namespace Devart.Data.PostgreSql
 		protected override string CreateSql()
 		{
 			ConnectionContext provider = connection.GetOpenSession();
+			SplitParameters();
 			string sql = base.CreateSql();
 			if (CommandType == CommandType.Text && provider.GetProtocolVersion() == ProtocolVersion.Ver30 && !UnpreparedExecute)
 				return ProcessSqlParameters(sql, true);

@@ -10,6 +10,7 @@ namespace Devart.Data.PostgreSql
     private PgSqlCommand selectCommand = new PgSqlCommand();
     private bool objectView = true;
     private bool splitObjects;
+    private readonly System.Collections.Hashtable columnIndexTable = new System.Collections.Hashtable();
 
     public PgSqlDataTable()
     {
@@ -44,6 +45,22 @@ namespace Devart.Data.PostgreSql
       set { splitObjects = value; }
     }
 
+    /// <summary>Maps the filling reader's column numbers to this table's columns.</summary>
+    internal System.Collections.Hashtable SPdw0NJTfk()
+    {
+      columnIndexTable.Clear();
+      return columnIndexTable;
+    }
+
+    /// <summary>The row types of the composite columns the last fill split.</summary>
+    internal System.Collections.Hashtable kLDwNcOZI5 { get; set; }
+
+    /// <summary>A composite value edited through a row view is written back to its column, so the row counts as changed.</summary>
+    internal void GSnwqaxCT0(DbDataRowView rowView, object value, System.ComponentModel.PropertyDescriptor propertyDescriptor)
+    {
+      rowView.Row[propertyDescriptor.Name] = value;
+    }
+
     public event PgSqlRowUpdatingEventHandler RowUpdating;
 
     public event PgSqlRowUpdatedEventHandler RowUpdated;
@@ -64,7 +81,7 @@ namespace Devart.Data.PostgreSql
       PgSqlCommandBuilder builder = new PgSqlCommandBuilder((PgSqlDataAdapter)adapter);
       builder.Quoted = Quoted;
       if (RefreshMode != RefreshRowMode.None)
-        builder.RefreshMode = Devart.Common.RefreshMode.All;
+        builder.RefreshMode = Devart.Data.PostgreSql.RefreshMode.All;
       return builder;
     }
   }

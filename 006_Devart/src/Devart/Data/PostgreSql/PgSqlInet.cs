@@ -58,6 +58,20 @@ namespace Devart.Data.PostgreSql
       return new PgSqlInet(address, bits);
     }
 
+    /// <summary>Orders by address family, address bytes, then netmask (nulls first).</summary>
+    public int CompareTo(PgSqlInet other)
+    {
+      if (IsNull || other.IsNull)
+        return IsNull == other.IsNull ? 0 : (IsNull ? -1 : 1);
+      byte[] a = address.GetAddressBytes(), b = other.address.GetAddressBytes();
+      if (a.Length != b.Length)
+        return a.Length.CompareTo(b.Length);
+      for (int i = 0; i < a.Length; i++)
+        if (a[i] != b[i])
+          return a[i].CompareTo(b[i]);
+      return netmaskBits.CompareTo(other.netmaskBits);
+    }
+
     public override bool Equals(object obj)
     {
       return obj is PgSqlInet && ToString() == obj.ToString();

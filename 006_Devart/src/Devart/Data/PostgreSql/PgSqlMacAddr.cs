@@ -55,6 +55,17 @@ namespace Devart.Data.PostgreSql
       return new PgSqlMacAddr(bytes);
     }
 
+    /// <summary>Orders by the address bytes (nulls first).</summary>
+    public int CompareTo(PgSqlMacAddr other)
+    {
+      if (IsNull || other.IsNull)
+        return IsNull == other.IsNull ? 0 : (IsNull ? -1 : 1);
+      for (int i = 0; i < Math.Min(address.Length, other.address.Length); i++)
+        if (address[i] != other.address[i])
+          return address[i].CompareTo(other.address[i]);
+      return address.Length.CompareTo(other.address.Length);
+    }
+
     public override bool Equals(object obj)
     {
       return obj is PgSqlMacAddr && ToString() == obj.ToString();

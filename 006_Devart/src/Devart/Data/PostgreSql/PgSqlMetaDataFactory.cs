@@ -1752,7 +1752,7 @@ WHERE t.oid = {0}";
 
 			// The query text is built with string.Format, so any literal braces in the SQL would
 			// have to be doubled; array literals such as '{...}' cannot appear in these queries.
-			DbDataAdapter dataAdapter = new PgSqlDataAdapter(
+			System.Data.Common.DbDataAdapter dataAdapter = new PgSqlDataAdapter(
 				string.Format(query, _restrictions), (PgSqlConnection)connection);
 
 			DataTable table = new DataTable(tableName);

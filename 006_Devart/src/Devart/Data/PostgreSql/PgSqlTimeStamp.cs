@@ -66,6 +66,12 @@ namespace Devart.Data.PostgreSql
     {
     }
 
+    public PgSqlTimeStamp(int year, int month, int day, int hour, int minute, int second, int microsecond, bool withTimeZone)
+      : this(year, month, day, hour, minute, second, microsecond)
+    {
+      this.withTimeZone = withTimeZone;
+    }
+
     public bool IsNull
     {
       get { return kind == KindNull; }
@@ -127,10 +133,16 @@ namespace Devart.Data.PostgreSql
     public DayOfWeek DayOfWeek { get { return value.DayOfWeek; } }
     public int DayOfYear { get { return value.DayOfYear; } }
 
-    /// <summary>Days since 2000-01-01, the server's date origin.</summary>
+    /// <summary>Days since 0001-01-01.</summary>
     public int Days
     {
-      get { return (int)Math.Floor((value - new DateTime(2000, 1, 1)).TotalDays); }
+      get { return (int)(value.Ticks / TimeSpan.TicksPerDay); }
+    }
+
+    /// <summary>The value's offset from UTC in seconds (its time zone, or the local one).</summary>
+    public int GetUtcOffset()
+    {
+      return (int)TimeZone.TotalSeconds;
     }
 
     /// <summary>Microseconds since midnight.</summary>
@@ -253,6 +265,8 @@ namespace Devart.Data.PostgreSql
         else if (Match(format, ref pos, "SS")) result.Append(Pad(Second, fm ? 1 : 2));
         else if (Match(format, ref pos, "US")) result.Append(Pad(Microsecond, 6));
         else if (Match(format, ref pos, "MS")) result.Append(Pad(Millisecond, 3));
+        else if (Match(format, ref pos, "TZH")) result.Append((TimeZone < TimeSpan.Zero ? "-" : "+") + Pad(Math.Abs(TimeZone.Hours), 2));
+        else if (Match(format, ref pos, "TZM")) result.Append(Pad(Math.Abs(TimeZone.Minutes), 2));
         else if (Match(format, ref pos, "TZ")) result.Append(withTimeZone ? FormatTimeZone(TimeZone) : string.Empty);
         else if (Match(format, ref pos, "AM") || Match(format, ref pos, "PM")) result.Append(Hour < 12 ? "AM" : "PM");
         else if (Match(format, ref pos, "BC") || Match(format, ref pos, "AD")) result.Append("AD");
@@ -268,7 +282,7 @@ namespace Devart.Data.PostgreSql
 
     private static bool Match(string text, ref int pos, string token)
     {
-      if (string.CompareOrdinal(text, pos, token, 0, token.Length) == 0)
+      if (string.Compare(text, pos, token, 0, token.Length, StringComparison.OrdinalIgnoreCase) == 0 && pos + token.Length <= text.Length)
       {
         pos += token.Length;
         return true;

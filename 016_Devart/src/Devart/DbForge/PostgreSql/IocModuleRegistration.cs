@@ -44,6 +44,8 @@ namespace Devart.DbForge.PostgreSql
                 builder.Register<PgSqlServerConnectableCommandLineHelper, ConnectableCommandLineHelper>();
 
             builder.Register<ConnectionSettings.PgSqlConnectionComparer, IConnectionStringComparer>();
+            builder.Register<PgSqlSchemaObjectNameConverter, ISchemaObjectNameConverter>();
+            builder.Register<Devart.DbForge.DbObjects.DbObjectEditHelper, IDbObjectEditHelper>();
         }
     }
 }

@@ -15,7 +15,6 @@ using Devart.Data.PostgreSql;
 using Devart.DbForge.Base.Core;
 using Devart.DbForge.Controls;
 using Devart.DbForge.DataConnectionControllers;
-using Devart.DbForge.Resources;
 using Devart.DbForge.UI.Interfaces;
 using Devart.DbForge.Utils;
 using Devart.Shell;
@@ -776,7 +775,7 @@ namespace Devart.DbForge.PostgreSql
         protected override void OnHelpRequested(HelpEventArgs e)
         {
             // Reports handled only when a help topic was shown for the current page's keyword.
-            e.Handled = Shell.Common.Utils.MiscUtils.ShowHelpFromF1Keyword(this.HelpKeyword);
+            e.Handled = Devart.Shell.Common.Utils.MiscUtils.ShowHelpFromF1Keyword(this.HelpKeyword);
 
             base.OnHelpRequested(e);
         }

@@ -55,7 +55,7 @@ namespace Devart.DbForge.PostgreSql
             // Profiling always starts from the Full preset and asks for JSON output; planOnly
             // decides whether only the plan is produced.
             var p = QueryProfiler.PostgreSql.PgSqlProfilingParameters.Full;
-            p.Format = DbForge.QueryProfiler.PostgreSql.ProfilingFormat.JSON;
+            p.Format = DbForge.QueryProfiler.PostgreSql.ProfilingFormat.Json;
             p.PlanOnly = planOnly;
             return p;
         }

@@ -1,4 +1,5 @@
 using Devart.Shell;
+using Devart.Shell.Controls;
 
 namespace Devart.DbForge.QueryProfiler
 {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Devart.Shell;
+using Devart.Shell.Controls;
 
 namespace Devart.DbForge.QueryProfiler
 {

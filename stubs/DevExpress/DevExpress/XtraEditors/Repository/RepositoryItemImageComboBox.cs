@@ -1,15 +1,26 @@
 // Stand-in for DevExpress DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox: a thin WinForms class with only the members the parts call.
+// Its Items are those of the image combo box it belongs to (of a hidden one for a grid's repository item).
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemImageComboBox : RepositoryItem
+    public class RepositoryItemImageComboBox : RepositoryItemButtonEdit
     {
+        public RepositoryItemImageComboBox()
+            : this(new ComboBox())
+        {
+        }
+
+        public RepositoryItemImageComboBox(ComboBox owner)
+        {
+            Items = new ImageComboBoxItemCollection(owner);
+        }
+
+        public ImageComboBoxItemCollection Items { get; }
+
         public ImageList LargeImages { get; set; }
 
         public ImageList SmallImages { get; set; }
-
-        public TextEditStyles TextEditStyle { get; set; }
     }
 }

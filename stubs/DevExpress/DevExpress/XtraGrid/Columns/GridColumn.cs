@@ -14,5 +14,25 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get; set; }
 
         public bool Visible { get; set; } = true;
+
+        /// <summary>The type of the column's values.</summary>
+        public System.Type ColumnType { get; set; } = typeof(object);
+
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+
+        /// <summary>The editor of the column's cells.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
+
+        public string ToolTip { get; set; }
+
+        public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
+
+        public int Width { get; set; } = 75;
+
+        /// <summary>The largest width the column takes; 0 for no limit.</summary>
+        public int MaxWidth { get; set; }
+
+        /// <summary>The width that shows the caption whole: the caption's text width plus the cell margins.</summary>
+        public int GetBestWidth() => System.Windows.Forms.TextRenderer.MeasureText(Caption ?? FieldName ?? string.Empty, System.Windows.Forms.Control.DefaultFont).Width + 16;
     }
 }

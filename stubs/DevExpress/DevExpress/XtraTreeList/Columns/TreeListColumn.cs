@@ -12,5 +12,7 @@ namespace DevExpress.XtraTreeList.Columns
         public bool Visible { get; set; }
 
         public int Width { get; set; } = 100;
+
+        public int VisibleIndex { get; set; }
     }
 }

@@ -99,7 +99,12 @@ namespace Devart.DbForge.Shell
             InitializeFeatures(ServiceManager.Features);
             IList<Assembly> assemblies = ServiceManager.LoadPartAssemblies(GetType().Assembly);
             ServiceManager.RegisterParts(assemblies);
+            if (ServiceManager.TryGetService<IEventsService>() == null)
+                ServiceManager.RegisterService<IEventsService>(ServiceManager.Events);
 
+            // A verb runs headless: the product applies its licence state first, with no dialog.
+            if (CommandLineHost.FindProvider(CommandLineHost.Parse(args).Argument, assemblies) != null)
+                (ProductInfo as ILicenseInfo)?.ValidateLicense(false);
             int? exitCode = CommandLineHost.TryRun(args, assemblies);
             if (exitCode != null)
             {
@@ -109,6 +114,12 @@ namespace Devart.DbForge.Shell
             }
 
             Application.EnableVisualStyles();
+            if (ServiceManager.TryGetService<IUIContextsService>() == null)
+                ServiceManager.RegisterService<IUIContextsService>(new UIContextsService());
+            if (ServiceManager.TryGetService<IMefService>() == null)
+                ServiceManager.RegisterService<IMefService>(new MefService());
+            if (ServiceManager.TryGetService<ICategoryService>() == null)
+                ServiceManager.RegisterService<ICategoryService>(new CategoryService());
             if (ServiceManager.TryGetService<INotificationService>() == null)
                 ServiceManager.RegisterService<INotificationService>(new NotificationService());
             AnalyticsServiceHost.Start();
@@ -141,7 +152,8 @@ namespace Devart.DbForge.Shell
                 throw idleFailure;
         }
 
-        private void StartModules(IEnumerable<Assembly> assemblies)
+        /// <summary>Creates and starts the [Module] classes of the assemblies whose feature is available.</summary>
+        public void StartModules(IEnumerable<Assembly> assemblies)
         {
             foreach (Type type in assemblies.SelectMany(ServiceManager.GetLoadableTypes)
                 .Where(t => !t.IsAbstract && typeof(IModule).IsAssignableFrom(t)))
@@ -152,6 +164,7 @@ namespace Devart.DbForge.Shell
                 try
                 {
                     modules.Add((IModule)Activator.CreateInstance(type, true));
+                    (ServiceManager.Modules as ModulesService)?.Add(attribute.Id);
                 }
                 catch (Exception e)
                 {

@@ -22,6 +22,10 @@ namespace Devart.Shell.Common
 
         public object Value { get; }
 
+        public int Line => (Value as TextSpan)?.Top ?? 0;
+
+        public int Column => (Value as TextSpan)?.Left ?? 0;
+
         public override string ToString() => Description;
     }
 }

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Devart.DbForge.Compare.Catalog;
-using Devart.DbForge.Compare.Controls;
 using Devart.DbForge.Compare.Wizards;
 using Devart.DbForge.Controls;
 using Devart.DbForge;
-using Devart.DbForge.DbObjects.Data;
 using Devart.DbForge.Compare.PostgreSql;
 
 namespace Devart.DbForge.Compare.CommadLineSettingsEditor
@@ -15,7 +12,7 @@ namespace Devart.DbForge.Compare.CommadLineSettingsEditor
 	/// </summary>
 	public class PgSqlServerComparisonSourceTargetForm : DatabaseComparisonDestinationForm
 	{
-		public PgSqlServerComparisonSourceTargetForm( Shell.IIocContainer container, ComparisonType comparisonType, bool isForCommandLine )
+		public PgSqlServerComparisonSourceTargetForm( Devart.Shell.IIocContainer container, ComparisonType comparisonType, bool isForCommandLine )
 			: base( container, comparisonType, isForCommandLine )
 		{
 		}

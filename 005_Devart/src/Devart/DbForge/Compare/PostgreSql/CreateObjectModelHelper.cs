@@ -221,6 +221,17 @@ namespace Devart.DbForge.Compare.PostgreSql
                 dataType = (PgSqlDataTypeModel)dataTypeRef.Object;
             }
 
+            // IsSerial is read here, before it is overwritten from the reader below.
+            // Auto-increment therefore follows the parsed or resolved type, not the isSerial
+            // column of this row.
+            if (dataType.IsSerial) 
+            {
+                column.IsAutoIncrement = true;
+            }
+
+            dataType.Dimension = reader.GetInt32(reader.GetOrdinal("dimensions_number"));
+            dataType.IsSerial = reader.GetBoolean(reader.GetOrdinal("isSerial"));
+            dataType.IsSystem = reader.GetBoolean(reader.GetOrdinal("is_system_type"));
             DbObjectType objectType;
             switch (ParseType(reader.GetChar(reader.GetOrdinal("type_type"))))
             {
@@ -235,17 +246,7 @@ namespace Devart.DbForge.Compare.PostgreSql
                     objectType = dataType.IsSystem ? DbObjectType.SystemDataType : DbObjectType.UserDataType;
                     break;
             }
-            // IsSerial is read here, before it is overwritten from the reader below.
-            // Auto-increment therefore follows the parsed or resolved type, not the isSerial
-            // column of this row.
-            if (dataType.IsSerial) 
-            {
-                column.IsAutoIncrement = true;
-            }
-
-            dataType.Dimension = reader.GetInt32(reader.GetOrdinal("dimensions_number"));
-            dataType.IsSerial = reader.GetBoolean(reader.GetOrdinal("isSerial"));
-            dataType.IsSystem = reader.GetBoolean(reader.GetOrdinal("is_system_type"));
+            dataTypeRef.Type = objectType;
             column.DataType = dataTypeRef;
             return column;
         }
@@ -662,7 +663,7 @@ namespace Devart.DbForge.Compare.PostgreSql
                 case "O":
                     return TriggerFireMode.Origin;
                 case "D":
-                    return TriggerFireMode.Disable;
+                    return TriggerFireMode.Disabled;
                 case "R":
                     return TriggerFireMode.Replica;
                 case "A":

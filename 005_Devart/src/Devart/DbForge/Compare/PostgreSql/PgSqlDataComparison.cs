@@ -12,7 +12,6 @@ using Devart.DbForge.DbObjectModels.Describe;
 using Devart.DbForge.DbObjectModels.PostgreSql;
 using Devart.DbForge.DbObjects;
 using Devart.DbForge.PostgreSql;
-using Devart.DbForge.PostgreSql.Data;
 using Devart.Shell;
 
 namespace Devart.DbForge.Compare.PostgreSql
@@ -277,7 +276,7 @@ namespace Devart.DbForge.Compare.PostgreSql
       string type = PgSqlDataTypeHelper.ClearDimensions((string)bulkColumn.ConvertType);
       // Array columns (dimension > 0) and xml are cast to VARCHAR so that a length function can
       // apply to them.
-      string columnName = (columnModel.DataType.Object.Dimension > 0 || type == "xml") ? $"CAST({columnModel.ModelName.ValidName} AS VARCHAR)" : columnModel.ModelName.ValidName;
+      string columnName = (((IDataTypeModel)columnModel.DataType.Object).Dimension > 0 || type == "xml") ? $"CAST({columnModel.ModelName.ValidName} AS VARCHAR)" : columnModel.ModelName.ValidName;
       // String types, except bit, are measured in bytes with OCTET_LENGTH. All other types use
       // LENGTH.
       string lengthFunctionName = (type != "bit" && categories != null && categories.Contains("StringCategory")) ? "OCTET_LENGTH" : "LENGTH";
@@ -362,14 +361,14 @@ namespace Devart.DbForge.Compare.PostgreSql
           case "bit":
             // Length.Value throws when the type carries no declared length, unlike the varying
             // types below, which fall back to 50.
-            weight += columnModel.DataType.Object.Length.Value;
+            weight += ((IDataTypeModel)columnModel.DataType.Object).Length.Value;
             break;
           case "bit varying":
-            weight += columnModel.DataType.Object.Length ?? 50;
+            weight += ((IDataTypeModel)columnModel.DataType.Object).Length ?? 50;
             break;
           case "varchar":
           case "text":
-            weight += columnModel.DataType.Object.Length ?? 50;
+            weight += ((IDataTypeModel)columnModel.DataType.Object).Length ?? 50;
             break;
           // Special
           case "tsvector":
@@ -410,7 +409,7 @@ namespace Devart.DbForge.Compare.PostgreSql
             break;
           // Binary
           case "bytea":
-            weight += columnModel.DataType.Object.Length.Value;
+            weight += ((IDataTypeModel)columnModel.DataType.Object).Length ?? 50;
             break;
           // Other
           case "array":
@@ -425,7 +424,7 @@ namespace Devart.DbForge.Compare.PostgreSql
             break;
           // UUID
           case "uuid":
-            weight += columnModel.DataType.Object.Length.Value;
+            weight += ((IDataTypeModel)columnModel.DataType.Object).Length ?? 16;
             break;
           // JSON
           case "json":

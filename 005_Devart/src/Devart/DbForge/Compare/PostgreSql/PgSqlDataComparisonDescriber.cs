@@ -1,5 +1,5 @@
 using Devart.Common;
-using Devart.DbForge.DbObjectModels.Controllers.Describe;
+using Devart.DbForge.Repository;
 using Devart.DbForge.DbObjectModels.Describe;
 using Devart.DbForge.PostgreSql;
 using Devart.Shell;

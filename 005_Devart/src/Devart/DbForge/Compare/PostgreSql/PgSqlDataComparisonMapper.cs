@@ -178,7 +178,7 @@ namespace Devart.DbForge.Compare.PostgreSql
 
 		private void ReadConstraintsData( IDataReader reader, IServerInformation serverInformation )
 		{
-			PgSqlConstraintModel constraint = CreateObjectModelHelper.CreateConstraint( reader, this.pgSqlServer, this.DatabaseName, pgSqlSchemaNameConvertor );
+			DbObjectModel constraint = CreateObjectModelHelper.CreateConstraint( reader, this.pgSqlServer, this.DatabaseName, pgSqlSchemaNameConvertor );
 			describeData.Objects.Add( constraint );
 		}
 

@@ -267,25 +267,25 @@ namespace Devart.DbForge.Compare.PostgreSql
 			"  AND a.attnum >= 0";
 
 		/// <summary>
-		/// Constraints of kind 't' are skipped here. The select list uses aliases c, t and i while
-		/// FROM declares cc, cct and ix, so the text only runs if its columns agree with the FROM
-		/// clause.
+		/// Constraints of kind 't' are skipped here.
 		/// </summary>
 		public const string Constraints9 = "SELECT\r\n" +
-			"  c.conname AS object_name,\r\n" +
+			"  cc.conname AS object_name,\r\n" +
 			"  ns.nspname AS schema_name,\r\n" +
-			"  c.contype AS constr_type,\r\n" +
-			"  c.condeferrable AS defferable,\r\n" +
-			"  c.condeferred AS deffered,\r\n" +
-			"  t.relname AS table_name,\r\n" +
-			"  i.relname AS constr_rel_index,\r\n" +
-			"  c.conislocal AS local,\r\n" +
-			"  c.coninhcount AS ancestors,\r\n" +
-			"  c.conkey AS column_numbers,\r\n" +
-			"  c.confkey AS ref_column_numbers,\r\n" +
-			"  (select relname from pg_class where oid = c.confrelid) AS referenced_table_name,\r\n" +
-			"  (select nspname from pg_namespace where oid = (select relnamespace from pg_class where oid = c.confrelid)) AS  referenced_table_schema,\r\n" +
-			"  pg_get_constraintdef(c.oid) AS definition\r\n" +
+			"  cc.contype AS constr_type,\r\n" +
+			"  cc.condeferrable AS defferable,\r\n" +
+			"  cc.condeferred AS deffered,\r\n" +
+			"  cct.relname AS table_name,\r\n" +
+			"  ix.relname AS constr_rel_index,\r\n" +
+			"  ixns.nspname AS constr_rel_index_schema,\r\n" +
+			"  ixtn.relname AS constr_rel_index_table,\r\n" +
+			"  cc.conislocal AS local,\r\n" +
+			"  cc.coninhcount AS ancestors,\r\n" +
+			"  cc.conkey AS column_numbers,\r\n" +
+			"  cc.confkey AS ref_column_numbers,\r\n" +
+			"  (select relname from pg_class where oid = cc.confrelid) AS referenced_table_name,\r\n" +
+			"  (select nspname from pg_namespace where oid = (select relnamespace from pg_class where oid = cc.confrelid)) AS  referenced_table_schema,\r\n" +
+			"  pg_get_constraintdef(cc.oid) AS definition\r\n" +
 			"FROM\r\n" +
 			"  pg_constraint AS cc\r\n" +
 			"JOIN\r\n" +
@@ -323,15 +323,15 @@ namespace Devart.DbForge.Compare.PostgreSql
 		public const string Constraints8 = "SELECT\r\n" +
 			"  cc.conname AS object_name,\r\n" +
 			"  ns.nspname AS schema_name,\r\n" +
-			"  c.contype AS constr_type,\r\n" +
-			"  c.condeferrable AS defferable,\r\n" +
-			"  c.condeferred AS deffered,\r\n" +
-			"  t.relname AS table_name,\r\n" +
-			"  c.conkey AS column_numbers,\r\n" +
-			"  c.confkey AS ref_column_numbers,\r\n" +
-			"  (select relname from pg_class where oid = c.confrelid) AS referenced_table_name,\r\n" +
-			"  (select nspname from pg_namespace where oid = (select relnamespace from pg_class where oid = c.confrelid)) AS  referenced_table_schema,\r\n" +
-			"  pg_get_constraintdef(c.oid) AS definition\r\n" +
+			"  cc.contype AS constr_type,\r\n" +
+			"  cc.condeferrable AS defferable,\r\n" +
+			"  cc.condeferred AS deffered,\r\n" +
+			"  cct.relname AS table_name,\r\n" +
+			"  cc.conkey AS column_numbers,\r\n" +
+			"  cc.confkey AS ref_column_numbers,\r\n" +
+			"  (select relname from pg_class where oid = cc.confrelid) AS referenced_table_name,\r\n" +
+			"  (select nspname from pg_namespace where oid = (select relnamespace from pg_class where oid = cc.confrelid)) AS  referenced_table_schema,\r\n" +
+			"  pg_get_constraintdef(cc.oid) AS definition\r\n" +
 			"FROM\r\n" +
 			"  pg_constraint AS cc\r\n" +
 			"JOIN\r\n" +

@@ -4,7 +4,6 @@ using System.Data.SqlTypes;
 using System.Linq;
 using System.Text;
 using Devart.DbForge.Compare.Cache;
-using Devart.DbObjectModels.PostgreSql;
 using Devart.Data.PostgreSql;
 using System;
 

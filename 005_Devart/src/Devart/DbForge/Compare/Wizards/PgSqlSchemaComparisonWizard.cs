@@ -1,9 +1,7 @@
-using Devart.DbForge.Common.PostgreSql;
 using Devart.DbForge.Compare.PostgreSql;
 using Devart.DbForge.Synchronization.Schema;
 using Devart.Shell;
 using Devart.Shell.Common.Utils;
-using Devart.Shell.Settings;
 using Devart.Shell.UI;
 using System;
 using System.Drawing;

@@ -15,13 +15,13 @@ namespace Devart.DbForge.DbObjectModels.Controllers {
 	/// Represents an object describing the custom query model from a schema table.
 	/// </summary>
 	public class PgSqlDbCustomQueryModelDescriber: DbCustomQueryModelDescriber {
-		private Shell.IIocContainer container;
+		private Devart.Shell.IIocContainer container;
 
 	/// <summary>
 	/// Keeps the container so that the name converter and type helper are resolved on each describe
 	/// call.
 	/// </summary>
-	public PgSqlDbCustomQueryModelDescriber(Shell.IIocContainer container) {
+	public PgSqlDbCustomQueryModelDescriber(Devart.Shell.IIocContainer container) {
 			this.container = container;
 		}
 		/// <summary>

@@ -102,7 +102,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 		private void CreateColumns(SchemaObjectCreateParams createParams)
 		{
             // Columns are loaded by the unique-key helper, keyed by this constraint's ObjectId.
-            TableExtensions.LoadUniqueKeyColumns((IDbTable)OwnerObject, createParams, ObjectId, null);
+            TableExtensions.ReadColumns((IDbTable)OwnerObject, createParams, ObjectId, null);
 		}
 
 		DbColumnCollection columns;

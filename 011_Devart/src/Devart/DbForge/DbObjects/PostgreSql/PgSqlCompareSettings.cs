@@ -2,7 +2,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 {
 	using DbForge;
 	using Data;
-	using Shell;
+	using Devart.Shell;
 
 	/// <summary>
 	/// Options and quoting flags used when comparing PostgreSQL schemas; only SkipOwnerName has a

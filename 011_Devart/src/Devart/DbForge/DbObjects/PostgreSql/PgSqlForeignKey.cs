@@ -133,7 +133,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
         {
             var table = (IDbTable)OwnerObject;
             ReferencedColumns.Clear();
-            TableExtensions.AddForeignKeyColumn(table, createParams, ObjectId, r => ReferencedColumns.Add(r.GetString(2)));
+            TableExtensions.ReadColumns(table, createParams, ObjectId, r => ReferencedColumns.Add(r.GetString(2)));
         }
         #endregion
     }

@@ -232,7 +232,7 @@ SELECT rulename FROM pg_rewrite WHERE ev_class = {0}", this.ObjectId);
 
 		private void CreateView_Columns(IDataReader reader,IList list, IAsyncOperation asyncOperation)
 		{
-			PgSqlTable.CreateTableColumns(this, reader, list, asyncOperation);
+			PgSqlTable.CreateColumns(this, reader, list, asyncOperation);
 		}
 
 		private void CreateIndexes(IDataReader reader, IList list, IAsyncOperation asyncOperation)

@@ -232,7 +232,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 					{
 						if (PrimaryKey != null)
 						{
-							throw new Shell.MessageException(DbErrorsRes.PrimaryKeyAlreadyExists);
+							throw new Devart.Shell.MessageException(DbErrorsRes.PrimaryKeyAlreadyExists);
 						}
 						return new PgSqlUniqueKey(Container, "KEY", true, this);
 					}

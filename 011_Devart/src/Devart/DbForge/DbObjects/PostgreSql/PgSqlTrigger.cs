@@ -12,7 +12,6 @@ using Devart.DbForge.PostgreSql;
 using Devart.DbForge.Repository;
 using Devart.Shell;
 using Devart.Shell.Common;
-using Devart.Shell.Resources;
 
 namespace Devart.DbForge.DbObjects.PostgreSql
 {

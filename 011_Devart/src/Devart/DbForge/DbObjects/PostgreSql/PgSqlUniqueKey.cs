@@ -99,7 +99,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 		/// </summary>
 		protected override void InternalCreateColumns(SchemaObjectCreateParams createParams)
 		{
-			DependencyOrdering.TableExtensions.Efe((IDbTable)OwnerObject, createParams, ObjectId, null);
+			DependencyOrdering.TableExtensions.ReadColumns((IDbTable)OwnerObject, createParams, ObjectId, null);
 		}
 		#endregion
 	}

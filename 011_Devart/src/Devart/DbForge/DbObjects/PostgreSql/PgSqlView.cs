@@ -6,12 +6,13 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Data;
-	using Shell;
+	using Devart.Shell;
 	using DbForge;
 	using DbForge.Data;
 	using DbForge.DbObjectModels;
 	using DbForge.DbObjectModels.PostgreSql;
 	using DbForge.PostgreSql;
+	using SchemaType = Devart.DbForge.SchemaType;
 
 	/// <summary>
 	/// Metadata of a PostgreSQL view; rules and triggers load lazily and are offered only from
@@ -435,7 +436,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 
 		private void CreateColumns(IDataReader reader, IList list, IAsyncOperation asyncOperation)
 		{
-            PgSqlTable.CreateColumnsInternal(this, reader, list, asyncOperation);
+            PgSqlTable.CreateColumns(this, reader, list, asyncOperation);
 		}
 
         private void LoadRules(IList list, IDbCommandExtension command, bool force, SchemaType schemaType, IAsyncOperation asyncOperation)

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using Devart.DbForge.ExecutionListener.ExecutionWarnings;
 using Devart.DbForge.ExecutionListener.Interfaces;
-using Devart.DbForge.Resources;
 using Devart.Shell;
 using Devart.Shell.Common.OptionGroup;
 using Microsoft.Win32;

@@ -12,7 +12,7 @@ namespace Devart.DbForge.ExecutionListener.ExecutionWarnings
         /// </summary>
         private IContainer components = null;
 
-        private ExecutionWarningsView warningsView;
+        private ExecutionWarningsOptionView warningsView;
 
         /// <summary> 
         /// Clean up any resources being used.
@@ -33,7 +33,7 @@ namespace Devart.DbForge.ExecutionListener.ExecutionWarnings
         /// </summary>
         private void InitializeComponent()
         {
-            this.warningsView = new ExecutionWarningsView();
+            this.warningsView = new ExecutionWarningsOptionView();
 
             this.SuspendLayout();
             this.CategoryColumnCaption = "Category";

@@ -52,8 +52,8 @@ namespace Devart.DbForge.ExecutionListener.ExecutionWarnings
         /// </summary>
         protected string CategoryColumnCaption
         {
-            get { return warningsView.CategoryColumnTitle; }
-            set { warningsView.CategoryColumnTitle = value; }
+            get { return warningsView.CategoryColumnCaption; }
+            set { warningsView.CategoryColumnCaption = value; }
         }
 
         protected string CategoryColumnDescription

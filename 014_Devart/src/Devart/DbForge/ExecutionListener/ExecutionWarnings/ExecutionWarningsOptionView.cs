@@ -12,7 +12,6 @@ using Devart.DbForge.ExecutionListener.Interfaces;
 using Devart.Shell;
 using Devart.Shell.Common;
 using Devart.Shell.Controls;
-using Devart.Shell.ServiceManagement;
 using Devart.Shell.UI;
 
 namespace Devart.DbForge.ExecutionListener.ExecutionWarnings

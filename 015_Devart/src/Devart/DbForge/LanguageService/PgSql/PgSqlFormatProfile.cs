@@ -11,6 +11,11 @@ namespace Devart.DbForge.LanguageService.PgSql
 	{
 		public PgSqlFormatProfile()
 		{
+			SetDefaults();
+		}
+
+		public void SetDefaults()
+		{
 			TextCase_Keywords = TextCase.AsIs;
 			IndentSize = 2;
 			CreateTable_ColumnList_Stack = true;

@@ -21,7 +21,7 @@ namespace Devart.DbForge.SqlComplete.PostgreSql
         {
             // Must equal the OptionGroup name on PgSqlCompleteOptionGroup so the module finds its
             // settings.
-            get { return "SqlCompletePgSql"; }
+            get { return "SqlCompleteOptions"; }
         }
     }
 }

@@ -7,17 +7,73 @@ using DevExpress.XtraGrid.Columns;
 namespace DevExpress.XtraGrid.Views.Grid
 {
     /// <summary>The view of a GridControl: columns, sorting and options over its DataGridView.</summary>
-    public class GridView
+    public class GridView : DevExpress.XtraGrid.Views.Base.BaseView, System.ComponentModel.ISupportInitialize
     {
-        private readonly GridControl grid;
+        private GridControl grid;
 
-        public GridView(GridControl grid)
+        public GridView()
         {
-            this.grid = grid;
             SortInfo = new GridSortInfo(this);
         }
 
-        public GridControl GridControl => grid;
+        public GridView(GridControl grid)
+            : this()
+        {
+            GridControl = grid;
+        }
+
+        /// <summary>The grid the view belongs to (a designer sets it after creating the view).</summary>
+        public GridControl GridControl
+        {
+            get => grid;
+            set
+            {
+                if (grid == value)
+                    return;
+                grid = value;
+                if (value == null)
+                    return;
+                value.DataGridView.CellBeginEdit += (s, e) => e.Cancel = !OnShowingEditor();
+                if (value.MainView != this)
+                    value.MainView = this;
+            }
+        }
+
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+
+        /// <summary>Raised before a cell editor opens; a handler may cancel it.</summary>
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+
+        /// <summary>The column of the grid's current cell.</summary>
+        public GridColumn FocusedColumn
+        {
+            get
+            {
+                DataGridViewCell cell = grid?.DataGridView.CurrentCell;
+                return cell == null ? null : System.Linq.Enumerable.FirstOrDefault(Columns, c => c.FieldName == cell.OwningColumn.DataPropertyName || c.FieldName == cell.OwningColumn.Name);
+            }
+        }
+
+        private bool OnShowingEditor()
+        {
+            var e = new System.ComponentModel.CancelEventArgs();
+            ShowingEditor?.Invoke(this, e);
+            return !e.Cancel;
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
 

@@ -24,9 +24,29 @@ namespace Devart.Shell.Common.Utils
         }
 
         /// <summary>Whether failures should surface to a developer rather than only be traced: true under a debugger.</summary>
+        /// <summary>Null or DBNull.</summary>
+        public static bool IsNull(object value) => value == null || value is DBNull;
+
+        /// <summary>Writes the text for an E'...' literal: ' and \ doubled.</summary>
+        public static void EscapeString(string value, System.IO.TextWriter writer)
+        {
+            foreach (char c in value ?? string.Empty)
+            {
+                if (c == '\'' || c == '\\')
+                    writer.Write(c);
+                writer.Write(c);
+            }
+        }
+
         public static bool DiagnosticAllowed()
         {
             return Debugger.IsAttached;
+        }
+
+        /// <summary>Shows the help topic of an F1 keyword; the stand-in host has no help files, so nothing is shown (false).</summary>
+        public static bool ShowHelpFromF1Keyword(string keyword)
+        {
+            return ServiceManager.Help.ShowHelpFromF1Keyword(keyword);
         }
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for the host IDE framework's utilities (Devart.Shell.Common.Utils.WinUtils): only the members the parts call.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -12,6 +13,9 @@ namespace Devart.Shell.Common.Utils
         public static void FixFPU()
         {
         }
+
+        /// <summary>The screen uses large fonts (more than 96 DPI).</summary>
+        public static bool SystemHasLargeFonts => ScaleFactor > 1f;
 
         /// <summary>Screen DPI over 96.</summary>
         public static float ScaleFactor
@@ -33,5 +37,8 @@ namespace Devart.Shell.Common.Utils
                 return scaleFactor.Value;
             }
         }
+
+        /// <summary>The name of the user logged on to the system.</summary>
+        public static string GetLoggedUserName() => Environment.UserName;
     }
 }

@@ -6,8 +6,6 @@ using Devart.DbForge.Controls;
 using Devart.DbForge.Compare;
 using Devart.DbForge.Compare.Wizards;
 using Devart.DbForge.Compare.PostgreSql;
-using Devart.DbForge.Controls.PostgreSql;
-using Devart.DbForge.Compare.DataBaseModel;
 
 namespace Devart.DbForge.Compare.Wizards.PostgreSql
 {

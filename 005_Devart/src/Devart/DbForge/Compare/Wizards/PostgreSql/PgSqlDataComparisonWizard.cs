@@ -12,7 +12,6 @@ using Devart.DbForge.UI.CommadLineSettingsEditor;
 using Devart.Shell;
 using Devart.Shell.Wizards;
 
-using Devart.Shell.Options;
 using Devart.Shell.Common;
 using Devart.DbForge.Utils;
 using Devart.DbForge.Common;

@@ -1,4 +1,3 @@
-using Devart.DbForge.Common.PostgreSql;
 using Devart.DbForge.Compare.CommadLineSettingsEditor;
 using Devart.DbForge.Compare.ConsoleMode;
 using Devart.DbForge.Compare.PostgreSql;

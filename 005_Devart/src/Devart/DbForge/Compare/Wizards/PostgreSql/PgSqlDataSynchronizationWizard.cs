@@ -11,18 +11,12 @@ using Devart.DbForge.Compare.CommadLineSettingsEditor;
 using Devart.Shell;
 using Devart.Shell.Wizards;
 
-using Devart.Shell.Options;
 using Devart.Shell.Common;
 using Devart.DbForge;
-using Devart.DbForge.Controls.PostgreSql;
 using Devart.DbForge.Controls;
 using Devart.Common;
-using Devart.DbForge.PostgreSql.Design;
 using System.IO;
-using Devart.Shell.ExceptionManaging;
 using Devart.DbForge.Compare.Cache;
-using Devart.DbForge.Compare.DataBaseModel;
-using Devart.DbForge.IO;
 using Devart.DbForge.Utils;
 using Devart.DbForge.PostgreSql;
 using Devart.DbForge.UI.CommadLineSettingsEditor;

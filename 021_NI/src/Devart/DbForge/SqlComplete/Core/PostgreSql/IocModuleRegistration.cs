@@ -36,7 +36,7 @@ namespace Devart.DbForge.SqlComplete.Core.PostgreSql
         /// </summary>
         public void Register(IIocContainerBuilder builder)
         {
-            builder.Register<CodeContextsFactory, ICodeContextsFactory>();
+            builder.Register<FallbackCodeContextsFactory, ICodeContextsFactory>();
             builder.RegisterSingletone<DataTypesTree, IServerTypesTree>();
             builder.Register<PgSqlDeclarationResolver, IDeclarationResolver>();
             // Bound under the concrete base class, so consumers that ask for SearchTreeBuilder get

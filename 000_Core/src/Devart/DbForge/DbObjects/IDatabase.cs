@@ -1,0 +1,6 @@
+namespace Devart.DbForge.DbObjects
+{
+    public interface IDatabase : IDbObject
+    {
+    }
+}

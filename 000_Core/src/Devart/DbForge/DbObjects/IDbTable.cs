@@ -1,0 +1,12 @@
+namespace Devart.DbForge
+{
+    /// <summary>An object with columns and constraints (table, view, domain).</summary>
+    public interface IDbTable : IDbObject
+    {
+        DbObjects.IDbColumnCollection Columns { get; }
+
+        DbObjects.IDbObjectCollection Constraints { get; }
+
+        DbObjects.IDbObjectCollection Indexes { get; }
+    }
+}

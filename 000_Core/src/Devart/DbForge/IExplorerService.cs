@@ -1,0 +1,14 @@
+using Devart.Shell;
+
+namespace Devart.DbForge
+{
+    /// <summary>
+    /// The Database Explorer: its current connection and its tree window.
+    /// </summary>
+    public interface IExplorerService
+    {
+        IDataConnection CurrentConnection { get; }
+
+        IHierarchyWindow HierarchyWindow { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Devart.DbForge
+{
+    /// <summary>The state of a script at a position (the editor's view of the statement there).</summary>
+    public interface ISqlScriptState
+    {
+    }
+}

@@ -1,0 +1,42 @@
+namespace Devart.DbForge.SqlComplete
+{
+    /// <summary>The kind of place the caret is in.</summary>
+    public enum CodeContexts
+    {
+        Unknown,
+        Expression,
+        ConstantExpression,
+        SelectColumn,
+        SelectFilterContext,
+        GroupBy,
+        OrderBy,
+        OrderByWindow,
+        QueryTargetContext,
+        DmlTarget,
+        ColumnList,
+        TriggerOwner,
+        SystemVariable,
+        SchemaName,
+        QualifiedRelation,
+        QualifiedColumn,
+        IndexColumn,
+        IndexColumnOrType,
+        TemplateParameterValue,
+        RoutineName,
+        TriggerFunctionName,
+        EventTriggerFunctionName,
+        MaterializedViewName,
+        TableOrMaterializedView,
+        TableOrMaterializedViewColumn,
+        FunctionArguments,
+        FunctionParameter,
+        TableFunction,
+        DataType,
+        TypeExpression,
+        ProcedureCall,
+        FunctionName,
+        ProcedureName,
+        AggregateName,
+        SequenceName
+    }
+}

@@ -1,0 +1,6 @@
+namespace Devart.DbForge.SqlComplete.Core.Features.Common.Interfaces
+{
+    public interface IKeywordsPriorityManager
+    {
+    }
+}

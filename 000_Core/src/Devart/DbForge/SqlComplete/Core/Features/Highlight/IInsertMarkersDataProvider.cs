@@ -1,0 +1,6 @@
+namespace Devart.DbForge.SqlComplete.Core.Features.Highlight
+{
+    public interface IInsertMarkersDataProvider
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Devart.DbForge.SqlComplete.Core.Features.Common.Interfaces;
+
+namespace Devart.DbForge.SqlComplete.Core.Features.ParameterInfo
+{
+    public class ParameterInfoContentGenerator : IParameterInfoContentGenerator
+    {
+    }
+}

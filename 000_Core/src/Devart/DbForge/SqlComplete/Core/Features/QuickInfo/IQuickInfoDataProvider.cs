@@ -1,0 +1,6 @@
+namespace Devart.DbForge.SqlComplete.Core.Features.QuickInfo
+{
+    public interface IQuickInfoDataProvider
+    {
+    }
+}

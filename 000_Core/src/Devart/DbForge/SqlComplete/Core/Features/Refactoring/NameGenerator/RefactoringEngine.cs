@@ -1,0 +1,6 @@
+namespace Devart.DbForge.SqlComplete.Core.Features.Refactoring.NameGenerator
+{
+    public class RefactoringEngine : IRefactoringEngine
+    {
+    }
+}

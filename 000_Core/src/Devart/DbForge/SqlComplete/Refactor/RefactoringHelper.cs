@@ -1,0 +1,6 @@
+namespace Devart.DbForge.SqlComplete.Refactor
+{
+    public class RefactoringHelper : IRefactoringHelper
+    {
+    }
+}

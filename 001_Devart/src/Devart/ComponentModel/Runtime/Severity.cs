@@ -1,0 +1,10 @@
+namespace Devart.ComponentModel.Runtime
+{
+    internal enum Severity
+    {
+        OK,
+        Success = OK,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,10 @@
+namespace Devart.Windows.Forms.Data
+{
+    internal enum StatusKind
+    {
+        Default,
+        Information,
+        Warning,
+        Error
+    }
+}

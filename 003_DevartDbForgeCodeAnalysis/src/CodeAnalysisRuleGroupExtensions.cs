@@ -1,0 +1,13 @@
+namespace Devart.DbForge.CodeAnalysis
+{
+  public static class CodeAnalysisRuleGroupExtensions
+  {
+    /// <summary>
+    /// The text shown for a group in the profile dialog: the group's name.
+    /// </summary>
+    public static string GetDescriptionText(this CodeAnalysisRuleGroup group)
+    {
+      return group.ToString();
+    }
+  }
+}

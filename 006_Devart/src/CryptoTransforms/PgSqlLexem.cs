@@ -1,6 +1,0 @@
-namespace CryptoTransforms
-{
-  internal class PgSqlLexem
-  {
-  }
-}

@@ -1,9 +1,0 @@
-namespace Devart.DbForge
-{
-    /// <summary>What a connection editor says of the version of the server it connected to.</summary>
-    public enum ServerValidity
-    {
-        Valid,
-        NotSupported
-    }
-}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress DevExpress.Utils.AppearanceObject: the look of an editor's text (only the alignment is used).
+namespace DevExpress.Utils
+{
+    public class AppearanceObject
+    {
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+
+        public TextOptions TextOptions { get; } = new TextOptions();
+    }
+}

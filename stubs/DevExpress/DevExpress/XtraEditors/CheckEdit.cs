@@ -1,0 +1,28 @@
+// Stand-in for DevExpress DevExpress.XtraEditors.CheckEdit: a CheckBox whose Properties.Caption is its text.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class CheckEdit : CheckBox, BaseEdit
+    {
+        public CheckEdit()
+        {
+            Properties = new RepositoryItemCheckEdit(this);
+            CheckedChanged += (sender, e) => EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public RepositoryItemCheckEdit Properties { get; }
+
+        public bool AutoSizeInLayoutControl { get; set; }
+
+        public object EditValue
+        {
+            get => Checked;
+            set => Checked = value is bool b && b;
+        }
+
+        public event EventHandler EditValueChanged;
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for DevExpress DevExpress.XtraEditors.Controls.EditorButton: a button of an editor (the WinForms combo boxes draw their own drop-down button).
+namespace DevExpress.XtraEditors.Controls
+{
+    public class EditorButton
+    {
+        public EditorButton()
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+        }
+
+        public ButtonPredefines Kind { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.XtraEditors.XtraUserControl: a plain WinForms user control.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraUserControl : UserControl
+    {
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior: whether rows can be added and deleted in the grid.
+using DevExpress.Utils;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsBehavior
+    {
+        public DefaultBoolean AllowAddRows { get; set; }
+
+        public DefaultBoolean AllowDeleteRows { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+// Stand-in for DevExpress DevExpress.XtraTab.XtraTabControl: a TabControl showing the visible ones of its XtraTabPages.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraTab
+{
+    public class XtraTabControl : TabControl
+    {
+        public XtraTabControl()
+        {
+            TabPages = new XtraTabPageCollection(this);
+        }
+
+        public new XtraTabPageCollection TabPages { get; }
+
+        /// <summary>The space around the pages' content (given to every page).</summary>
+        public new Padding Padding { get; set; }
+
+        public XtraTabPage SelectedTabPage
+        {
+            get => SelectedTab as XtraTabPage;
+            set => SelectedTab = value;
+        }
+
+        internal void UpdatePageVisibility(XtraTabPage page)
+        {
+            bool shown = base.TabPages.Contains(page);
+            if (page.PageVisible && !shown)
+                base.TabPages.Insert(TabPages.VisibleIndexOf(page), page);
+            else if (!page.PageVisible && shown)
+                base.TabPages.Remove(page);
+        }
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for DevExpress DevExpress.XtraTreeList.CustomDrawNodeCellEventArgs: drawing a node's cell by the handler (Handled stops the default drawing).
+using System;
+using System.Drawing;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList.ViewInfo;
+
+namespace DevExpress.XtraTreeList
+{
+    public class CustomDrawNodeCellEventArgs : EventArgs
+    {
+        public CustomDrawNodeCellEventArgs(TreeListNode node, GraphicsCache cache, Rectangle bounds, CellTextViewInfo editViewInfo)
+        {
+            Node = node;
+            Cache = cache;
+            Bounds = bounds;
+            EditViewInfo = editViewInfo;
+        }
+
+        public TreeListNode Node { get; }
+
+        public GraphicsCache Cache { get; }
+
+        public Graphics Graphics => Cache.Graphics;
+
+        public Rectangle Bounds { get; }
+
+        public CellTextViewInfo EditViewInfo { get; }
+
+        public bool Handled { get; set; }
+    }
+}

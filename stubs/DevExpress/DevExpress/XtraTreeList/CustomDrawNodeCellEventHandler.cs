@@ -1,0 +1,5 @@
+// Stand-in for DevExpress DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler.
+namespace DevExpress.XtraTreeList
+{
+    public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
+}

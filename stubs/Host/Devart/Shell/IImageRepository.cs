@@ -1,0 +1,18 @@
+// Stand-in for the host IDE framework (Devart.Shell): the shared image list; images are asked for by the product's image ids.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Devart.Shell
+{
+    public interface IImageRepository
+    {
+        ImageList ImageList { get; }
+
+        /// <summary>The index in <see cref="ImageList"/> of the image with the given id.</summary>
+        int GetImageIndex(int imageId);
+
+        Image GetImage(int imageId);
+
+        Image GetImage(int imageId, int width, int height, SkinColors color);
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Devart.Tests
+{
+    /// <summary>J6 and J11: the protector check and the command-line licence verbs, through runs of the program.</summary>
+    [Collection("program")]
+    public class LicenceCheckTests
+    {
+        [Fact]
+        public void FirstStartIsGrantedTheTrialAndRecordsIt()
+        {
+            string home = Program.NewHome();
+            int exit = Program.Run(home, out string output, "deactivate");
+            Assert.True(exit == 0, exit + output);
+            string state = Path.Combine(Program.StateKeys(home).Single(), "values.xml");
+            Assert.Contains("name=\"Start\"", File.ReadAllText(state));
+        }
+
+        [Fact]
+        public void StartPastTheTrialIsRefusedAndTheStateKept()
+        {
+            string home = Program.NewHome();
+            Program.Run(home, out _, "deactivate");
+            string state = Path.Combine(Program.StateKeys(home).Single(), "values.xml");
+            string old = DateTime.UtcNow.AddDays(-29).Ticks.ToString(CultureInfo.InvariantCulture);
+            File.WriteAllText(state, Regex.Replace(File.ReadAllText(state), "(name=\"Start\"[^>]*>)[0-9]+", "${1}" + old));
+            Assert.Equal(1, Program.Run(home, out _, "deactivate"));
+            Assert.Contains(old, File.ReadAllText(state));
+        }
+
+        [Fact]
+        public void UnreadableStateIsRefusedNotRestarted()
+        {
+            string home = Program.NewHome();
+            Program.Run(home, out _, "deactivate");
+            string state = Path.Combine(Program.StateKeys(home).Single(), "values.xml");
+            File.WriteAllText(state, Regex.Replace(File.ReadAllText(state), "(name=\"Start\"[^>]*>)[0-9]+", "${1}lost"));
+            Assert.Equal(1, Program.Run(home, out _, "deactivate"));
+        }
+
+        [Fact]
+        public void ActivateAgainstTheRefusingServerExits3AndWritesNoLicence()
+        {
+            string home = Program.NewHome();
+            using (var server = new RefusingServer())
+            {
+                Assert.Equal(3, Program.Run(home, out string output, "activate", "/key:TEST-KEY"));
+                // The code maps a refusal it does not know to "Unknown error".
+                Assert.Contains("Error code: Unknown", output);
+                Assert.Equal("/api/activate", server.LastPath);
+            }
+            Assert.Empty(Directory.GetFiles(home, "*.lic", SearchOption.AllDirectories));
+        }
+
+        [Fact]
+        public void ActivateWithoutAKeyIsAUsageError()
+        {
+            Assert.Equal(10, Program.Run(Program.NewHome(), out _, "activate"));
+        }
+    }
+}

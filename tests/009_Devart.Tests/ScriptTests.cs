@@ -1,0 +1,126 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Devart.DbForge;
+using Devart.DbForge.DbObjectModels;
+using Devart.DbForge.DbObjectModels.PostgreSql;
+using Devart.DbForge.DbObjects;
+using Devart.DbForge.DbObjects.PostgreSql;
+using Devart.DbForge.DbObjectModels.Controllers.PostgreSql;
+using Devart.DbForge.Snapshot;
+using Xunit;
+
+public class ScriptTests : IClassFixture<PgFixture>
+{
+    private static readonly string[] Folders = { "Table", "View", "MaterializedView", "Function", "Procedure", "TriggerFunction", "Sequence" };
+    private readonly PgFixture fixture;
+
+    public ScriptTests(PgFixture fixture)
+    {
+        this.fixture = fixture;
+    }
+
+    private static List<IDbObject> WithTriggers(List<IDbObject> objects)
+    {
+        var triggers = new ArrayList();
+        foreach (PgSqlTable table in objects.OfType<PgSqlTable>().ToList())
+            table.Triggers.CreateChildren(triggers, null, false, SchemaType.DataSource, null);
+        return objects.Concat(triggers.OfType<IDbObject>()).ToList();
+    }
+
+    [Fact]
+    public void CreateScriptRecreatesTheSchemaAndConstraintPiecesRunOnIt()
+    {
+        string source = fixture.CreateDatabase(PgFixture.Schema);
+        var connection = fixture.Connect(source);
+        var objects = WithTriggers(PgFixture.ExplorerObjects(connection, source, Folders));
+
+        string script = fixture.Container.Resolve<ISqlScriptGenerator>().Generate(objects, GenerateContentType.Create);
+        string target = fixture.CreateDatabase(null);
+        PgFixture.Execute(target, script);
+        Assert.Equal(PgFixture.Query(source, PgFixture.CatalogQuery), PgFixture.Query(target, PgFixture.CatalogQuery));
+
+        // The synchronization pieces: drop and re-add each constraint and the trigger; the catalog stays the same.
+        var schema = PgFixture.Describe(fixture, connection, source, objects);
+        var orders = schema.Members.GetMembersOfType(DbObjectType.Table).Single(t => t.Name == "orders");
+        var ddl = fixture.Container.Resolve<IDdlProvider>();
+        foreach (IDbObjectModel model in orders.Members.GetMembers().Where(m => m.Type == DbObjectType.CheckConstraint || m.Type == DbObjectType.Trigger))
+            foreach (int action in new[] { ScriptAction.Drop, ScriptAction.Create })
+                PgFixture.Execute(target, ddl.GenerateDdl(new ModelScriptAction(action, model), null, connection.ServerInformation));
+        Assert.Equal(PgFixture.Query(source, PgFixture.CatalogQuery), PgFixture.Query(target, PgFixture.CatalogQuery));
+    }
+
+    [Fact]
+    public void DmlStatementsInsertUpdateSelectAndDeleteARow()
+    {
+        string db = fixture.CreateDatabase(PgFixture.Schema);
+        var connection = fixture.Connect(db);
+        var schema = PgFixture.Describe(fixture, connection, db, PgFixture.ExplorerObjects(connection, db, "Table"));
+        var customers = (TableModel)schema.Members.GetMembersOfType(DbObjectType.Table).Single(t => t.Name == "customers");
+        var helper = (DmlGeneratorHelper)fixture.Container.Resolve<IDmlGeneratorHelper>();
+        var generator = fixture.Container.Resolve<IDmlGenerator>();
+        var parameters = DmlGeneratorHelper.CreateDmlParameters(customers, connection.ServerInformation, true);
+        var key = customers.Columns.Where(c => c.Name == "id").ToList();
+        var data = customers.Columns.Where(c => c.Name != "id").ToList();
+
+        Func<object[], object[], List<DmlColumnInfo>> columns = (keyValues, dataValues) =>
+            helper.CreateDmlColumns(true, key, null, new List<object[]> { keyValues }, true, false, true, null)
+                .Concat(helper.CreateDmlColumns(true, data, null, new List<object[]> { dataValues }, false, false, true, null)).ToList();
+        Func<Action<OutputProvider, DmlParameters, IList<DmlColumnInfo>>, List<DmlColumnInfo>, string> write = (generate, values) =>
+        {
+            var output = new OutputProvider();
+            generate(output, parameters, values);
+            return output.ToString();
+        };
+
+        PgFixture.Execute(db, write(generator.GenerateInsert, columns(new object[] { 7 }, new object[] { "O'Brien", "ob@example.com", new DateTime(2024, 5, 6, 7, 8, 9) })));
+        PgFixture.Execute(db, write(generator.GenerateUpdate, columns(new object[] { 7 }, new object[] { "O'Neil", null, new DateTime(2024, 5, 6, 7, 8, 9) })));
+        Assert.Equal(new[] { "7|O'Neil|<null>|05/06/2024 07:08:09" },
+            PgFixture.Query(db, write(generator.GenerateSelect, columns(new object[] { 7 }, new object[] { null, null, null }))).Select(r => r.Replace("2024-05-06", "05/06/2024")));
+        PgFixture.Execute(db, write(generator.GenerateDelete, columns(new object[] { 7 }, new object[] { null, null, null })));
+        Assert.Equal(new[] { "0" }, PgFixture.Query(db, "SELECT count(*) FROM customers"));
+    }
+
+    [Fact]
+    public void SnapshotOfADescribedDatabaseLoadsBack()
+    {
+        string db = fixture.CreateDatabase(PgFixture.Schema);
+        var connection = fixture.Connect(db);
+        var schema = PgFixture.Describe(fixture, connection, db, WithTriggers(PgFixture.ExplorerObjects(connection, db, Folders)));
+        var serializer = fixture.Container.Resolve<ISnapshotObjectSerializer>();
+
+        var text = new StringWriter();
+        using (var writer = XmlWriter.Create(text))
+            serializer.Serialize(writer, new SnapshotInfo("local", "15", new DateTime(2024, 1, 2), db, 1.0f, Guid.Empty), new[] { schema });
+        IList<IDbObjectModel> loaded;
+        using (var reader = XmlReader.Create(new StringReader(text.ToString())))
+            loaded = serializer.Deserialize(reader);
+
+        Assert.Equal(Flatten(schema), Flatten(loaded.Single()));
+        var infoReader = (ISnapshotObjectReader)Activator.CreateInstance(typeof(PgSqlScriptBuilder).Assembly.GetType("PostgreSqlScripting.SnapshotInfoReader"), true);
+        using (var reader = XmlReader.Create(new StringReader(text.ToString())))
+            Assert.Equal(db, infoReader.ReadSnapshotInfo(reader).DatabaseName);
+    }
+
+    // Every model of the tree as class, name, stored properties and references.
+    private static List<string> Flatten(IDbObjectModel model)
+    {
+        var lines = new List<string>
+        {
+            model.GetType().Name + " " + model.Name + " " + model.UID + " "
+                + string.Join(",", model.Properties.GetProperties().Select(p => p.Key + "=" + Describe(p.Value))) + " "
+                + string.Join(",", model.References.Select(r => r.Description + ":" + r.Type + ":" + r.Name + ":" + r.Parent?.Name))
+        };
+        foreach (IDbObjectModel member in model.Members.GetMembers())
+            lines.AddRange(Flatten(member));
+        return lines;
+    }
+
+    private static string Describe(object value)
+    {
+        return value is IEnumerable items && !(value is string) ? string.Join(";", items.Cast<object>()) : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+    }
+}
