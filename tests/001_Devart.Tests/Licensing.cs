@@ -25,8 +25,10 @@ namespace Devart.Tests
             Product = new global::Product.StudioProductInfo();
             Shell = new global::Shell.StudioShell(new StudioInitParameters(Product));
             ServiceManager.RegisterService<IShell>(Shell);
+            ServiceManager.MainWindow = new Devart.DbForge.Shell.MainForm(Shell);
             ServiceManager.RegisterService<IEventsService>(ServiceManager.Events);
             ProductLicense.InitializeLicensing(Product);
+            ProductLicense.GetLicenseController().CheckLicense(Product);
             Settings = ProductLicense.GetProductContext();
             typeof(LicenseSettings).GetMethod("SetServiceUrl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Settings, new object[] { "http://127.0.0.1:18765/api" });
         }

@@ -58,8 +58,20 @@ namespace Devart.Tests
                 "{\"Name\":\"two-days\",\"Start\":\"2020-01-01\",\"End\":\"2099-01-01\",\"Regularity\":\"EveryTwoDays\",\"Urls\":[{\"Url\":\"" + url + "\",\"RedirectUrl\":\"r1\"}]}," +
                 "{\"Name\":\"weekly\",\"Start\":\"" + today + "\",\"End\":\"" + today + "\",\"Regularity\":\"Weekly\",\"WindowSize\":\"20, 10\",\"Urls\":[{\"Url\":\"" + url + "\",\"RedirectUrl\":\"r2\"}]}," +
                 "{\"Name\":\"start\",\"Start\":\"2020-01-01\",\"End\":\"2099-01-01\",\"Regularity\":\"OnceOnStart\",\"IsDefault\":true,\"Urls\":[{\"Url\":\"" + url + "\",\"RedirectUrl\":\"r3\"}]}]");
-            File.WriteAllText(product.GetType().Assembly.Location + ".config",
-                "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"adConfig\" value=\"" + new Uri(Path.Combine(dir, "campaigns.json")).AbsoluteUri + "\"/></appSettings></configuration>");
+            // The setting "adConfig" in the configuration file of the product's assembly (kept with what the build wrote there).
+            string config = product.GetType().Assembly.Location + ".config";
+            var xml = new System.Xml.XmlDocument();
+            if (File.Exists(config))
+                xml.Load(config);
+            else
+                xml.LoadXml("<configuration/>");
+            var settings = xml.DocumentElement["appSettings"] ?? (System.Xml.XmlElement)xml.DocumentElement.AppendChild(xml.CreateElement("appSettings"));
+            foreach (System.Xml.XmlNode old in settings.SelectNodes("add[@key='adConfig']"))
+                settings.RemoveChild(old);
+            var add = (System.Xml.XmlElement)settings.AppendChild(xml.CreateElement("add"));
+            add.SetAttribute("key", "adConfig");
+            add.SetAttribute("value", new Uri(Path.Combine(dir, "campaigns.json")).AbsoluteUri);
+            xml.Save(config);
             // "two-days" was shown yesterday, so it is not due today.
             string cache = Path.Combine(dir, "config", "Company", "Express", "ad.cache");
             Directory.CreateDirectory(Path.GetDirectoryName(cache));

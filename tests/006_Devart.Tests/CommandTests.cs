@@ -101,6 +101,26 @@ namespace Provider.Tests
     }
 
     [Fact]
+    public void FetchInPagesWhenNotFetchingAll()
+    {
+      using (PgSqlConnection connection = Pg.Open())
+      {
+        using (PgSqlCommand command = new PgSqlCommand("SELECT g, 'r' || g FROM generate_series(1, 35) g", connection) { FetchAll = false, FetchSize = 10 })
+        using (PgSqlDataReader reader = command.ExecuteReader())
+        {
+          int count = 0;
+          while (reader.Read())
+            Assert.Equal(++count, reader.GetInt32(0));
+          Assert.Equal(35, count);
+        }
+        using (PgSqlCommand command = new PgSqlCommand("SELECT g FROM generate_series(1, 100) g", connection) { FetchAll = false, FetchSize = 10 })
+        using (PgSqlDataReader reader = command.ExecuteReader())
+          Assert.True(reader.Read());
+        Assert.Equal(5, Pg.Scalar(connection, "SELECT 5"));
+      }
+    }
+
+    [Fact]
     public void CancelStopsALongStatement()
     {
       using (PgSqlConnection connection = Pg.Open())

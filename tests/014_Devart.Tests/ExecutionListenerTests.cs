@@ -16,14 +16,6 @@ namespace Devart.Tests
 {
     public class ExecutionListenerTests
     {
-        private class Document : IDocument
-        {
-            public string Name => Path.GetFileName(Moniker);
-            public string Moniker { get; set; }
-            public bool Modified => false;
-            public IDocumentWindow Window { get; set; }
-        }
-
         // The document's connection: only its provider is read by the listeners.
         private class ConnectionSupport : RealProxy
         {
@@ -53,7 +45,7 @@ namespace Devart.Tests
             var notifications = new NotificationService();
             ServiceManager.RegisterService<INotificationService>(notifications);
             ServiceManager.RegisterService<IShell>(new DbForgeShell(new StudioInitParameters(null)));
-            ((DocumentService)ServiceManager.Documents).Add(new Document { Moniker = "/tmp/report.sql" });
+            ((DocumentService)ServiceManager.Documents).Add(new Devart.Shell.Common.Document.Document("report.sql", "/tmp/report.sql"));
             new ExecutionListenerModule().Attach();
             var connection = (IDataConnectionSupport)new ConnectionSupport().GetTransparentProxy();
             var queryExecuted = ServiceManager.Events.GetEvent<QueryExecutedEvent>();

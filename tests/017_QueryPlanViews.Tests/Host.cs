@@ -127,6 +127,8 @@ namespace Tests017
             var timer = new Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
+                if (Environment.GetEnvironmentVariable("H017DEBUG") != null)
+                    File.AppendAllText("/tmp/h017dbg.txt", "\ntick " + Application.OpenForms.Count);
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!open.Modal || !open.Visible)
@@ -138,11 +140,13 @@ namespace Tests017
                     if (nameBox != null && save != null)
                     {
                         nameBox.Text = fileName;
-                        save.PerformClick();
+                        // Clicked after this tick returns, so that the timer also answers a question the click opens.
+                        open.BeginInvoke(new Action(save.PerformClick));
                         return;
                     }
-                    yes?.PerformClick();
-                    if (yes == null && Environment.GetEnvironmentVariable("H017DEBUG") != null)
+                    if (yes != null)
+                        open.BeginInvoke(new Action(yes.PerformClick));
+                    if (Environment.GetEnvironmentVariable("H017DEBUG") != null)
                         File.AppendAllText("/tmp/h017dbg.txt", "\n" + DateTime.Now.ToString("T") + " H017 open modal form: " + open.GetType().FullName + " '" + open.Text + "': " + string.Join(", ", controls.Select(c => c.GetType().Name + "[" + c.Text + "]")));
                 }
             };

@@ -263,16 +263,21 @@ namespace Tests017
                 Devart.Diagram.Action export = GetAction(diagram, "ExportToImageAction");
                 try
                 {
+                    File.AppendAllText("/tmp/h017dbg.txt", "\nexport1");
                     using (Host.AnswerFileDialog(file))
                         export.Execute();
+                    File.AppendAllText("/tmp/h017dbg.txt", "\nexport1 done");
                     using (var image = Image.FromFile(file))
                         Assert.Equal(System.Drawing.Imaging.ImageFormat.Png.Guid, image.RawFormat.Guid);
                     Assert.Empty(messages.Warnings);
 
+                    File.AppendAllText("/tmp/h017dbg.txt", "\nimage ok");
                     long length = new FileInfo(file).Length;
                     File.SetAttributes(file, FileAttributes.ReadOnly);
+                    File.AppendAllText("/tmp/h017dbg.txt", "\nexport2");
                     using (Host.AnswerFileDialog(file))
                         export.Execute();
+                    File.AppendAllText("/tmp/h017dbg.txt", "\nexport2 done " + string.Join("|", messages.Warnings));
                     Assert.Contains(file, messages.Warnings.Single());
                     Assert.Equal(length, new FileInfo(file).Length);
                 }

@@ -12,10 +12,11 @@ namespace CryptoTransforms
     PreExecute,
     Executing,
     Executed,
-    Fetching,
     DataReady,
     CursorReady,
     PortalSuspended,
+    /// <summary>A suspended portal is one still being fetched from.</summary>
+    Fetching = PortalSuspended,
     Ready,
     CopyIn,
     CopyOut

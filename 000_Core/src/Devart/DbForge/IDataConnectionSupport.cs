@@ -35,6 +35,9 @@ namespace Devart.DbForge
 
         IHierarchy Hierarchy { get; set; }
 
+        /// <summary>The provider's node factory for this connection (null when the provider registers none).</summary>
+        DbObjectNodeFactory DbObjectNodeFactory { get; }
+
         object StructureSyncRoot { get; }
 
         event EventHandler Opened;

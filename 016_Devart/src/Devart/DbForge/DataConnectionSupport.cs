@@ -42,6 +42,18 @@ namespace Devart.DbForge
 
         public IHierarchy Hierarchy { get; set; }
 
+        private DbObjectNodeFactory nodeFactory;
+
+        public DbObjectNodeFactory DbObjectNodeFactory
+        {
+            get
+            {
+                if (nodeFactory == null && Container.IsRegistered<DbObjectNodeFactory>())
+                    nodeFactory = Container.Resolve<DbObjectNodeFactory>(this);
+                return nodeFactory;
+            }
+        }
+
         public string Name => DataConnection != null ? DataConnection.Name : GetDefaultName();
 
         public string ConnectionString

@@ -11,6 +11,7 @@ namespace Devart.DbForge
 		ScriptExecution,
 		Completed,
 		Canceled,
-		Failed
+		Failed,
+		ScriptExecutionFailed
 	}
 }

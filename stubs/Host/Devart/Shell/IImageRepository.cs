@@ -11,6 +11,9 @@ namespace Devart.Shell
         /// <summary>The index in <see cref="ImageList"/> of the image with the given id.</summary>
         int GetImageIndex(int imageId);
 
+        /// <summary>The index of the image drawn for the given background (the stand-in's images are the same on any).</summary>
+        int GetImageIndex(int imageId, SkinColors color);
+
         Image GetImage(int imageId);
 
         Image GetImage(int imageId, int width, int height, SkinColors color);

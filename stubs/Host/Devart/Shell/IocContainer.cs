@@ -8,7 +8,7 @@ using System.Reflection;
 
 namespace Devart.Shell
 {
-    public class IocContainer : IIocContainer, IIocContainerBuilder
+    public class IocContainer : IIocContainer, IIocContainerBuilder, IServiceProvider
     {
         private sealed class Registration
         {
@@ -97,6 +97,9 @@ namespace Devart.Shell
         public IIocDependency<T> CreateDependency<T>() => new Dependency<T>(this);
 
         public T Resolve<T>(params object[] args) => (T)Resolve(typeof(T), null, args ?? new object[0]);
+
+        /// <summary>The registration of the service, or null when there is none.</summary>
+        public object GetService(Type serviceType) => IsRegistered(serviceType) ? Resolve(serviceType, null, new object[0]) : null;
 
         public T Resolve<T>(string key, params object[] args)
         {

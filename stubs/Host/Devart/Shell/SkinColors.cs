@@ -20,6 +20,9 @@ namespace Devart.Shell
         MountainMeadow,
         Maroon,
         Mango,
-        Molten
+        Molten,
+        PaintLight,
+        PanelCaption,
+        BarItemDisabledPaintLink
     }
 }

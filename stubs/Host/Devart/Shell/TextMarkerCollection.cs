@@ -5,9 +5,9 @@ namespace Devart.Shell
 {
     public class TextMarkerCollection : List<TextMarker>
     {
-        public TextMarker Add(TextMarkerType type, TextSpan span)
+        public ITextMarker Add(TextMarkerType type, TextSpan span)
         {
-            var marker = new TextMarker(type, span);
+            var marker = new TextMarker(type, span) { Owner = this };
             Add(marker);
             return marker;
         }

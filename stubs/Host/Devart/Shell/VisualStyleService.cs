@@ -29,6 +29,9 @@ namespace Devart.Shell
                 case SkinColors.MountainMeadow: return Color.FromArgb(0x1A, 0xB3, 0x85);
                 case SkinColors.Maroon: return Color.FromArgb(0x80, 0x00, 0x00);
                 case SkinColors.Mango: return Color.FromArgb(0xF5, 0x9E, 0x2A);
+                case SkinColors.PaintLight: return SystemColors.ControlLightLight;
+                case SkinColors.PanelCaption: return SystemColors.ActiveCaption;
+                case SkinColors.BarItemDisabledPaintLink: return SystemColors.GrayText;
                 default: return SystemColors.Control;
             }
         }

@@ -31,7 +31,6 @@ namespace Devart.DbForge.Compare
             AddOption("DropKeys", "dropkeys");
             AddOption("DropCheckConstraints", "nocheck");
             AddOption("RestoreConstraintsWithCheck", "check");
-            AddOption("IncludeComments", "comments");
         }
 
         protected void AddOption(string optionName, string shortName)

@@ -28,9 +28,6 @@ namespace Devart.DbForge.Compare
         public bool MappingIgnoreSpaces { get; set; }
 
         [Persistent, DefaultValue(false)]
-        public bool MappingIgnoreCase { get; set; }
-
-        [Persistent, DefaultValue(false)]
         public bool IgnoreEndOfLine { get; set; }
 
         [Persistent, DefaultValue(false)]

@@ -33,17 +33,5 @@ namespace Devart.DbForge.Compare
 
         [Persistent, DefaultValue(true)]
         public bool ExecuteAsSingleTransaction { get; set; } = true;
-
-        [Persistent, DefaultValue(true)]
-        public bool IncludeComments { get; set; } = true;
-
-        [Persistent, DefaultValue(true)]
-        public bool SynchronizeDeletes { get; set; } = true;
-
-        [Persistent, DefaultValue(true)]
-        public bool SynchronizeInserts { get; set; } = true;
-
-        [Persistent, DefaultValue(true)]
-        public bool SynchronizeUpdates { get; set; } = true;
     }
 }

@@ -9,6 +9,9 @@ namespace Devart.DbForge
 
         IList<IDbObjectRefactorItem> Dependencies { get; }
 
+        /// <summary>The other places in the main object's own text that the rename changes.</summary>
+        IList<IDbObjectRefactorItem> Siblings { get; }
+
         GetScriptAction MainObjectScriptGetter { get; set; }
     }
 }

@@ -18,6 +18,6 @@ namespace Devart.DbForge
 
         bool PerformRenaming { get; set; }
 
-        TextMarker TextMarker { get; set; }
+        ITextMarker TextMarker { get; set; }
     }
 }

@@ -1,5 +1,7 @@
 // Stand-in for the host IDE framework (Devart.Shell.Controls): a dialog whose size (and what a derived dialog adds)
 // is kept in the user's registry branch of the host between showings; F1 shows the help of its keyword.
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Devart.Shell.Common.Utils;
 using Microsoft.Win32;
@@ -14,6 +16,11 @@ namespace Devart.Shell.Controls
             ShowInTaskbar = false;
             MinimizeBox = false;
         }
+
+        /// <summary>Whether the dialog keeps its size (and what derived dialogs add) in the registry.</summary>
+        protected bool useRegistrySaving;
+
+        public LayoutInfo LayoutInfo { get; set; }
 
         protected virtual string HelpKeyword => null;
 
@@ -32,6 +39,16 @@ namespace Devart.Shell.Controls
 
         protected override void OnLoad(System.EventArgs e)
         {
+            if (LayoutInfo == LayoutInfo.EnsureVisible)
+            {
+                Rectangle area = Screen.FromControl(this).WorkingArea;
+                Location = new Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
+            }
+            if (!useRegistrySaving)
+            {
+                base.OnLoad(e);
+                return;
+            }
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(KeyPath))
             {
                 if (key != null)
@@ -46,6 +63,11 @@ namespace Devart.Shell.Controls
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
+            if (!useRegistrySaving)
+            {
+                base.OnFormClosed(e);
+                return;
+            }
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(KeyPath))
             {
                 if (key != null)

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Devart.DbForge;
+using Devart.Shell;
+
+namespace Tests005
+{
+    /// <summary>What the host sets up after the licence check for the Pro/Ent editions (the compare features), headless.</summary>
+    internal static class Host
+    {
+        public static readonly string[] CompareFeatures = { "DataComparer", "DataComparerCommandLine", "SchemaComparer", "SchemaComparerCmd" };
+
+        /// <summary>The part assemblies beside the tests (the program's output folder holds the same).</summary>
+        public static Assembly[] Parts => Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll")
+            .Where(f => !Path.GetFileName(f).StartsWith("xunit", StringComparison.OrdinalIgnoreCase) && !Path.GetFileName(f).StartsWith("Microsoft.", StringComparison.Ordinal))
+            .Select(f => { try { return Assembly.LoadFrom(f); } catch (BadImageFormatException) { return null; } })
+            .Where(a => a != null).ToArray();
+
+        public static void Start()
+        {
+            ServiceManager.Reset();
+            foreach (string feature in CompareFeatures)
+                ServiceManager.Features.AddFeature(feature);
+            Devart.Common.ProductLicenseState.SetGranted(true);
+            ServiceManager.RegisterParts(Parts);
+            ServiceManager.RegisterService<IDatabaseProviderService>(new DatabaseProviderService());
+            ServiceManager.RegisterService<IDataConnectionService>(new DataConnectionService(Constants.PgSqlProviderId, Path.GetTempPath()));
+        }
+
+        /// <summary>Runs the program's command line as the host does; returns the exit code and the console output.</summary>
+        public static int Run(out string output, params string[] args)
+        {
+            TextWriter oldOut = Console.Out, oldError = Console.Error;
+            var text = new StringWriter();
+            Console.SetOut(text);
+            Console.SetError(text);
+            try
+            {
+                int? code = CommandLineHost.TryRun(args, ServiceManager.Assemblies);
+                output = text.ToString();
+                return code ?? -1;
+            }
+            finally
+            {
+                Console.SetOut(oldOut);
+                Console.SetError(oldError);
+            }
+        }
+    }
+}
+
+namespace Tests005
+{
+    [Xunit.CollectionDefinition("host", DisableParallelization = true)]
+    public class HostCollection
+    {
+    }
+}
