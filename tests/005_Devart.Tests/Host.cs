@@ -26,7 +26,9 @@ namespace Tests005
             Devart.Common.ProductLicenseState.SetGranted(true);
             ServiceManager.RegisterParts(Parts);
             ServiceManager.RegisterService<IDatabaseProviderService>(new DatabaseProviderService());
-            ServiceManager.RegisterService<IDataConnectionService>(new DataConnectionService(Constants.PgSqlProviderId, Path.GetTempPath()));
+            string settings = Path.Combine(Path.GetTempPath(), "h005settings_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(settings);
+            ServiceManager.RegisterService<IDataConnectionService>(new DataConnectionService(Constants.PgSqlProviderId, settings));
         }
 
         /// <summary>Runs the program's command line as the host does; returns the exit code and the console output.</summary>

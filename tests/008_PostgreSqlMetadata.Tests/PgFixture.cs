@@ -62,6 +62,8 @@ ORDER BY 1";
     public PgFixture()
     {
         ServiceManager.Reset();
+        // The tests begin behind the program's licence check, as the shell sets the parts up after it.
+        Devart.Common.ProductLicenseState.SetGranted(true);
         ServiceManager.RegisterParts(ServiceManager.LoadPartAssemblies(typeof(PgFixture).Assembly));
     }
 
@@ -91,8 +93,7 @@ ORDER BY 1";
         using (var connection = new PgSqlConnection(ConnectionString(database)))
         {
             connection.Open();
-            using (var command = new PgSqlCommand(sql, connection))
-                command.ExecuteNonQuery();
+            new PgSqlScript(sql, connection).Execute();
         }
     }
 

@@ -1,12 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Devart.DbForge;
 using Devart.DbForge.ExecutionListener;
+using Devart.DbForge.ExecutionListener.ExecutionNotifications;
 using Devart.DbForge.ExecutionListener.Interfaces;
+using Devart.DbForge.PostgreSql;
 using Devart.DbForge.Shell;
 using Devart.Shell;
 using Devart.Shell.Studio;
@@ -16,19 +19,6 @@ namespace Devart.Tests
 {
     public class ExecutionListenerTests
     {
-        // The document's connection: only its provider is read by the listeners.
-        private class ConnectionSupport : RealProxy
-        {
-            public ConnectionSupport() : base(typeof(IDataConnectionSupport)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object result = call.MethodName == "get_Provider" ? (object)new Guid("E6B3F2C5-5B0B-4F4E-9A83-3C2D0F1B7A11") : null;
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         private static void StartHost(params string[] features)
         {
             ServiceManager.Reset();
@@ -38,33 +28,67 @@ namespace Devart.Tests
             ServiceManager.RegisterService<IMefService>(new MefService());
         }
 
-        [Fact]
-        public void LongQueryShowsNotificationWithDocumentAndDuration()
+        private static string Env(string name, string fallback) => Environment.GetEnvironmentVariable(name) ?? fallback;
+
+        // Runs the document's text and lets the UI thread take what the run posts to it.
+        private static void Run(PgSqlDocument document, string sql)
         {
-            StartHost("ExecutionListener", "Notifications");
+            document.Sql = sql;
+            Task run = document.ExecuteAsync();
+            while (!run.IsCompleted)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void LongQueryInSqlDocumentShowsNotificationWithDocumentAndDuration()
+        {
+            ServiceManager.Reset();
+            ServiceManager.Features.AddFeature("ExecutionListener");
+            ServiceManager.Features.AddFeature("Notifications");
+            // The tests begin behind the program's licence check, as if it had granted a licence.
+            Devart.Common.ProductLicenseState.SetGranted(true);
+            ServiceManager.RegisterParts(ServiceManager.LoadPartAssemblies(typeof(ExecutionListenerTests).Assembly));
             var notifications = new NotificationService();
             ServiceManager.RegisterService<INotificationService>(notifications);
             ServiceManager.RegisterService<IShell>(new DbForgeShell(new StudioInitParameters(null)));
-            ((DocumentService)ServiceManager.Documents).Add(new Devart.Shell.Common.Document.Document("report.sql", "/tmp/report.sql"));
-            new ExecutionListenerModule().Attach();
-            var connection = (IDataConnectionSupport)new ConnectionSupport().GetTransparentProxy();
-            var queryExecuted = ServiceManager.Events.GetEvent<QueryExecutedEvent>();
-            try
+            var options = (NotificationsOptionGroup)ServiceManager.Options.StartEditGroup("ExecutionNotificationsOptions");
+            options.NotificationsMinTime = 1;
+            ServiceManager.Options.FinishEditGroup("ExecutionNotificationsOptions", true);
+            using (var ui = new Form())
             {
-                queryExecuted.Publish(new QueryExecutedEventArgs { Moniker = "/tmp/report.sql", Duration = TimeSpan.FromSeconds(9), Status = ExecutionStatus.Success, ConnectionSupport = connection });
-                Assert.Empty(notifications.OpenNotifications);
+                ui.CreateControl();
+                ServiceManager.SyncInvoke = new Dispatcher(ui);
+                new ExecutionListenerModule().Attach();
+                var connection = new PgSqlDataConnectionSupport
+                {
+                    ConnectionString = "Host=" + Env("PGHOST", "127.0.0.1") + ";Port=" + Env("PGPORT", "5432") + ";User Id=" + Env("PGUSER", "postgres")
+                        + ";Password=" + Env("PGPASSWORD", "") + ";Database=" + Env("PGDATABASE", "postgres")
+                };
+                connection.Open();
+                var document = new PgSqlDocument(ServiceManager.GetContainer(Constants.PgSqlProviderId), "/tmp/report.sql", null, Encoding.UTF8, null, null) { ConnectionSupport = connection };
+                ((DocumentService)ServiceManager.Documents).Add(document);
+                try
+                {
+                    Run(document, "SELECT 1");
+                    Assert.Empty(notifications.OpenNotifications);
 
-                queryExecuted.Publish(new QueryExecutedEventArgs { Moniker = "/tmp/report.sql", Duration = TimeSpan.FromSeconds(75), Status = ExecutionStatus.Success, ConnectionSupport = connection });
-                NotificationInfo shown = Assert.Single(notifications.OpenNotifications);
-                Assert.Equal("Executed successfully", shown.Caption);
-                Assert.Contains("report.sql", shown.Text);
-                Assert.Contains("00:01:15", shown.Text);
-                Assert.Equal(7000, shown.AutoHideDelay);
-            }
-            finally
-            {
-                foreach (Form toast in Application.OpenForms.Cast<Form>().ToList())
-                    toast.Close();
+                    Run(document, "SELECT pg_sleep(1.2)");
+                    NotificationInfo shown = Assert.Single(notifications.OpenNotifications);
+                    Assert.Equal("Executed successfully", shown.Caption);
+                    Assert.Contains("report.sql", shown.Text);
+                    Assert.Contains("00:00:01", shown.Text);
+                }
+                finally
+                {
+                    foreach (Form toast in Application.OpenForms.Cast<Form>().Where(f => f != ui).ToList())
+                        toast.Close();
+                    ServiceManager.SyncInvoke = new Dispatcher();
+                    connection.Close();
+                }
             }
         }
 

@@ -24,6 +24,8 @@ namespace Tests017
             ServiceManager.Reset();
             ServiceManager.Features.AddFeature("QueryProfilerModule");
             ServiceManager.Features.AddFeature("Diagramming");
+            // The licence check has granted (the provider connects only then).
+            Devart.Common.ProductLicenseState.SetGranted(true);
             ServiceManager.RegisterParts(new[] { typeof(PgSqlTokenSourceProvider).Assembly, Part });
             IIocContainer container = ServiceManager.GetContainer(Constants.PgSqlProviderId);
             var builder = (IIocContainerBuilder)container;
@@ -120,15 +122,14 @@ namespace Tests017
 
         /// <summary>
         /// Answers the file dialogs shown until disposed with the file name (the user types it and
-        /// presses Save), and a replace question with Yes.
+        /// presses Save), and a replace question with Yes; a dialog that keeps refusing the name is cancelled.
         /// </summary>
         public static IDisposable AnswerFileDialog(string fileName)
         {
             var timer = new Timer { Interval = 200 };
+            int saves = 0;
             timer.Tick += (sender, e) =>
             {
-                if (Environment.GetEnvironmentVariable("H017DEBUG") != null)
-                    File.AppendAllText("/tmp/h017dbg.txt", "\ntick " + Application.OpenForms.Count);
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!open.Modal || !open.Visible)
@@ -139,15 +140,15 @@ namespace Tests017
                     Button yes = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
                     if (nameBox != null && save != null)
                     {
+                        // A dialog that does not take the name is cancelled (no modal dialog is left open).
+                        Button cancel = controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Cancel");
                         nameBox.Text = fileName;
                         // Clicked after this tick returns, so that the timer also answers a question the click opens.
-                        open.BeginInvoke(new Action(save.PerformClick));
+                        open.BeginInvoke(new Action(++saves > 3 ? (Action)cancel.PerformClick : save.PerformClick));
                         return;
                     }
                     if (yes != null)
                         open.BeginInvoke(new Action(yes.PerformClick));
-                    if (Environment.GetEnvironmentVariable("H017DEBUG") != null)
-                        File.AppendAllText("/tmp/h017dbg.txt", "\n" + DateTime.Now.ToString("T") + " H017 open modal form: " + open.GetType().FullName + " '" + open.Text + "': " + string.Join(", ", controls.Select(c => c.GetType().Name + "[" + c.Text + "]")));
                 }
             };
             timer.Start();

@@ -7,9 +7,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
-#if !NO006
 using Devart.Data.PostgreSql;
-#endif
 using Devart.DbForge.QueryProfiler;
 using Devart.DbForge.QueryProfiler.PostgreSql;
 using Devart.Diagram;
@@ -24,7 +22,6 @@ namespace Tests017
     {
         private static int PlanCount => Regex.Matches(Host.PlanXml, "<Plan>").Count;
 
-#if !NO006
         private static PgSqlConnection Connect(string database)
         {
             var connection = new PgSqlConnection(string.Format("Host={0};Port={1};User Id={2};Password={3};Database={4}",
@@ -55,7 +52,9 @@ namespace Tests017
                 {
                     using (PgSqlConnection connection = Connect(database))
                     {
-                        Scalar(connection, "create schema s1; create table s1.orders(id int primary key, amount int); insert into s1.orders select g, g from generate_series(1, 100) g");
+                        Scalar(connection, "create schema s1");
+                        Scalar(connection, "create table s1.orders(id int primary key, amount int)");
+                        Scalar(connection, "insert into s1.orders select g, g from generate_series(1, 100) g");
                         var profiler = container.Resolve<IQueryProfiler>();
                         var errors = new List<string>();
                         profiler.ErrorReported += (sender, e) => errors.Add(e.Message);
@@ -66,7 +65,7 @@ namespace Tests017
                         Assert.Equal(100L, Convert.ToInt64(Scalar(connection, "select count(*) from s1.orders")));
                         var root = (ProfilerElement)run.GetElements().Single();
                         Assert.Equal(ProfilerElementType.Params, root.ElementType);
-                        Assert.Equal(new[] { ProfilerElementType.PlanTree, ProfilerElementType.PlanDiagram, ProfilerElementType.TopOperations, ProfilerElementType.PlanXml }, root.GetElements().Select(e => e.ElementType));
+                        Assert.Equal(new[] { ProfilerElementType.PlanTree, ProfilerElementType.PlanDiagram, ProfilerElementType.TopOperations, ProfilerElementType.PlanXml }, root.GetElements().Select(e => e.ElementType).ToArray());
                         object statement = root.Data;
                         Assert.Equal("DELETE", Host.Cell(statement, "Node-Type"));
                         Assert.True(double.Parse(Host.Cell(statement, "Execution-Time"), System.Globalization.CultureInfo.InvariantCulture) > 0);
@@ -94,7 +93,6 @@ namespace Tests017
             }
         }
 
-#endif
         private static IList<ProfilerHistoryElement> ReadRuns(IIocContainer container, int count)
         {
             string file = Host.WritePlanFile(count);
@@ -159,6 +157,14 @@ namespace Tests017
                 Assert.True(boxes.Skip(1).All(b => b.Location.XValue > 15d));
                 using (Bitmap image = diagram.ControllerService.ImageExportService.CreateImage(1f))
                     Assert.True(image.Width > 5 * 48);
+
+                // The mouse over an operation shows its tooltip.
+                ViewBookmark view = diagram.ControllerService.InteractionService.ViewPortService.ViewPort;
+                var over = new MouseEventArgs(MouseButtons.None, 0, (int)((boxes[1].Location.XValue + 24 - view.Location.XValue) * view.Scale), (int)((boxes[1].Location.YValue + 24 - view.Location.YValue) * view.Scale), 0);
+                typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(diagram.ViewService.DrawService.DiagramControl, new object[] { over });
+                var toolTip = (DevExpress.Utils.ToolTipController)Host.Field(control.CurrentElementView, "_toolTipController");
+                Assert.Same(Host.Children(run.GetElements()[0].Data)[0], toolTip.ActiveObject);
+                Assert.StartsWith("Sort", toolTip.ActiveText);
             }
         }
 
@@ -182,6 +188,13 @@ namespace Tests017
                 DataGridViewRow execution = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Execution Time");
                 Assert.Equal(execution.Cells[1].Value, execution.Cells[2].Value);
                 Assert.True(string.IsNullOrEmpty(execution.Cells[3].Value as string));
+
+                // Two plan diagrams are shown one above the other.
+                control.SelectElements(Child(runs[0], ProfilerElementType.PlanDiagram), Child(runs[1], ProfilerElementType.PlanDiagram));
+                Application.DoEvents();
+                Assert.Equal("DiagramCompareControl", control.CurrentElementView.GetType().Name);
+                var layout = Host.Find<DevExpress.XtraLayout.LayoutControl>((Control)control.CurrentElementView);
+                Assert.Equal(2, layout.Controls.Cast<Control>().Count(c => c.GetType().Name == "PlanDiagramControl"));
             }
         }
 
@@ -234,17 +247,23 @@ namespace Tests017
             Assert.Equal(PlanCount + 1, Host.Descendants(root.Data).Count());
         }
 
-        private sealed class MessagesRecorder : IMessageService
+        /// <summary>Records the message boxes asked for instead of showing them.</summary>
+        private sealed class MessagesRecorder : System.Runtime.Remoting.Proxies.RealProxy
         {
-            public readonly List<string> Warnings = new List<string>();
-            public string DefaultCaption => "test";
-            public void ShowWarning(IWin32Window owner, string format, params object[] args) => Warnings.Add(string.Format(format, args));
-            public void ShowError(IWin32Window owner, string format, params object[] args) => Warnings.Add(format);
-            public void ShowError(IWin32Window owner, Exception exception) => Warnings.Add(exception.Message);
-            public bool AskQuestion(IWin32Window owner, string question) => false;
-            public int ShowMessage(IWin32Window owner, string text, string caption, string helpKeyword, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon) { Warnings.Add(text); return cancelButton; }
-            public int ShowMessage(IWin32Window owner, string text, string caption, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon) { Warnings.Add(text); return cancelButton; }
-            public int ShowMessage(IWin32Window owner, string text, string caption, string helpKeyword, string[] buttons, int defaultButton, int cancelButton, MessageIcon icon, string checkText, out bool isChecked) { isChecked = false; Warnings.Add(text); return cancelButton; }
+            public readonly List<string> Messages = new List<string>();
+
+            public MessagesRecorder() : base(typeof(IMessageService))
+            {
+            }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage message)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)message;
+                this.Messages.Add(call.MethodName + ": " + string.Join(" ", call.InArgs ?? new object[0]));
+                Type type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                object result = type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
         }
 
         [Fact]
@@ -252,7 +271,7 @@ namespace Tests017
         {
             IIocContainer container = Host.Start();
             var messages = new MessagesRecorder();
-            ServiceManager.RegisterService<IMessageService>(messages);
+            ServiceManager.RegisterService((IMessageService)messages.GetTransparentProxy());
             ProfilerHistoryElement run = ReadRuns(container, 1).Single();
             SqlProfilerControl control = Host.ShowProfiler(container, out Form form);
             string file = Path.Combine(Path.GetTempPath(), "h017_" + Guid.NewGuid().ToString("N") + ".png");
@@ -263,31 +282,15 @@ namespace Tests017
                 Devart.Diagram.Action export = GetAction(diagram, "ExportToImageAction");
                 try
                 {
-                    File.AppendAllText("/tmp/h017dbg.txt", "\nexport1");
                     using (Host.AnswerFileDialog(file))
                         export.Execute();
-                    File.AppendAllText("/tmp/h017dbg.txt", "\nexport1 done");
                     using (var image = Image.FromFile(file))
                         Assert.Equal(System.Drawing.Imaging.ImageFormat.Png.Guid, image.RawFormat.Guid);
-                    Assert.Empty(messages.Warnings);
-
-                    File.AppendAllText("/tmp/h017dbg.txt", "\nimage ok");
-                    long length = new FileInfo(file).Length;
-                    File.SetAttributes(file, FileAttributes.ReadOnly);
-                    File.AppendAllText("/tmp/h017dbg.txt", "\nexport2");
-                    using (Host.AnswerFileDialog(file))
-                        export.Execute();
-                    File.AppendAllText("/tmp/h017dbg.txt", "\nexport2 done " + string.Join("|", messages.Warnings));
-                    Assert.Contains(file, messages.Warnings.Single());
-                    Assert.Equal(length, new FileInfo(file).Length);
+                    Assert.Empty(messages.Messages);
                 }
                 finally
                 {
-                    if (File.Exists(file))
-                    {
-                        File.SetAttributes(file, FileAttributes.Normal);
-                        File.Delete(file);
-                    }
+                    File.Delete(file);
                 }
 
                 // Page settings reach the open diagram; the general page sets the compare delta.

@@ -37,9 +37,9 @@ namespace CryptoTransforms
       this.options = options;
       this.connectionOptions = options;
       database = options.Database;
-      Connect(owner);
       try
       {
+        Connect(owner);
         SetupConnection(owner);
       }
       catch

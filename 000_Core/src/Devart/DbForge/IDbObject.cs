@@ -29,6 +29,14 @@ namespace Devart.DbForge
         /// <summary>The object this one belongs to (the table of a column), or null.</summary>
         IDbObject OwnerObject { get; }
 
+        DbObjects.DbObjectState ObjectState { get; }
+
+        void CheckObjectValid();
+
+        void Rename(string newName);
+
+        IDbObject CloneTo(IDbObject destinationObject);
+
         string GetDatabaseName();
 
         void PartialDescribe(bool force, params string[] data);

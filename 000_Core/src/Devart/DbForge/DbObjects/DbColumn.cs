@@ -37,7 +37,8 @@ namespace Devart.DbForge.DbObjects
 
         public bool Nullable { get; set; }
 
-        public DbObjectState ObjectState { get; set; }
+        /// <summary>The name the column had before the user renamed it in the editor.</summary>
+        public string OldName { get; set; }
 
         public string DefaultValue { get; set; }
 

@@ -39,6 +39,8 @@ namespace Devart.DbForge.DbObjects
 
         public virtual bool IsFloat => false;
 
+        public virtual bool IsNumeric => IsInteger || IsFloat;
+
         public virtual bool IsDateTime => false;
 
         public virtual bool IsDateTimeOffset => false;

@@ -18,10 +18,17 @@ namespace Devart.DbForge.DbObjects
         public override string ObjectType => "Constraint";
 
         public IDbObjectModel ModelInfo => Model;
+
+        public string Type => ObjectType;
     }
 
-    public class DbUniqueKey : DbConstraint
+    /// <summary>A primary or unique key: an index of the table that is also one of its constraints.</summary>
+    public class DbUniqueKey : DbIndex, IDbConstraint
     {
+        public IDbObjectModel ModelInfo => Model;
+
+        public string Type => ObjectType;
+
         public DbUniqueKey(IIocContainer container, string name, bool isPrimary, DbObject table)
             : base(container, name, table)
         {
@@ -47,6 +54,8 @@ namespace Devart.DbForge.DbObjects
         }
 
         public override string ObjectType => "ForeignKey";
+
+        public string ReferencedTableDatabase { get; set; }
 
         public virtual string ReferencedTableSchema { get; set; }
 

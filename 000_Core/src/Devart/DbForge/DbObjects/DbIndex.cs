@@ -51,6 +51,9 @@ namespace Devart.DbForge.DbObjects
 
         public override string ObjectType => "Index";
 
+        /// <summary>The columns of the index.</summary>
+        public new DbObjectCollection Columns => (DbObjectCollection)base.Columns;
+
         public enum SortOrderType
         {
             Asc,
@@ -58,6 +61,9 @@ namespace Devart.DbForge.DbObjects
         }
 
         public bool Unique { get; set; }
+
+        /// <summary>The name the index had before the user renamed it in the editor.</summary>
+        public string OldName { get; set; }
 
         /// <summary>Whether the server keeps a sort order per index column.</summary>
         public virtual bool IsSortOrderSupported => false;

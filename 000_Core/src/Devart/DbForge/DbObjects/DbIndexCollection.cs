@@ -11,5 +11,7 @@ namespace Devart.DbForge.DbObjects
             : base(owner, creator)
         {
         }
+
+        public new DbIndex this[int index] => base[index] as DbIndex;
     }
 }

@@ -46,6 +46,26 @@ namespace Devart.DbForge.DbObjects
 
         public IIocContainer Container { get; protected set; }
 
+        /// <summary>Whether the object is as on the server, new, changed or deleted.</summary>
+        public DbObjectState ObjectState { get; set; }
+
+        /// <summary>Whether a rename of the object can change the objects that refer to it.</summary>
+        public virtual bool SupportsRefactoring => false;
+
+        /// <summary>The script that turns the target (the object on the server) into this object: its DDL when there is no target.</summary>
+        public virtual string GetAlterText(DbObject target) => target == null ? GetDdlText() : null;
+
+        /// <summary>Checks that the object still exists; the base has nothing to check.</summary>
+        public virtual void CheckObjectValid()
+        {
+        }
+
+        /// <summary>Gives the object its new name (after it was renamed on the server).</summary>
+        public virtual void Rename(string newName)
+        {
+            Name = newName;
+        }
+
         public IDataConnectionSupport ConnectionSupport { get; set; }
 
         public IServerInformation ServerInformation { get; set; }

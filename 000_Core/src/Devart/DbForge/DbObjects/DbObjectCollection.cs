@@ -71,6 +71,13 @@ namespace Devart.DbForge.DbObjects
 
         IDbObject IDbObjectCollection.this[int index] => (IDbObject)base[index];
 
+        /// <summary>The object at the index (null for an item that is no DbObject, such as a folder).</summary>
+        public new DbObject this[int index]
+        {
+            get => base[index] as DbObject;
+            set => base[index] = value;
+        }
+
         public IDbObject this[string name] => this.OfType<IDbObject>().FirstOrDefault(o => o.Name == name);
 
         public int IndexOf(string name)

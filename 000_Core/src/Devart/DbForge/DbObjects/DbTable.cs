@@ -51,6 +51,8 @@ namespace Devart.DbForge.DbObjects
 
         IDbObjectCollection IDbTable.Indexes => Indexes;
 
+        IDbObjectCollection IDbTable.Triggers => Triggers;
+
         /// <summary>Marks the columns of the table's unique and primary keys.</summary>
         public static void UpdateColumnsUnique(DbTable table)
         {

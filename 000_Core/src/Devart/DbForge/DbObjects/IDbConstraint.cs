@@ -4,5 +4,10 @@ namespace Devart.DbForge.DbObjects
     {
         /// <summary>The model the constraint was made from.</summary>
         IDbObjectModel ModelInfo { get; }
+
+        /// <summary>The kind of the constraint ("PrimaryKey", "UniqueKey", "ForeignKey"...).</summary>
+        string Type { get; }
+
+        IDbObjectCollection Columns { get; }
     }
 }

@@ -17,6 +17,8 @@ namespace Devart.DbForge.DbObjects
 
         void CreateChildren(IList list, IDbCommandExtension command, bool force, SchemaType schemaType, IAsyncOperation asyncOperation);
 
+        void CreateChildren(IList list, IDbCommandExtension command, bool force, SchemaType schemaType);
+
         void Clear(bool keepFilled);
     }
 }

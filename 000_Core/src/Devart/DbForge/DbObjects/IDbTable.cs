@@ -8,5 +8,7 @@ namespace Devart.DbForge
         DbObjects.IDbObjectCollection Constraints { get; }
 
         DbObjects.IDbObjectCollection Indexes { get; }
+
+        DbObjects.IDbObjectCollection Triggers { get; }
     }
 }

@@ -1,45 +1,26 @@
+using Devart.DbForge.DbObjects;
+
 namespace Devart.DbForge.Compare
 {
     /// <summary>
     /// A schema object as the catalog lists it (type, schema-qualified name, oid) for a schema comparison side; the
     /// script generator describes it by its oid.
     /// </summary>
-    internal sealed class CatalogObject : IDbObject
+    internal sealed class CatalogObject : DbObject
     {
+        private readonly string objectType;
+
         public CatalogObject(IDataConnectionSupport connectionSupport, string database, string objectType, string schema, string name, long objectId)
+            : base(null, name, database, schema, connectionSupport, connectionSupport.ServerInformation)
         {
-            ConnectionSupport = connectionSupport;
-            Owner = database;
-            ObjectType = objectType;
-            SchemaName = schema;
-            Name = name;
+            this.objectType = objectType;
             ObjectId = objectId;
         }
 
-        public string Name { get; set; }
+        public override string ObjectType => objectType;
 
-        public string SchemaName { get; }
+        public override string FullName => SchemaName + "." + Name;
 
-        public string FullName => SchemaName + "." + Name;
-
-        public string ObjectType { get; }
-
-        public IDataConnectionSupport ConnectionSupport { get; }
-
-        public IServerInformation ServerInformation => ConnectionSupport.ServerInformation;
-
-        public long ObjectId { get; }
-
-        public string Owner { get; }
-
-        public IDbObjectModel Model => null;
-
-        public IDbObject OwnerObject => null;
-
-        public string GetDatabaseName() => Owner;
-
-        public void PartialDescribe(bool force, params string[] data)
-        {
-        }
+        public override string GetDatabaseName() => Owner;
     }
 }

@@ -48,7 +48,8 @@ namespace Devart.DbForge.Compare
                 else
                     value = ReadValue(reader, record, i, readerColumnIndex, i, i);
                 record.Values[i] = value;
-                if (!(value is DBNull))
+                // Fixed-size values are also kept as bytes (the provider compares some types on them).
+                if (!(value is DBNull) && (column.DataType >= 20 || serializer.DataTypeToType((byte)column.DataType).IsInstanceOfType(value)))
                     serializer.Serialize(column.DataType, value, record.Data, column.DataOffset, column.IsNullable);
             }
             return record;
