@@ -5,6 +5,8 @@ namespace Devart.DbForge
     {
         public static string PrimaryKeyAlreadyExists => "The table already has a primary key.";
 
+        public static string ErrorNoSqlInArchive => "The archive holds no SQL file.";
+        public static string ErrorSeveralSqlInArchive => "The archive holds several SQL files.";
         public static string InvalidConnectionString => "Invalid connection string \"{0}\": {1}";
 
         public static string DbObject_NoDatabaseSelected => "No database is selected.";

@@ -1,11 +1,12 @@
 // Stand-in for DevExpress DevExpress.XtraEditors.CheckEdit: a CheckBox whose Properties.Caption is its text.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class CheckEdit : CheckBox, BaseEdit
+    public class CheckEdit : CheckBox, BaseEdit, ISupportInitialize
     {
         public CheckEdit()
         {
@@ -24,5 +25,14 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
+
+        /// <summary>Designer batching; the stand-in applies every setting at once.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }

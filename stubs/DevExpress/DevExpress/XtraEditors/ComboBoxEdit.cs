@@ -1,11 +1,12 @@
 // Stand-in for DevExpress DevExpress.XtraEditors.ComboBoxEdit: a ComboBox whose text can be typed; EditValue is its text, and an index past the end of the items is ignored.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class ComboBoxEdit : ComboBox
+    public class ComboBoxEdit : ComboBox, ISupportInitialize
     {
         public ComboBoxEdit()
         {
@@ -35,5 +36,14 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
+
+        /// <summary>Designer batching; the stand-in applies every setting at once.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }

@@ -1,12 +1,13 @@
 // Stand-in for DevExpress DevExpress.XtraEditors.ImageComboBoxEdit: a ComboBox of ImageComboBoxItems (shown by description); EditValue is the chosen item's value, or the typed text.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class ImageComboBoxEdit : ComboBox
+    public class ImageComboBoxEdit : ComboBox, ISupportInitialize
     {
         public ImageComboBoxEdit()
         {
@@ -43,5 +44,14 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
+
+        /// <summary>Designer batching; the stand-in applies every setting at once.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }

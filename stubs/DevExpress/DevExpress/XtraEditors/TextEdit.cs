@@ -1,11 +1,12 @@
 // Stand-in for DevExpress.XtraEditors.TextEdit: a TextBox whose ErrorText shows an error mark beside it; Properties apply to the TextBox.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class TextEdit : TextBox, BaseEdit
+    public class TextEdit : TextBox, BaseEdit, ISupportInitialize
     {
         private ErrorProvider errorProvider;
 
@@ -44,6 +45,15 @@ namespace DevExpress.XtraEditors
             if (disposing)
                 errorProvider?.Dispose();
             base.Dispose(disposing);
+        }
+
+        /// <summary>Designer batching; the stand-in applies every setting at once.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

@@ -1,9 +1,10 @@
 // Stand-in for DevExpress DevExpress.XtraTab.XtraTabControl: a TabControl showing the visible ones of its XtraTabPages.
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
         public XtraTabControl()
         {
@@ -28,6 +29,15 @@ namespace DevExpress.XtraTab
                 base.TabPages.Insert(TabPages.VisibleIndexOf(page), page);
             else if (!page.PageVisible && shown)
                 base.TabPages.Remove(page);
+        }
+
+        /// <summary>Designer batching; the stand-in applies every setting at once.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }
