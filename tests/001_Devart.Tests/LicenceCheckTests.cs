@@ -62,5 +62,14 @@ namespace Devart.Tests
         {
             Assert.Equal(10, Program.Run(Program.NewHome(), out _, "activate"));
         }
+
+        [Fact]
+        public void UnlicensedGuiRunShowsTheActivationDialogAndEndsWith20WhenItIsClosed()
+        {
+            string home = Program.NewHome();
+            int exit = Program.RunWith("001_Devart.Tests.exe", home, out string output);
+            Assert.Contains("activation dialog shown", output);
+            Assert.Equal(20, exit);
+        }
     }
 }

@@ -19,9 +19,12 @@ namespace Devart.Tests
             return home;
         }
 
-        public static int Run(string home, out string output, params string[] args)
+        public static int Run(string home, out string output, params string[] args) => RunWith("dbforgepostgresql.exe", home, out output, args);
+
+        public static int RunWith(string exe, string home, out string output, params string[] args)
         {
-            var info = new ProcessStartInfo("mono", "\"" + ExePath + "\" " + string.Join(" ", args))
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe);
+            var info = new ProcessStartInfo("mono", "\"" + path + "\" " + string.Join(" ", args))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

@@ -21,8 +21,15 @@ namespace Devart.Tests
             int ticks = 0;
             timer.Tick += (sender, e) =>
             {
-                if (step() || ++ticks > 150)
+                if (step())
                     timer.Stop();
+                else if (++ticks > 100)
+                {
+                    // Never leave a dialog open: close what is still there.
+                    timer.Stop();
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList())
+                        form.Close();
+                }
             };
             timer.Start();
             return timer;
@@ -63,20 +70,22 @@ namespace Devart.Tests
                 if (!clicked)
                 {
                     Find<TextBox>(dialog, "licenseNumberMemo").Text = Key;
-                    Find<Button>(dialog, "btnActivate").PerformClick();
-                    clicked = true;
+                    Button activate = Find<Button>(dialog, "btnActivate");
+                    clicked = activate.Enabled;
+                    if (clicked)
+                        activate.PerformClick();
                     return false;
                 }
-                string text = Find<Label>(dialog, "lbStatus").Text;
-                if (!text.Contains("Error code"))
+                status = Find<Label>(dialog, "lbStatus").Text;
+                if (!status.Contains("Error code"))
                     return false;
-                status = text;
                 dialog.Close();
                 return true;
             }))
             {
                 new Activation3.TrialActivationCommands().Activate(studio.Product);
             }
+            Assert.True(clicked);
             Assert.Contains("Error code: Unknown", status);
             Assert.Empty(Directory.GetFiles(studio.Settings.GetLicenseFolder(), "*.lic"));
         }
@@ -99,6 +108,18 @@ namespace Devart.Tests
                 new Activation3.TrialActivationCommands().Deactivate(studio.Product);
             }
             Assert.True(shown);
+        }
+
+        [Fact]
+        public void OptionsDialogListsTheStudiosOptionGroupsAndShortcutSchemes()
+        {
+            Studio.Get();
+            ServiceManager.RegisterParts(new[] { typeof(global::Shell.StudioShell).Assembly });
+            Assert.Contains("Shell", OptionsDialog.GroupNames());
+            Assert.Contains("RestoreDocuments", OptionsDialog.GroupNames());
+            Assert.Contains("OracleSqlDeveloper", OptionsDialog.ShortcutSchemeNames());
+            Assert.Contains("VC6", OptionsDialog.ShortcutSchemeNames());
+            Assert.NotNull(ServiceManager.Options.GetOptionGroup("Shell"));
         }
     }
 }

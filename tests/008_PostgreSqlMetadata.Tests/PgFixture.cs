@@ -2,6 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using Devart.Data.PostgreSql;
 using Devart.DbForge;
 using Devart.DbForge.DbObjects;
@@ -64,7 +67,32 @@ ORDER BY 1";
         ServiceManager.Reset();
         // The tests begin behind the program's licence check, as the shell sets the parts up after it.
         Devart.Common.ProductLicenseState.SetGranted(true);
-        ServiceManager.RegisterParts(ServiceManager.LoadPartAssemblies(typeof(PgFixture).Assembly));
+        // The part assemblies beside the tests (xunit may run a shadow copy of the test assembly elsewhere).
+        ServiceManager.RegisterParts(System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll")
+            .Where(f => !System.IO.Path.GetFileName(f).StartsWith("xunit", StringComparison.OrdinalIgnoreCase))
+            .Select(f => { try { return Assembly.LoadFrom(f); } catch (BadImageFormatException) { return null; } })
+            .Where(a => a != null).ToList());
+        // Headless: messages (the unsupported-version warning on PostgreSQL 15) are recorded, not shown.
+        ServiceManager.RegisterService((IMessageService)Messages.GetTransparentProxy());
+    }
+
+    public RecordingMessages Messages { get; } = new RecordingMessages();
+
+    public sealed class RecordingMessages : RealProxy
+    {
+        public RecordingMessages() : base(typeof(IMessageService))
+        {
+        }
+
+        public List<string> Shown { get; } = new List<string>();
+
+        public override IMessage Invoke(IMessage message)
+        {
+            var call = (IMethodCallMessage)message;
+            Shown.Add(call.MethodName + ": " + string.Join(", ", call.InArgs.Select(a => Convert.ToString(a))));
+            Type result = ((MethodInfo)call.MethodBase).ReturnType;
+            return new ReturnMessage(result.IsValueType && result != typeof(void) ? Activator.CreateInstance(result) : null, null, 0, call.LogicalCallContext, call);
+        }
     }
 
     public IIocContainer Container => ServiceManager.GetContainer(Constants.PgSqlProviderId);

@@ -18,7 +18,8 @@ public class ConnectionEditorTests
     {
         using (var host = new PgHost())
         {
-            var shell = new TestShell();
+            using (var shell = new TestShell())
+            {
             ServiceManager.RegisterService<IShell>(shell);
             var service = new DataConnectionService(Constants.PgSqlProviderId, shell.GetDirectory(ShellDirectoryType.Settings));
             ServiceManager.RegisterService<IDataConnectionService>(service);
@@ -50,6 +51,7 @@ public class ConnectionEditorTests
             Assert.Contains(saved.Name, File.ReadAllText(Path.Combine(shell.GetDirectory(ShellDirectoryType.Settings), "Connections.xml")));
             saved.Open();
             Assert.True(saved.IsOpen);
+            }
         }
     }
 

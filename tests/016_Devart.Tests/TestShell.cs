@@ -4,8 +4,8 @@ using System.Globalization;
 using System.IO;
 using Devart.Shell;
 
-/// <summary>The little of the shell the connection editor asks for: its registry branch and settings folder (both per test run).</summary>
-public sealed class TestShell : IShell
+/// <summary>The little of the shell the connection editor asks for: its registry branch and settings folder (both per test run, removed at the end).</summary>
+public sealed class TestShell : IShell, IDisposable
 {
     private readonly string folder = Path.Combine(Path.GetTempPath(), "h016shell_" + Guid.NewGuid().ToString("N"));
     private readonly string registryRoot = "Software\\h016tests\\" + Guid.NewGuid().ToString("N") + "\\";
@@ -27,6 +27,17 @@ public sealed class TestShell : IShell
 
     public void Restart()
     {
+    }
+
+    public void Dispose()
+    {
+        Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(registryRoot.TrimEnd('\\'), false);
+        using (var parent = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\h016tests", true))
+        {
+            if (parent != null && parent.SubKeyCount == 0 && parent.ValueCount == 0)
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKey("Software\\h016tests", false);
+        }
+        Directory.Delete(folder, true);
     }
 
     public event CancelEventHandler Closing

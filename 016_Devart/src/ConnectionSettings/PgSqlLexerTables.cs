@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace ConnectionSettings
 {
     /// <summary>The PostgreSQL tables of the <see cref="Devart.Common.Lexer"/>: key words and symbol characters.</summary>
-    internal static class PgSqlLexerTables
+    public static class PgSqlLexerTables
     {
         /// <summary>The key words of PostgreSQL's SQL (upper case).</summary>
         public static readonly ICollection<string> Keywords = new HashSet<string>(StringComparer.Ordinal)

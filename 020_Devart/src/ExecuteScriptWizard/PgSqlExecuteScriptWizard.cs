@@ -1,4 +1,3 @@
-using Devart.Common.PostgreSql;
 using Devart.Data.PostgreSql;
 using Devart.DbForge;
 using Devart.DbForge.Data;

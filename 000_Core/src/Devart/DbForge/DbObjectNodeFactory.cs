@@ -6,7 +6,7 @@ namespace Devart.DbForge
     /// The base of a provider's Database Explorer node factory: it makes the node of an object by its type; the
     /// provider's factory says which node each type gets.
     /// </summary>
-    public class DbObjectNodeFactory
+    public class DbObjectNodeFactory : INodeFactory
     {
         protected IDataConnectionSupport connectionSupport;
 

@@ -5,6 +5,8 @@ namespace DevExpress.Utils
     {
         public AppearanceOptions Options { get; } = new AppearanceOptions();
 
+        public System.Drawing.Font Font { get; set; }
+
         public TextOptions TextOptions { get; } = new TextOptions();
     }
 }

@@ -4,5 +4,7 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         public bool UseTextOptions { get; set; }
+
+        public bool UseFont { get; set; }
     }
 }

@@ -46,6 +46,8 @@ namespace DevExpress.XtraBars
 
         public BarItemPaintStyle PaintStyle { get; set; }
 
+        public int Id { get; set; }
+
         public event ItemClickEventHandler ItemClick;
 
         /// <summary>Raises ItemClick as a click on the button would.</summary>

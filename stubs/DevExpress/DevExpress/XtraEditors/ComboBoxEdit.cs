@@ -1,6 +1,9 @@
-// Stand-in for DevExpress DevExpress.XtraEditors.ComboBoxEdit: a ComboBox whose text can be typed; EditValue is its text, and an index past the end of the items is ignored.
+// Stand-in for DevExpress DevExpress.XtraEditors.ComboBoxEdit: a ComboBox whose text can be typed; EditValue is the chosen item, else its text
+// (with HideTextEditor/DisableTextEditor a list to choose from, EditValue the chosen item or the value last set), and an index past the end of
+// the items is ignored. Items are shown by Properties.CustomItemDisplayText.
 using System;
 using System.ComponentModel;
+using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -8,6 +11,8 @@ namespace DevExpress.XtraEditors
 {
     public class ComboBoxEdit : ComboBox, ISupportInitialize
     {
+        private object editValue;
+
         public ComboBoxEdit()
         {
             DropDownStyle = ComboBoxStyle.DropDown;
@@ -21,8 +26,48 @@ namespace DevExpress.XtraEditors
 
         public virtual object EditValue
         {
-            get => Text;
-            set => Text = value?.ToString() ?? string.Empty;
+            get
+            {
+                if (SelectedItem != null && GetItemText(SelectedItem) == Text)
+                    return SelectedItem;
+                return DropDownStyle == ComboBoxStyle.DropDownList ? editValue : Text;
+            }
+            set
+            {
+                editValue = value;
+                if (value != null && Items.Contains(value))
+                    SelectedItem = value;
+                else if (DropDownStyle == ComboBoxStyle.DropDownList)
+                    SelectedIndex = -1;
+                else
+                    Text = value?.ToString() ?? string.Empty;
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        /// <summary>Applies the text edit style and the item display texts of Properties.</summary>
+        public void EndInit()
+        {
+            if (Properties.TextEditStyle != TextEditStyles.Standard)
+                DropDownStyle = ComboBoxStyle.DropDownList;
+            FormattingEnabled = true;
+        }
+
+        protected override void OnFormat(ListControlConvertEventArgs e)
+        {
+            base.OnFormat(e);
+            string text = Convert.ToString(e.Value);
+            e.Value = Properties.RaiseCustomItemDisplayText(e.ListItem, text);
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (SelectedItem == null && editValue != null && Items.Contains(editValue))
+                SelectedItem = editValue;
         }
 
         public new int SelectedIndex
@@ -36,14 +81,5 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
-
-        /// <summary>Designer batching; the stand-in applies every setting at once.</summary>
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
     }
 }

@@ -26,6 +26,20 @@ namespace DevExpress.XtraEditors
 
         public LabelAutoSizeMode AutoSizeMode { get; set; }
 
+        public LineLocation LineLocation { get; set; }
+
+        /// <summary>Draws a line beside the text (at LineLocation; at the bottom by default).</summary>
+        public bool LineVisible { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!LineVisible)
+                return;
+            int y = LineLocation == LineLocation.Top ? 0 : LineLocation == LineLocation.Center ? Height / 2 : Height - 1;
+            e.Graphics.DrawLine(System.Drawing.SystemPens.ControlDark, 0, y, Width, y);
+        }
+
         public event HyperlinkClickEventHandler HyperlinkClick;
 
         protected override void OnClick(EventArgs e)

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.MemoEdit: a multi-line TextEdit.
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
@@ -9,6 +10,9 @@ namespace DevExpress.XtraEditors
         {
             Multiline = true;
             ScrollBars = ScrollBars.Vertical;
+            Properties = new RepositoryItemMemoEdit(this);
         }
+
+        public new RepositoryItemMemoEdit Properties { get; }
     }
 }

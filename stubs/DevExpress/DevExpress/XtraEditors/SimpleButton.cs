@@ -10,6 +10,11 @@ namespace DevExpress.XtraEditors
         private string toolTipText;
         private bool allowFocus = true;
 
+        public SimpleButton()
+        {
+            DevExpress.Utils.NotifyingBindings.Attach(this);
+        }
+
         public string ToolTip
         {
             get => toolTipText;

@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors
         {
             Properties = new RepositoryItemTextEdit(this);
             TextChanged += (sender, e) => EditValueChanged?.Invoke(this, EventArgs.Empty);
+            DevExpress.Utils.NotifyingBindings.Attach(this);
         }
 
         public RepositoryItemTextEdit Properties { get; }

@@ -5,5 +5,9 @@ namespace DevExpress.XtraEditors
 {
     public class XtraUserControl : UserControl
     {
+        public XtraUserControl()
+        {
+            DevExpress.Utils.NotifyingBindings.Attach(this);
+        }
     }
 }

@@ -28,6 +28,9 @@ namespace DevExpress.XtraGrid
             mainView = new GridView(this);
         }
 
+        /// <summary>The handle of the row being added.</summary>
+        public const int NewItemRowHandle = -2147483647;
+
         public DataGridView DataGridView => dataGridView;
 
         /// <summary>The view the grid shows (a designer assigns its own view and then the view's GridControl).</summary>

@@ -10,6 +10,18 @@ namespace Devart.Shell
 
         public event EventHandler<EventArgs<ICategory>> CategoryRemoved;
 
+        private readonly System.Collections.Generic.Dictionary<Guid, Common.Category.ICategoryImageProvider> imageProviders = new System.Collections.Generic.Dictionary<Guid, Common.Category.ICategoryImageProvider>();
+
+        public Common.Category.ICategoryImageProvider GetCategoryImageProvider(Guid providerId)
+        {
+            lock (imageProviders)
+            {
+                if (!imageProviders.TryGetValue(providerId, out var provider))
+                    imageProviders[providerId] = provider = new Common.Category.CategoryImageProvider();
+                return provider;
+            }
+        }
+
         public ICategoryProvider GetCategoryProvider(Guid providerId)
         {
             IIocContainer container = ServiceManager.GetContainer(providerId);

@@ -62,6 +62,17 @@ namespace Devart.Shell
             Changed?.Invoke(this, EventArgs.Empty);
         }
 
+        private readonly Dictionary<Type, object> popupProviders = new Dictionary<Type, object>();
+
+        /// <summary>The popup providers, by the node or object type they serve.</summary>
+        public IDictionary<Type, object> PopupProviders => popupProviders;
+
+        public void RegisterPopupProvider(Type type, object provider)
+        {
+            lock (bars)
+                popupProviders[type] = provider;
+        }
+
         public void ShowPopup(Point location, object[] context, ICommandHandler target)
         {
             popup?.Dispose();

@@ -119,6 +119,17 @@ namespace Devart.Shell
             return status;
         }
 
+        private readonly Dictionary<string, Guid> groups = new Dictionary<string, Guid>();
+
+        /// <summary>The command groups declared, with the module owning each.</summary>
+        public IDictionary<string, Guid> Groups => groups;
+
+        public void RegisterCommandGroup(string group, Guid moduleId)
+        {
+            lock (commands)
+                groups[group] = moduleId;
+        }
+
         public void RegisterCommandHandlers(string commandName, string commandGroup, CommandHandler invoke, CommandHandler update)
         {
             Target.RegisterCommandHandlers(commandName, commandGroup, invoke, update);

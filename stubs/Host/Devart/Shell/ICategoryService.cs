@@ -8,6 +8,9 @@ namespace Devart.Shell
         /// <summary>The provider's category provider, or null when it has none.</summary>
         ICategoryProvider GetCategoryProvider(Guid providerId);
 
+        /// <summary>The image provider of the provider's categories.</summary>
+        Common.Category.ICategoryImageProvider GetCategoryImageProvider(Guid providerId);
+
         event EventHandler<EventArgs<ICategory>> CategoryAdded;
 
         event EventHandler<EventArgs<ICategory>> CategoryRemoved;

@@ -22,6 +22,9 @@ namespace Devart.Shell
         /// <summary>Shows a popup menu at a screen point with the commands the target handles.</summary>
         void ShowPopup(Point location, object[] context, ICommandHandler target);
 
+        /// <summary>The provider of the popup menu of the tree nodes (or objects) of a type.</summary>
+        void RegisterPopupProvider(Type type, object provider);
+
         bool IsCommandBarVisible(string name);
 
         event EventHandler Changed;

@@ -1,5 +1,6 @@
 // Stand-in for the host IDE framework (Devart.Shell): the registered commands of the host (name + group), and
 // running them through the handlers registered on the shell's command target.
+using System;
 using System.Collections.Generic;
 
 namespace Devart.Shell
@@ -22,6 +23,9 @@ namespace Devart.Shell
         CommandStatus InvokeCommand(ICommand command, object parameter, IList<ICommandTarget> targets);
 
         CommandStatus UpdateCommand(ICommand command, object parameter, IList<ICommandTarget> targets);
+
+        /// <summary>Declares a group of commands owned by a module (by its id).</summary>
+        void RegisterCommandGroup(string group, Guid moduleId);
 
         /// <summary>Asks the host to run the update handlers of a command again.</summary>
         void UpdateCommand(string name, string group, object param);

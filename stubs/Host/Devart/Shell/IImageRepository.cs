@@ -8,6 +8,9 @@ namespace Devart.Shell
     {
         ImageList ImageList { get; }
 
+        /// <summary>The size of the images of the list.</summary>
+        Size ImageSize { get; }
+
         /// <summary>The index in <see cref="ImageList"/> of the image with the given id.</summary>
         int GetImageIndex(int imageId);
 

@@ -5,6 +5,9 @@ namespace Devart.Shell
     {
         string Text { get; }
 
+        /// <summary>The text the tree shows for the node.</summary>
+        string DisplayText { get; }
+
         /// <summary>The object the node shows.</summary>
         object NodeObject { get; }
 

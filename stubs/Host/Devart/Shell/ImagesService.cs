@@ -12,6 +12,8 @@ namespace Devart.Shell
 
         public ImageList ImageList { get; } = new ImageList { ImageSize = new Size(16, 16), ColorDepth = ColorDepth.Depth32Bit };
 
+        public Size ImageSize => ImageList.ImageSize;
+
         public int GetImageIndex(int imageId, SkinColors color) => GetImageIndex(imageId);
 
         public int GetImageIndex(int imageId)

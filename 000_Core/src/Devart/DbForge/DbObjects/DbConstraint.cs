@@ -35,7 +35,7 @@ namespace Devart.DbForge.DbObjects
             IsPrimary = isPrimary;
         }
 
-        public override string ObjectType => IsPrimary ? "PrimaryKey" : "UniqueKey";
+        public override string ObjectType => IsPrimary ? "Primary" : "UniqueKey";
 
         public bool IsPrimary { get; set; }
 

@@ -5,7 +5,7 @@ namespace Devart.DbForge.DbObjects
         /// <summary>The model the constraint was made from.</summary>
         IDbObjectModel ModelInfo { get; }
 
-        /// <summary>The kind of the constraint ("PrimaryKey", "UniqueKey", "ForeignKey"...).</summary>
+        /// <summary>The kind of the constraint ("Primary", "UniqueKey", "ForeignKey"...).</summary>
         string Type { get; }
 
         IDbObjectCollection Columns { get; }

@@ -46,6 +46,7 @@ namespace Devart.DbForge.PostgreSql
             builder.Register<ConnectionSettings.PgSqlConnectionComparer, IConnectionStringComparer>();
             builder.Register<PgSqlSchemaObjectNameConverter, ISchemaObjectNameConverter>();
             builder.Register<Devart.DbForge.DbObjects.DbObjectEditHelper, IDbObjectEditHelper>();
+            builder.Register<PgSqlDbObjectScriptGenerationHelper, IDbObjectScriptGenerationHelper>();
         }
     }
 }

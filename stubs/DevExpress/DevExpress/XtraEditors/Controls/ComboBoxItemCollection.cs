@@ -21,6 +21,12 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(object[] values) => items.AddRange(values);
 
+        public void AddRange(ICollection values)
+        {
+            foreach (object value in values)
+                items.Add(value);
+        }
+
         public bool Contains(object item) => items.Contains(item);
 
         public int IndexOf(object item) => items.IndexOf(item);

@@ -4,7 +4,7 @@ using System.ComponentModel;
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>An in-place editor setting of a grid; the grid stand-in shows cells as text.</summary>
-    public class RepositoryItem : ISupportInitialize
+    public class RepositoryItem : Component, ISupportInitialize
     {
         public string Name { get; set; }
 

@@ -12,5 +12,19 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public ComboBoxItemCollection Items { get; }
+
+        public event CustomItemDisplayTextEventHandler CustomItemDisplayText;
+
+        public event CustomDisplayTextEventHandler CustomDisplayText;
+
+        /// <summary>The text shown for an item (the display text of the value when it is the chosen one).</summary>
+        internal string RaiseCustomItemDisplayText(object item, string text)
+        {
+            var itemArgs = new CustomItemDisplayTextEventArgs(item, text);
+            CustomItemDisplayText?.Invoke(this, itemArgs);
+            var valueArgs = new CustomDisplayTextEventArgs(item, itemArgs.DisplayText);
+            CustomDisplayText?.Invoke(this, valueArgs);
+            return valueArgs.DisplayText;
+        }
     }
 }

@@ -19,8 +19,11 @@ namespace DevExpress.XtraEditors.Repository
 
         public ImageComboBoxItemCollection Items { get; }
 
-        public ImageList LargeImages { get; set; }
+        /// <summary>The images of the items (an ImageList or an ImageCollection).</summary>
+        public object LargeImages { get; set; }
 
-        public ImageList SmallImages { get; set; }
+        public object SmallImages { get; set; }
+
+        public bool HideSelection { get; set; } = true;
     }
 }

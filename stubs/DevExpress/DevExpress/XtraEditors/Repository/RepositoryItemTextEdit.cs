@@ -56,6 +56,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public MaskProperties Mask { get; } = new MaskProperties();
 
+        /// <summary>Enter checks the value typed (as leaving the cell does).</summary>
+        public bool ValidateOnEnterKey { get; set; }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 }

@@ -133,6 +133,7 @@ namespace Devart.DbForge.Shell
             RegisterCommandHandlers();
             activationCommands = CreateActivationCommands();
             StartModules(assemblies);
+            AddDocumentFactories(assemblies);
             mainForm.AddToolWindows(assemblies);
             mainForm.BuildBars();
 
@@ -174,6 +175,27 @@ namespace Devart.DbForge.Shell
             RunModules(m => m.Attach());
             RunModules(m => m.InitializeCommands());
             RunModules(m => m.Setup());
+        }
+
+        /// <summary>The [DocumentFactory] classes (feature available) make the documents of the document service.</summary>
+        private static void AddDocumentFactories(IEnumerable<Assembly> assemblies)
+        {
+            if (!(ServiceManager.Documents is DocumentService documents))
+                return;
+            foreach (Type type in assemblies.SelectMany(ServiceManager.GetLoadableTypes).Where(t => !t.IsAbstract && typeof(IDocumentCreator).IsAssignableFrom(t)))
+            {
+                var attribute = type.GetCustomAttribute<DocumentFactoryAttribute>(false);
+                if (attribute == null || (attribute.Feature != null && !ServiceManager.Features.IsAvailable(attribute.Feature)))
+                    continue;
+                try
+                {
+                    documents.AddCreator((IDocumentCreator)Activator.CreateInstance(type, true));
+                }
+                catch (Exception e)
+                {
+                    ServiceManager.TraceException(type, e);
+                }
+            }
         }
 
         private void RunModules(Action<IModule> action)

@@ -25,6 +25,8 @@ namespace Devart.DbForge.Shell
         private readonly TextBox outputText = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false };
         private readonly List<ToolWindow> toolWindows = new List<ToolWindow>();
         private readonly Dictionary<string, ToolStripMenuItem> menus = new Dictionary<string, ToolStripMenuItem>();
+        private readonly SplitContainer outer = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
+        private readonly SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill };
 
         public MainForm(DbForgeShell shell)
         {
@@ -34,8 +36,6 @@ namespace Devart.DbForge.Shell
             if (shell.ProductInfo?.Icon != null)
                 Icon = shell.ProductInfo.Icon;
 
-            var outer = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 480 };
-            var inner = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 250 };
             inner.Panel1.Controls.Add(toolTabs);
             inner.Panel2.Controls.Add(documentTabs);
             outer.Panel1.Controls.Add(inner);
@@ -87,6 +87,14 @@ namespace Devart.DbForge.Shell
             documentTabs.TabPages.Add(window.Page);
             window.Show();
             return window;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            // Tool windows on the left, documents on the right, the Output below.
+            outer.SplitterDistance = Math.Max(outer.Panel1MinSize, outer.Height * 3 / 4);
+            inner.SplitterDistance = Math.Max(inner.Panel1MinSize, Math.Min(260, inner.Width / 3));
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

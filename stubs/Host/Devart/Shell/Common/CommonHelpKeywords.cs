@@ -7,6 +7,8 @@ namespace Devart.Shell.Common
 {
     public static class CommonHelpKeywords
     {
+        public const string OptionsEnvironmentDocumentCategories = "Devart.Shell.OptionsEnvironmentDocumentCategories";
+
         private static readonly Hashtable keywordTable = new Hashtable();
         private static readonly Dictionary<string, string> webKeywordTable = new Dictionary<string, string>();
 

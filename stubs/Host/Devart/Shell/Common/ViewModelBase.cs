@@ -16,6 +16,12 @@ namespace Devart.Shell.Common
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        protected void OnPropertyChanged(params string[] propertyNames)
+        {
+            foreach (string propertyName in propertyNames)
+                OnPropertyChanged(propertyName);
+        }
+
         /// <summary>Sets the property the expression names (on whatever object holds it) and notifies when the value changes.</summary>
         protected bool SetPropertyValue<T>(Expression<Func<T>> property, T value)
         {

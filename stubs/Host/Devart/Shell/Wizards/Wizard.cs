@@ -79,6 +79,11 @@ namespace Devart.Shell.Wizards
         {
         }
 
+        /// <summary>The work a ProgressPage runs (on a worker thread) when it is shown.</summary>
+        protected internal virtual void DoWork(ProgressPage page)
+        {
+        }
+
         public virtual void SaveAsCommandLine()
         {
         }
@@ -140,7 +145,7 @@ namespace Devart.Shell.Wizards
             return info == null ? null : GetPage(info);
         }
 
-        private void UpdateButtons()
+        internal void UpdateButtons()
         {
             int index = current == null ? -1 : sequence.IndexOf(current);
             btBack.Enabled = index > 0;

@@ -36,16 +36,22 @@ namespace Devart.Shell.Wizards
             if (first)
                 OnFirstLoad();
             loaded = true;
-            LoadStateInternal(!first);
+            LoadStateInternal(first);
         }
 
         protected virtual void OnFirstLoad()
         {
         }
 
-        /// <summary>Fills the page from the wizard's state; reload is false the first time.</summary>
-        protected virtual void LoadStateInternal(bool reload)
+        /// <summary>Fills the page from the wizard's state; firstTime is true on the first showing.</summary>
+        protected virtual void LoadStateInternal(bool firstTime)
         {
+        }
+
+        /// <summary>Refreshes the wizard's buttons (after CanContinue may have changed).</summary>
+        protected void UpdateButtons()
+        {
+            (Wizard as Wizard)?.UpdateButtons();
         }
 
         public virtual void SaveState()

@@ -1,6 +1,3 @@
-using Devart.DbForge.Common.PostgreSql;
-using Devart.DbForge.Resources;
-using Devart.DbForge.Resources.PostgreSql;
 using Devart.DbForge.SchemaTools;
 using Devart.Shell;
 using ExecuteScriptWizard;

@@ -1,7 +1,6 @@
 using Devart.Common;
 using Devart.Data.PostgreSql;
 using Devart.DbForge;
-using Devart.DbForge.Common.PostgreSql;
 using Devart.DbForge.Data;
 using Devart.DbForge.SchemaTools;
 using ExecuteScriptWizard;
@@ -22,7 +21,7 @@ namespace Devart.DbForge.SchemaTools.PostgreSql
 
 		protected override Lexer GetLexer(string text)
 		{
-			return new Lexer(text, PgSqlLexerRules.Dialect, PgSqlLexerRules.SpecialTokens, LexerBehavior.Scientific | LexerBehavior.Indexes);
+			return new Lexer(text, ConnectionSettings.PgSqlLexerTables.Keywords, ConnectionSettings.PgSqlLexerTables.TokenClasses, LexerBehavior.Scientific | LexerBehavior.Indexes);
 		}
 
         protected override IDbScript CreateScript(IDbConnectionExtension connection)
@@ -39,7 +38,7 @@ namespace Devart.DbForge.SchemaTools.PostgreSql
         protected override ISqlExecutor CreateSqlExecutor(IDbConnectionExtension connection)
         {
             var executor = base.CreateSqlExecutor(connection);
-            ((Shell.IPropertyProvider)executor).SetProperty("UnpreparedExecute", true);
+            ((Devart.Shell.IPropertyProvider)executor).SetProperty("UnpreparedExecute", true);
             return executor;
         }
 	}

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Devart.DbForge.Common.PostgreSql;
 using Devart.Shell;
 
 namespace Devart.DbForge.SchemaTools.PostgreSql

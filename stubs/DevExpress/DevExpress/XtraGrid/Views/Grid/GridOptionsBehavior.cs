@@ -5,6 +5,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsBehavior
     {
+        public DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
+
         public DefaultBoolean AllowAddRows { get; set; }
 
         public DefaultBoolean AllowDeleteRows { get; set; }

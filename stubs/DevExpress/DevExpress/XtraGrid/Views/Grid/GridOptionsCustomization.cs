@@ -3,6 +3,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsCustomization
     {
+        public bool AllowGroup { get; set; } = true;
+
         public bool AllowColumnMoving { get; set; } = true;
 
         public bool AllowFilter { get; set; } = true;

@@ -3,6 +3,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsMenu
     {
+        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
+
+        public bool ShowGroupSortSummaryItems { get; set; } = true;
+
         public bool EnableColumnMenu { get; set; } = true;
 
         public bool EnableFooterMenu { get; set; } = true;

@@ -3,6 +3,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsView
     {
+        public GroupFooterShowMode GroupFooterShowMode { get; set; }
+
         public bool ColumnAutoWidth { get; set; } = true;
 
         public bool ShowColumnHeaders { get; set; } = true;

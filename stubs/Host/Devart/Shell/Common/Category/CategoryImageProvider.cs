@@ -1,4 +1,6 @@
-// Stand-in for the host IDE framework (Devart.Shell.Common.Category): a 16x16 mark of the category's shape in its colour.
+// Stand-in for the host IDE framework (Devart.Shell.Common.Category): a 16x16 mark of the category's shape in its colour
+// (drawn once per shape and colour until Reset).
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
@@ -8,7 +10,22 @@ namespace Devart.Shell.Common.Category
     {
         private const int Size = 16;
 
+        private readonly Dictionary<string, Image> images = new Dictionary<string, Image>();
+
+        public void Reset()
+        {
+            images.Clear();
+        }
+
         public Image GetImage(ICategory category)
+        {
+            string key = category.Shape + "/" + category.Color.ToArgb();
+            if (!images.TryGetValue(key, out Image image))
+                images[key] = image = Draw(category);
+            return image;
+        }
+
+        private static Image Draw(ICategory category)
         {
             var bitmap = new Bitmap(Size, Size);
             using (Graphics graphics = Graphics.FromImage(bitmap))

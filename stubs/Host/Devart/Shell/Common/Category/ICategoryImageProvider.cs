@@ -6,5 +6,8 @@ namespace Devart.Shell.Common.Category
     public interface ICategoryImageProvider
     {
         Image GetImage(ICategory category);
+
+        /// <summary>Forgets the images drawn (the categories changed).</summary>
+        void Reset();
     }
 }

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler.
+namespace DevExpress.XtraEditors.Controls
+{
+    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
+}

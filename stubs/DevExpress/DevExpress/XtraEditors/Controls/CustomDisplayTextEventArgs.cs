@@ -1,0 +1,18 @@
+// Stand-in for DevExpress DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs: the text an editor shows for its value.
+using System;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class CustomDisplayTextEventArgs : EventArgs
+    {
+        public CustomDisplayTextEventArgs(object value, string displayText)
+        {
+            Value = value;
+            DisplayText = displayText;
+        }
+
+        public object Value { get; }
+
+        public string DisplayText { get; set; }
+    }
+}

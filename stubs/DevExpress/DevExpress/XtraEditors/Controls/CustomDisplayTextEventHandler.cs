@@ -1,0 +1,5 @@
+// Stand-in for DevExpress DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler.
+namespace DevExpress.XtraEditors.Controls
+{
+    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
+}

@@ -1,0 +1,5 @@
+// Stand-in for DevExpress DevExpress.XtraEditors.CustomItemDisplayTextEventHandler.
+namespace DevExpress.XtraEditors
+{
+    public delegate void CustomItemDisplayTextEventHandler(object sender, CustomItemDisplayTextEventArgs e);
+}

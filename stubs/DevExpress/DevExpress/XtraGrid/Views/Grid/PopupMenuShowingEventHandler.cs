@@ -1,0 +1,5 @@
+// Stand-in for DevExpress DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+}
