@@ -20,7 +20,9 @@ namespace Devart.Tests
 
         private Studio()
         {
-            Environment.SetEnvironmentVariable("HOME", Program.NewHome());
+            string home = Program.NewHome();
+            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
             ServiceManager.Reset();
             Product = new global::Product.StudioProductInfo();
             Shell = new global::Shell.StudioShell(new StudioInitParameters(Product));

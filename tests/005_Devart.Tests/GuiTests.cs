@@ -22,6 +22,8 @@ namespace Tests005
         public GuiTests()
         {
             Host.Start();
+            // The running shell (its culture is read by the wizards).
+            ServiceManager.RegisterService<IShell>(new Devart.DbForge.Shell.DbForgeShell(new Devart.Shell.Studio.StudioInitParameters(null)));
             source = Db.Create("h005gsrc");
             target = Db.Create("h005gtgt");
             folder = Path.Combine(Path.GetTempPath(), source);

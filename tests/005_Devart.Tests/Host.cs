@@ -18,6 +18,22 @@ namespace Tests005
             .Select(f => { try { return Assembly.LoadFrom(f); } catch (BadImageFormatException) { return null; } })
             .Where(a => a != null).ToArray();
 
+        /// <summary>The messages the parts showed (the unsupported-version warning of PostgreSQL 15, for one).</summary>
+        public static readonly MessagesOutput Messages = new MessagesOutput();
+
+        public sealed class MessagesOutput : IOutput
+        {
+            public readonly System.Collections.Generic.List<string> Lines = new System.Collections.Generic.List<string>();
+
+            public void WriteMessage(string text) => Lines.Add(text);
+
+            public void WriteWarning(string text) => Lines.Add(text);
+
+            public void WriteError(string text) => Lines.Add(text);
+
+            public void WriteSuccess(string text) => Lines.Add(text);
+        }
+
         public static void Start()
         {
             ServiceManager.Reset();
@@ -26,6 +42,7 @@ namespace Tests005
             Devart.Common.ProductLicenseState.SetGranted(true);
             ServiceManager.RegisterParts(Parts);
             ServiceManager.RegisterService<IDatabaseProviderService>(new DatabaseProviderService());
+            ServiceManager.RegisterService<IMessageService>(new ConsoleMessageService(Messages));
             string settings = Path.Combine(Path.GetTempPath(), "h005settings_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(settings);
             ServiceManager.RegisterService<IDataConnectionService>(new DataConnectionService(Constants.PgSqlProviderId, settings));

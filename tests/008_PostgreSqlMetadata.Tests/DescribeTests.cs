@@ -19,6 +19,7 @@ public class DescribeTests : IClassFixture<PgFixture>
 
     private static IDbObjectModel Member(IDbObjectModel owner, DbObjectType type, string name)
     {
+        Assert.Contains(name, owner.Members.GetMembersOfType(type).Select(m => m.Name));
         return owner.Members.GetMembersOfType(type).Single(m => m.Name == name);
     }
 
@@ -27,7 +28,7 @@ public class DescribeTests : IClassFixture<PgFixture>
     {
         string db = fixture.CreateDatabase(PgFixture.Schema + PgFixture.Partitions);
         var connection = fixture.Connect(db);
-        var schema = PgFixture.Describe(fixture, connection, db, PgFixture.ExplorerObjects(connection, db, "Table", "View", "MaterializedView", "Function", "Procedure", "TriggerFunction", "Sequence"));
+        var schema = PgFixture.Describe(fixture, connection, db, PgFixture.WithTriggers(PgFixture.ExplorerObjects(connection, db, "Table", "View", "MaterializedView", "Function", "Procedure", "TriggerFunction", "Sequence")));
 
         var customers = (PgSqlTableModel)Member(schema, DbObjectType.Table, "customers");
         Assert.Equal("people who order", customers.Properties.GetProperty<string>(3));
@@ -60,7 +61,7 @@ public class DescribeTests : IClassFixture<PgFixture>
         Assert.Equal("c", function.Members.GetMembersOfType(DbObjectType.Parameter).Single().Name);
         Assert.Equal("n", Member(schema, DbObjectType.Procedure, "reset_counter").Members.GetMembersOfType(DbObjectType.Parameter).Single().Name);
         Assert.Contains("total > ", ((PgSqlViewModel)Member(schema, DbObjectType.View, "big_orders")).DefinitionText);
-        Assert.Contains("sum(total)", ((PgSqlMaterializedViewModel)Member(schema, DbObjectType.MaterializedView, "order_totals")).DefinitionText);
+        Assert.Contains("sum(orders.total)", ((PgSqlMaterializedViewModel)Member(schema, DbObjectType.MaterializedView, "order_totals")).DefinitionText);
         var sequence = (PgSqlSequenceModel)Member(schema, DbObjectType.Sequence, "counter");
         Assert.Equal(5, sequence.Start);
         Assert.Equal(2, sequence.Increment);

@@ -42,7 +42,7 @@ CREATE TABLE measures_2024 PARTITION OF measures FOR VALUES FROM ('2024-01-01') 
     /// <summary>What the catalog holds of the public schema, one line per object part, for comparing two databases.</summary>
     public const string CatalogQuery = @"
 SELECT 'column ' || c.relname || '.' || a.attname || ' ' || format_type(a.atttypid, a.atttypmod) || ' ' || a.attnotnull || ' ' ||
-  coalesce(pg_get_expr(d.adbin, d.adrelid), '') || ' ' || a.attidentity || ' ' || coalesce(co.collname, '')
+  coalesce(pg_get_expr(d.adbin, d.adrelid), '') || ' ' || a.attidentity::text || ' ' || coalesce(co.collname, '')
 FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid AND c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'p', 'v', 'm')
   LEFT JOIN pg_attrdef d ON d.adrelid = a.attrelid AND d.adnum = a.attnum
   LEFT JOIN pg_collation co ON co.oid = a.attcollation AND a.attcollation <> 100
@@ -52,7 +52,7 @@ UNION ALL SELECT 'index ' || pg_get_indexdef(indexrelid) FROM pg_index WHERE ind
 UNION ALL SELECT 'trigger ' || pg_get_triggerdef(oid) FROM pg_trigger WHERE NOT tgisinternal
 UNION ALL SELECT 'view ' || viewname || ' ' || definition FROM pg_views WHERE schemaname = 'public'
 UNION ALL SELECT 'matview ' || matviewname || ' ' || definition FROM pg_matviews WHERE schemaname = 'public'
-UNION ALL SELECT 'routine ' || prokind || ' ' || proname || '(' || pg_get_function_identity_arguments(oid) || ') ' || coalesce(pg_get_function_result(oid), '') || ' ' || provolatile || ' ' || prosrc
+UNION ALL SELECT 'routine ' || prokind::text || ' ' || proname || '(' || pg_get_function_identity_arguments(oid) || ') ' || coalesce(pg_get_function_result(oid), '') || ' ' || provolatile::text || ' ' || prosrc
   FROM pg_proc WHERE pronamespace = 'public'::regnamespace
 UNION ALL SELECT 'sequence ' || sequencename || ' ' || data_type || ' ' || start_value || ' ' || increment_by || ' ' || min_value || ' ' || max_value || ' ' || cache_size || ' ' || cycle
   FROM pg_sequences WHERE schemaname = 'public'
@@ -178,6 +178,15 @@ ORDER BY 1";
         repository.AddMapper(mapper);
         repository.Fill(null);
         return repository.GetRootObjects(DbObjectType.Schema).Single(s => s.Name == "public");
+    }
+
+    /// <summary>The objects and the triggers of their tables.</summary>
+    public static List<IDbObject> WithTriggers(List<IDbObject> objects)
+    {
+        var triggers = new ArrayList();
+        foreach (PgSqlTable table in objects.OfType<PgSqlTable>().ToList())
+            table.Triggers.CreateChildren(triggers, null, false, SchemaType.DataSource, null);
+        return objects.Concat(triggers.OfType<IDbObject>()).ToList();
     }
 
     public void Dispose()

@@ -23,33 +23,29 @@ public class ScriptTests : IClassFixture<PgFixture>
         this.fixture = fixture;
     }
 
-    private static List<IDbObject> WithTriggers(List<IDbObject> objects)
-    {
-        var triggers = new ArrayList();
-        foreach (PgSqlTable table in objects.OfType<PgSqlTable>().ToList())
-            table.Triggers.CreateChildren(triggers, null, false, SchemaType.DataSource, null);
-        return objects.Concat(triggers.OfType<IDbObject>()).ToList();
-    }
-
     [Fact]
     public void CreateScriptRecreatesTheSchemaAndConstraintPiecesRunOnIt()
     {
         string source = fixture.CreateDatabase(PgFixture.Schema);
         var connection = fixture.Connect(source);
-        var objects = WithTriggers(PgFixture.ExplorerObjects(connection, source, Folders));
+        var objects = PgFixture.WithTriggers(PgFixture.ExplorerObjects(connection, source, Folders));
 
         string script = fixture.Container.Resolve<ISqlScriptGenerator>().Generate(objects, GenerateContentType.Create);
         string target = fixture.CreateDatabase(null);
         PgFixture.Execute(target, script);
         Assert.Equal(PgFixture.Query(source, PgFixture.CatalogQuery), PgFixture.Query(target, PgFixture.CatalogQuery));
 
-        // The synchronization pieces: drop and re-add each constraint and the trigger; the catalog stays the same.
+        // The synchronization pieces: the check constraint dropped and added back (ALTER TABLE ... ADD with its body),
+        // the trigger dropped (DROP TRIGGER ... ON its table) and created again; the catalog stays the same.
         var schema = PgFixture.Describe(fixture, connection, source, objects);
         var orders = schema.Members.GetMembersOfType(DbObjectType.Table).Single(t => t.Name == "orders");
         var ddl = fixture.Container.Resolve<IDdlProvider>();
-        foreach (IDbObjectModel model in orders.Members.GetMembers().Where(m => m.Type == DbObjectType.CheckConstraint || m.Type == DbObjectType.Trigger))
-            foreach (int action in new[] { ScriptAction.Drop, ScriptAction.Create })
-                PgFixture.Execute(target, ddl.GenerateDdl(new ModelScriptAction(action, model), null, connection.ServerInformation));
+        var check = orders.Members.GetMembersOfType(DbObjectType.CheckConstraint).Single();
+        var trigger = orders.Members.GetMembersOfType(DbObjectType.Trigger).Single();
+        PgFixture.Execute(target, ddl.GenerateDdl(new ModelScriptAction(ScriptAction.Drop, check), null, connection.ServerInformation));
+        PgFixture.Execute(target, ddl.GenerateDdl(new ModelScriptAction(ScriptAction.Create, check), null, connection.ServerInformation));
+        PgFixture.Execute(target, ddl.GenerateDdl(new ModelScriptAction(ScriptAction.Drop, trigger), null, connection.ServerInformation));
+        PgFixture.Execute(target, fixture.Container.Resolve<IModelScriptBuilder>(connection.ServerInformation).GetDdlText(trigger, GenerateContentType.Create));
         Assert.Equal(PgFixture.Query(source, PgFixture.CatalogQuery), PgFixture.Query(target, PgFixture.CatalogQuery));
     }
 
@@ -89,7 +85,7 @@ public class ScriptTests : IClassFixture<PgFixture>
     {
         string db = fixture.CreateDatabase(PgFixture.Schema);
         var connection = fixture.Connect(db);
-        var schema = PgFixture.Describe(fixture, connection, db, WithTriggers(PgFixture.ExplorerObjects(connection, db, Folders)));
+        var schema = PgFixture.Describe(fixture, connection, db, PgFixture.WithTriggers(PgFixture.ExplorerObjects(connection, db, Folders)));
         var serializer = fixture.Container.Resolve<ISnapshotObjectSerializer>();
 
         var text = new StringWriter();
@@ -99,7 +95,10 @@ public class ScriptTests : IClassFixture<PgFixture>
         using (var reader = XmlReader.Create(new StringReader(text.ToString())))
             loaded = serializer.Deserialize(reader);
 
-        Assert.Equal(Flatten(schema), Flatten(loaded.Single()));
+        List<string> saved = Flatten(schema), read = Flatten(loaded.Single());
+        for (int i = 0; i < Math.Min(saved.Count, read.Count); i++)
+            Assert.Equal(saved[i], read[i]);
+        Assert.Equal(saved.Count, read.Count);
         var infoReader = (ISnapshotObjectReader)Activator.CreateInstance(typeof(PgSqlScriptBuilder).Assembly.GetType("PostgreSqlScripting.SnapshotInfoReader"), true);
         using (var reader = XmlReader.Create(new StringReader(text.ToString())))
             Assert.Equal(db, infoReader.ReadSnapshotInfo(reader).DatabaseName);

@@ -51,7 +51,7 @@ namespace Devart.Tests
             ServiceManager.Features.AddFeature("Notifications");
             // The tests begin behind the program's licence check, as if it had granted a licence.
             Devart.Common.ProductLicenseState.SetGranted(true);
-            ServiceManager.RegisterParts(ServiceManager.LoadPartAssemblies(typeof(ExecutionListenerTests).Assembly));
+            ServiceManager.RegisterParts(new[] { typeof(ExecutionListenerModule).Assembly, typeof(PgSqlDocument).Assembly });
             var notifications = new NotificationService();
             ServiceManager.RegisterService<INotificationService>(notifications);
             ServiceManager.RegisterService<IShell>(new DbForgeShell(new StudioInitParameters(null)));
@@ -68,7 +68,12 @@ namespace Devart.Tests
                     ConnectionString = "Host=" + Env("PGHOST", "127.0.0.1") + ";Port=" + Env("PGPORT", "5432") + ";User Id=" + Env("PGUSER", "postgres")
                         + ";Password=" + Env("PGPASSWORD", "") + ";Database=" + Env("PGDATABASE", "postgres")
                 };
+                // The server is newer than the versions the code supports: it warns and goes on; the warning is closed here.
+                var closeWarning = new System.Windows.Forms.Timer { Interval = 100 };
+                closeWarning.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                closeWarning.Start();
                 connection.Open();
+                closeWarning.Dispose();
                 var document = new PgSqlDocument(ServiceManager.GetContainer(Constants.PgSqlProviderId), "/tmp/report.sql", null, Encoding.UTF8, null, null) { ConnectionSupport = connection };
                 ((DocumentService)ServiceManager.Documents).Add(document);
                 try

@@ -17,9 +17,8 @@ public class ConnectionEditorTests
     public void TheEditorTestsListsDatabasesAndSavesAConnectionAndShowsTheServersLoginError()
     {
         using (var host = new PgHost())
+        using (var shell = new TestShell())
         {
-            using (var shell = new TestShell())
-            {
             ServiceManager.RegisterService<IShell>(shell);
             var service = new DataConnectionService(Constants.PgSqlProviderId, shell.GetDirectory(ShellDirectoryType.Settings));
             ServiceManager.RegisterService<IDataConnectionService>(service);
@@ -51,7 +50,6 @@ public class ConnectionEditorTests
             Assert.Contains(saved.Name, File.ReadAllText(Path.Combine(shell.GetDirectory(ShellDirectoryType.Settings), "Connections.xml")));
             saved.Open();
             Assert.True(saved.IsOpen);
-            }
         }
     }
 

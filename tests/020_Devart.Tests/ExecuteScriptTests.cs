@@ -10,6 +10,7 @@ using Devart.DbForge.SchemaTools;
 using Devart.Shell;
 using Devart.Shell.Wizards;
 using Xunit;
+using Wizard = Devart.DbForge.SchemaTools.ExecuteScriptWizard;
 
 public class ExecuteScriptTests
 {
@@ -21,13 +22,14 @@ public class ExecuteScriptTests
         using (var host = new PgHost())
         {
             IDataConnection first = host.Connections.CreateConnection(Constants.PgSqlProviderId, PgHost.ConnectionString("postgres"), "first", true, false);
-            IDataConnection second = host.Connections.CreateConnection(Constants.PgSqlProviderId, PgHost.ConnectionString("template1"), "second", true, false);
+            IDataConnection second = host.Connections.CreateConnection(Constants.PgSqlProviderId, PgHost.ConnectionString("postgres"), "second", true, false);
+            string target = host.NewDatabaseName();
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "SELECT 1;", Encoding.Unicode);
             try
             {
                 bool shown = false;
-                PgHost.WhenShown<ExecuteScriptWizard>(wizard =>
+                PgHost.WhenShown<Wizard>(wizard =>
                 {
                     shown = true;
                     WizardPage page = wizard.CurrentPage;
@@ -45,12 +47,12 @@ public class ExecuteScriptTests
                     Assert.EndsWith("Codepage " + Encoding.Default.CodePage, encodings.GetItemText(encodings.EditValue));
 
                     connections.SelectedItem = "second";
-                    database.EditValue = "template1";
+                    database.EditValue = target;
                     fileName.EditValue = file;
                     // The file's byte order mark picks its encoding.
                     Assert.Equal(1200, ((EncodingInfo)encodings.EditValue).CodePage);
                     Assert.Same(second.ConnectionSupport, wizard.ConnectionSupport);
-                    Assert.Equal("template1", wizard.DatabaseName);
+                    Assert.Equal(target, wizard.DatabaseName);
                     Assert.Equal(file, wizard.FileName);
                     Assert.Equal(1200, wizard.FileEncoding.CodePage);
 
@@ -61,7 +63,7 @@ public class ExecuteScriptTests
                     wizard.Back();
                     Assert.Same(page, wizard.CurrentPage);
                     Assert.Equal("second", connections.Text);
-                    Assert.Equal("template1", database.EditValue);
+                    Assert.Equal(target, database.EditValue);
                     Assert.Equal(file, fileName.EditValue);
                     Assert.Equal(1200, ((EncodingInfo)encodings.EditValue).CodePage);
                 });
@@ -95,7 +97,7 @@ public class ExecuteScriptTests
                 "INSERT INTO t VALUES (3, 'c');\n", Encoding.UTF8);
             try
             {
-                ExecuteScriptWizard wizard = ExecuteScriptModule.CreateWizard();
+                Wizard wizard = ExecuteScriptModule.CreateWizard();
                 wizard.ConnectionName = "first";
                 wizard.DatabaseName = target;
                 wizard.FileName = file;

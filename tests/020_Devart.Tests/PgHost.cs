@@ -86,9 +86,9 @@ public sealed class PgHost : IDisposable
             {
                 action(form);
             }
-            catch (Exception e)
+            catch (Exception failure)
             {
-                Failure = e;
+                Failure = failure;
             }
             finally
             {

@@ -74,7 +74,7 @@ namespace CryptoTransforms
 		}
 
 		/// <summary>
-		/// Accepts a plain oidvector, or an oid[]/int4[] array in full array wire format.
+		/// Accepts an oidvector or an oid[]/int4[] array, all in the array wire format.
 		/// </summary>
 		public override int[] GetOidVector(byte[] buffer, int offset, int length)
 		{
@@ -82,26 +82,8 @@ namespace CryptoTransforms
 			int[] array = null;
 			switch (DataType)
 			{
+			// The server sends an oidvector in the array wire format, as it sends oid[].
 			case PgSqlType.OidVector:
-				{
-					// An oidvector is a flat run of 4-byte oids, so the element count is the byte
-					// length divided by 4.
-					length /= 4;
-					array = new int[length];
-					for (int j = 0; j < length; j++)
-					{
-						array[j] = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(buffer, offset + j * 4));
-						// A zero oid ends the list early. The result is trimmed to the oids read
-						// before it, so {5,7,0,9} yields {5,7}.
-						if (array[j] == 0)
-						{
-							int[] array2 = new int[j];
-							Buffer.BlockCopy(array, 0, array2, 0, j * 4);
-							return array2;
-						}
-					}
-					return array;
-				}
 			case PgSqlType.OidArray:
 			case PgSqlType.Int4Array:
 				break;

@@ -40,6 +40,7 @@ namespace Devart.DbForge
         private TabPage profilerPage;
         private bool modified;
         private Task running;
+        private readonly ISqlCompleteWindowHostHelper completionHelper;
 
         public SqlDocument(IIocContainer container, string fileName, string initialView, Encoding encoding, IHierarchy hierarchy, INode item)
         {
@@ -72,6 +73,9 @@ namespace Devart.DbForge
                     SetModified(true);
             };
             RegisterCommandHandlers();
+            // Code completion attaches to the editor when the provider registers its host helper.
+            if (container.IsRegistered<ISqlCompleteWindowHostHelper>())
+                completionHelper = container.Resolve<ISqlCompleteWindowHostHelper>((ICodeEditor)editor, new SqlCompleteEnvironmentDescriptor(() => ConnectionSupport), (Control)editor);
         }
 
         public IIocContainer Container { get; }

@@ -18,6 +18,7 @@ namespace DevExpress.XtraEditors
             DropDownStyle = ComboBoxStyle.DropDown;
             Properties = CreateProperties();
             TextChanged += (sender, e) => EditValueChanged?.Invoke(this, EventArgs.Empty);
+            DevExpress.Utils.NotifyingBindings.Attach(this);
         }
 
         protected virtual RepositoryItemComboBox CreateProperties() => new RepositoryItemComboBox(this);

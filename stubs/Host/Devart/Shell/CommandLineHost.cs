@@ -80,6 +80,8 @@ namespace Devart.Shell
             if (type == null)
                 return null;
             var output = new ConsoleOutput();
+            // A headless run shows no dialogs: the parts' messages go to the console.
+            ServiceManager.RegisterService<IMessageService>(new ConsoleMessageService(output));
             try
             {
                 var provider = (ICommandLineProvider)Activator.CreateInstance(type, true);

@@ -163,7 +163,12 @@ namespace Devart.Shell
                 Type type = parameters[i].ParameterType;
                 int index = -1;
                 for (int j = 0; j < args.Length && index < 0; j++)
-                    if (!used[j] && (args[j] == null ? !type.IsValueType : type.IsInstanceOfType(args[j])))
+                    if (!used[j] && args[j] != null && type.IsInstanceOfType(args[j]))
+                        index = j;
+                // A null argument fills the first reference parameter that nothing else fills (the container parameters take this container).
+                bool isContainer = type == typeof(IIocContainer) || type == typeof(IIocContainerBuilder) || type == typeof(IocContainer);
+                for (int j = 0; j < args.Length && index < 0 && !isContainer; j++)
+                    if (!used[j] && args[j] == null && !type.IsValueType)
                         index = j;
                 if (index >= 0)
                 {

@@ -57,16 +57,12 @@ namespace Devart.DbForge.DbObjects
             CreateChildren(list, command, force, schemaType, null);
         }
 
-        public override void Clear()
-        {
-            Clear(false);
-        }
-
-        /// <summary>Empties the folder; it is read again next time unless <paramref name="keepFilled"/>.</summary>
-        public void Clear(bool keepFilled)
+        /// <summary>Empties the folder; with <paramref name="resetFilled"/> it is also read anew the next time its children are asked for.</summary>
+        public void Clear(bool resetFilled)
         {
             base.Clear();
-            Filled = keepFilled;
+            if (resetFilled)
+                Filled = false;
         }
 
         IDbObject IDbObjectCollection.this[int index] => (IDbObject)base[index];

@@ -19,6 +19,6 @@ namespace Devart.DbForge.DbObjects
 
         void CreateChildren(IList list, IDbCommandExtension command, bool force, SchemaType schemaType);
 
-        void Clear(bool keepFilled);
+        void Clear(bool resetFilled);
     }
 }

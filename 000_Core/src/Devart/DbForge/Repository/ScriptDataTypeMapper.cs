@@ -98,9 +98,14 @@ namespace Devart.DbForge.Repository
             bool isSystem = nameParts.Count == 0 || string.Equals(nameParts[nameParts.Count - 1], "pg_catalog", StringComparison.OrdinalIgnoreCase);
             if (isSystem && container.IsRegistered<IDataTypeHelper>())
                 isSystem = container.Resolve<IDataTypeHelper>().IsSystemType(name.ToLowerInvariant());
-            var model = new DataTypeModel(isSystem ? DbObjectType.SystemDataType : DbObjectType.UserDataType, location) { Name = name };
+            DbObjectType type = isSystem ? DbObjectType.SystemDataType : DbObjectType.UserDataType;
+            // The provider's own data type model when it registers one.
+            IDataTypeModel model = container.IsRegistered<IDataTypeModel>() ? container.Resolve<IDataTypeModel>(type, location) : new DataTypeModel(type, location);
+            model.Name = name;
             if (nameParts.Count > 0)
                 model.Parent = new DbObjectReference { Name = nameParts[nameParts.Count - 1], Type = DbObjectType.Schema, Location = location };
+            // The type the text names, as the describers read it ("DataType" reference: name, schema, kind).
+            (model as DbObjectModel)?.AddReference(new DbObjectReference { Name = name, Type = type, Parent = model.Parent, Description = "DataType", Location = location });
             model.Dimension = dimension;
             SetArguments(model, name.ToLowerInvariant(), arguments);
             return model;

@@ -125,7 +125,10 @@ namespace Devart.DbForge.Compare
             foreach (string line in ReportBuilder.GetLines("MainHeader"))
                 Write(line);
             foreach (string line in ReportBuilder.GetLines("Error"))
+            {
+                log.Add(line);
                 provider.Output?.WriteWarning(line);
+            }
 
             Write(string.Format(CultureInfo.CurrentCulture, CompareSR.CmdLineComparing, source.Name, target.Name));
             comparison.Compare();

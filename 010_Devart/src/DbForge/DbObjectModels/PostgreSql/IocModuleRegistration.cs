@@ -13,6 +13,7 @@ namespace Devart.DbForge.DbObjectModels.PostgreSql
             // once and shared.
             builder.Register<PgSqlObjectUIDGenerator, IDbObjectUIDGenerator>();
             builder.RegisterSingletone<PgSqlDataTypeHelper, IDataTypeHelper>();
+            builder.Register<PgSqlDataTypeModel, IDataTypeModel>();
         }
     }
 }

@@ -74,7 +74,12 @@ namespace Devart.DbForge.Shell
         public void Restart()
         {
             mainForm?.Close();
-            System.Diagnostics.Process.Start(Assembly.GetEntryAssembly()?.Location ?? GetType().Assembly.Location);
+            string program = Assembly.GetEntryAssembly()?.Location ?? GetType().Assembly.Location;
+            // Under Mono the program is started through the runtime.
+            if (Type.GetType("Mono.Runtime") != null)
+                System.Diagnostics.Process.Start("mono", "\"" + program + "\"");
+            else
+                System.Diagnostics.Process.Start(program);
         }
 
         public virtual void RegisterCommands(ICommandsIntegration integration)
@@ -101,6 +106,12 @@ namespace Devart.DbForge.Shell
             ServiceManager.RegisterParts(assemblies);
             if (ServiceManager.TryGetService<IEventsService>() == null)
                 ServiceManager.RegisterService<IEventsService>(ServiceManager.Events);
+            // The providers and the saved connections (the registered provider is the default one).
+            if (ServiceManager.TryGetService<IDatabaseProviderService>() == null)
+                ServiceManager.RegisterService<IDatabaseProviderService>(new DatabaseProviderService());
+            if (ServiceManager.TryGetService<IDataConnectionService>() == null)
+                ServiceManager.RegisterService<IDataConnectionService>(new DataConnectionService(
+                    ServiceManager.Container.IsRegistered<IDatabaseProvider>() ? ServiceManager.Container.Resolve<IDatabaseProvider>().Id : Guid.Empty));
 
             // A verb runs headless: the product applies its licence state first, with no dialog.
             if (CommandLineHost.FindProvider(CommandLineHost.Parse(args).Argument, assemblies) != null)

@@ -46,7 +46,10 @@ namespace Devart.DbForge.Shell
             Controls.Add(menu);
             MainMenuStrip = menu;
 
-            AddToolWindow(new ToolWindow(this, ToolWindows.Explorer, "Database Explorer", new TreeView { Dock = DockStyle.Fill, Name = "DatabaseExplorer" }), true);
+            var explorer = new DatabaseExplorer { Dock = DockStyle.Fill };
+            explorer.HandleCreated += (sender, e) => explorer.Reload();
+            ServiceManager.RegisterService<IExplorerService>(explorer);
+            AddToolWindow(new ToolWindow(this, ToolWindows.Explorer, "Database Explorer", explorer), true);
             var output = new ToolWindow(this, ShellToolWindows.Output, "Output", outputText);
             toolWindows.Add(output);
             output.Page = new TabPage(output.Caption) { Tag = output };

@@ -183,7 +183,9 @@ namespace Devart.DbForge.Snapshot.TypeSerializers
                 {
                     PropertyInfo property = model.GetType().GetProperty(value.GetAttribute("Name"));
                     object read = ReadValue(value);
-                    if (property != null && property.CanWrite && (read != null || !property.PropertyType.IsValueType || Nullable.GetUnderlyingType(property.PropertyType) != null))
+                    // Set only where the stored values restored above did not already give the value.
+                    if (property != null && property.CanWrite && !Equals(property.GetValue(model, null), read)
+                        && (read != null || !property.PropertyType.IsValueType || Nullable.GetUnderlyingType(property.PropertyType) != null))
                         property.SetValue(model, read, null);
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Data;
 using Devart.DbForge;
@@ -297,7 +298,7 @@ namespace Devart.DbForge.Compare.PostgreSql
                     var reference = new DbObjectReference();
                     reference.Description = description;
                     reference.Type = DbObjectType.Column;
-                    reference.Name = columns[i];
+                    reference.Data = short.Parse(columns[i], CultureInfo.InvariantCulture);
                     result.AddReference(reference);
                 }
             }
@@ -428,8 +429,8 @@ namespace Devart.DbForge.Compare.PostgreSql
                     var reference = new DbObjectReference();
                     reference.Description = "TargetColumns";
                     reference.Type = DbObjectType.Column;
-                    // Columns are referenced by their position number as text, not by column name.
-                    reference.Name = columns[i].ToString();
+                    // Columns are referenced by their position number (the binder fills in the name).
+                    reference.Data = columns[i];
                     index.AddReference(reference);
                 }
             }
