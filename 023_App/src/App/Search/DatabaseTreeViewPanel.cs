@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Devart.Shell.Controls;
 using Devart.Shell;
-using Devart.Shell.WinForms;
 
 namespace App.Search
 {

@@ -1,6 +1,5 @@
-using Devart.SytaTor;
-using Devart.SytaTor.SqlSearch.Interfaces;
-using Devart.SytaTor.SqlSearch.ViewModel;
+using Devart.DbForge.SqlSearch.Interfaces;
+using Devart.DbForge.SqlSearch.ViewModel;
 using Devart.Shell;
 using Devart.Shell.Common.Utils;
 using Devart.Shell.Controls;

@@ -13,27 +13,13 @@ using DevExpress.XtraTab.ViewInfo;
 using System.Text.RegularExpressions;
 using System.Collections;
 using System.Globalization;
-using Devart.DbForge.RuntimeUI.SchemaDescribing;
-using Devart.DbForge.RuntimeUI.Commands;
-using Devart.DbForge.RuntimeUI.Timeline;
 using Devart.Shell.Common.AsyncOperation;
-using Devart.Shell.Common.RuntimeUI.AsyncOperation;
-using Devart.DbForge.RuntimeUI.Data.DbProvider;
-using Devart.DbForge.RuntimeUI;
-using Devart.Shell.Common.RuntimeUI.Shortcuts;
-using Devart.DbForge.Data.Utils;
 using Devart.DbForge.Data;
 using Devart.DbForge.Compare;
 using Devart.DbForge.DbObjects;
 using Devart.DbForge.DbObjectModels;
-using Devart.Shell.Common.RuntimeUI.HelpKeywords;
-using Devart.Shell.Common.RuntimeUI.Reporting;
-using Devart.Shell.Common.Reporting.PrintingSystem;
 using Devart.Shell.Common;
 using Devart.Shell.Common.Utils;
-using Devart.Shell.Common.Settings;
-using Devart.Shell.Profile;
-using Devart.Shell.Common.Windows;
 using Devart.Shell;
 
 namespace Devart.DbForge

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Printing;
 using Devart.Shell;
 using Devart.Shell.UI;
-using Devart.Shell.Common.Windows;
 using Devart.DbForge.Utils;
 
 namespace Devart.DbForge.SqlSearch

@@ -1,19 +1,9 @@
 using System.Collections.Generic;
 
-using Devart.Shell.Common.RuntimeUI;
-using Devart.Shell.Common.RuntimeUI.HelpKeywords;
 
-using Devart.Shell.Common.Profile;
-using Devart.Shell.Common.Profile.Attributes;
-using Devart.Shell.Common.Reporting;
-using Devart.Shell.Common.Reporting.PrintingSystem;
-using Devart.Shell.Profile;
-using Devart.Shell.Common.Profile.Options;
-using Devart.Shell.Common.Settings;
 using Devart.Shell;
 using Devart.Shell.Common;
 using Devart.Shell.Common.Utils;
-using Devart.Shell.Common.Windows;
 
 namespace Devart.DbForge.SqlSearch
 {

@@ -1,5 +1,4 @@
 using Devart.DbForge.DbObjects;
-using Devart.DbForge.Resources;
 using Devart.DbForge.SqlSearch.Interfaces;
 using Devart.DbForge.UI;
 using Devart.DbForge.Utils;

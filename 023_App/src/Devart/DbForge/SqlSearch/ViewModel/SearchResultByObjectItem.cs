@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Devart.DbForge.SqlSearch.Interfaces;
 using Devart.DbForge.UI;
 using Devart.DbForge.DbObjects;
-using Devart.DbForge.Resources;
 using Devart.DbForge.Utils;
 using App.Search;
 

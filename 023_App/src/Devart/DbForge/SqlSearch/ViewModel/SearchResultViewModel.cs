@@ -1,17 +1,14 @@
 using System.Data;
 using System.Linq;
 using System.Drawing;
-using Devart.DbForge.Interfaces;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Devart.DbForge.DbObjects;
-using Devart.DbForge.Resources;
 using Devart.DbForge.SqlSearch.View;
 using Devart.DbForge.SqlSearch.Interfaces;
 using System.Collections;
-using Devart.DbForge.Data.Interfaces;
 using Devart.Shell;
 using Devart.Shell.UI;
 using App.Search;
