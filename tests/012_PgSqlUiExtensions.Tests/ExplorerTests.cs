@@ -44,9 +44,11 @@ public sealed class ExplorerFixture : IDisposable
             "CREATE PROCEDURE s.pr() LANGUAGE sql AS 'SELECT 1';" +
             "CREATE SEQUENCE s.seq;" +
             "CREATE DOMAIN s.dom AS int CHECK (VALUE > 0);" +
-            "CREATE TYPE s.ty AS (x int, y text);");
+            "CREATE TYPE s.ty AS (x int, y text);" +
+            "CREATE TYPE s.en AS ENUM ('a', 'b');");
 
         ServiceManager.Reset();
+        ServiceManager.RegisterService<IMessageService>(Messages);
         ServiceManager.RegisterService<IDatabaseProviderService>(new DatabaseProviderService());
         Assembly[] parts = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll")
             .Where(f => !Path.GetFileName(f).StartsWith("xunit", StringComparison.OrdinalIgnoreCase) && !Path.GetFileName(f).StartsWith("Microsoft.", StringComparison.Ordinal))
@@ -72,6 +74,8 @@ public sealed class ExplorerFixture : IDisposable
 
     public DatabaseExplorer Explorer { get; }
 
+    public RecordingMessages Messages { get; } = new RecordingMessages();
+
     public string Database { get; }
 
     public TreeNode Schema { get; }
@@ -82,6 +86,8 @@ public sealed class ExplorerFixture : IDisposable
     public static TreeNodeCollection Expand(TreeNode node)
     {
         node.Expand();
+        var messages = (RecordingMessages)ServiceManager.GetService<IMessageService>();
+        Assert.Empty(messages.Errors);
         return node.Nodes;
     }
 
@@ -156,7 +162,9 @@ public class ExplorerTests : IClassFixture<ExplorerFixture>
         AssertNode(objects["pr"], "FunctionNode", -1, false);
         AssertNode(objects["seq"], "SequenceNode", 1032, true);
         AssertNode(objects["dom"], "DomainNode", 1030, false);
-        AssertNode(objects["ty"], "UserDataTypeNode", 1030, false);
+        // A composite type is a table type; an enum is a leaf.
+        AssertNode(objects["ty"], "UserDataTypeNode", 2423, false);
+        AssertNode(objects["en"], "UserDataTypeNode", 1030, true);
         Assert.True(new[] { "t", "v", "mv", "f", "seq", "dom", "ty" }.All(name => Node(objects[name]).ShowNameOnly));
 
         Dictionary<string, TreeNode> table = ExplorerFixture.Grandchildren(objects["t"]);
@@ -181,9 +189,11 @@ public class ExplorerTests : IClassFixture<ExplorerFixture>
         foreach (string name in new[] { "t", "v", "mv" })
         {
             var node = (IExplorerNode)fixture.Objects[name].Tag;
-            Assert.Equal("s." + name, node.GetClipboardText());
+            // The name converter quotes every part.
+            string fullName = "\"s\".\"" + name + "\"";
+            Assert.Equal(fullName, node.GetClipboardText());
             var document = (Devart.DbForge.SqlDocument)fixture.Explorer.RetrieveData(fixture.Objects[name]);
-            Assert.Equal("SELECT * FROM s." + name, document.Sql);
+            Assert.Equal("SELECT * FROM " + fullName, document.Sql);
             Assert.True(SpinWait.Until(() => !document.IsExecuting && document.LastResult != null));
             Assert.Equal(2, document.LastResult.Rows.Count);
         }

@@ -6,19 +6,16 @@ using Devart.DbForge.SqlComplete;
 using Devart.Shell;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace TestsCompletion
 {
-    public class OptionsAndSnippetsTests : IClassFixture<PgFixture>
+    public class OptionsAndSnippetsTests
     {
         private static Type PageType(string name) => typeof(Devart.DbForge.SqlComplete.PostgreSql.IocModuleRegistration).Assembly.GetType("PostgreSqlCompletion." + name);
 
         [Fact]
         public void PagesChangeTheCompletionSettings()
         {
-            ServiceManager.Reset();
-            ServiceManager.RegisterParts(new[] { typeof(Devart.DbForge.SqlComplete.Core.PostgreSql.Features.Common.PgSqlCompleteOptionGroup).Assembly });
+            using (CompletionTests.Start())
             foreach (var page in new[] { Tuple.Create("AdvancedCompletionOptionsPage", "IncludeDefaultSchema", false),
                 Tuple.Create("GeneralCompletionOptionsPage", "EnableSqlComplete", true), Tuple.Create("ListMembersCompletionOptionsPage", "AutoShowMemberList", true) })
             {
@@ -35,14 +32,15 @@ namespace TestsCompletion
         [Fact]
         public void SnippetVariablesGiveUserAndServer()
         {
-            ServiceManager.Reset();
-            ServiceManager.Features.AddFeature("CodeSnippets");
-            ServiceManager.RegisterParts(new[] { typeof(Devart.DbForge.SqlComplete.PostgreSql.IocModuleRegistration).Assembly });
-            var generator = ServiceManager.GetContainer(Constants.PgSqlProviderId).Resolve<SnippetGenerator>();
-            var environment = new SqlCompleteEnvironmentDescriptor(() => PgFixture.ConnectionSupport(PgFixture.Database));
-            Assert.Equal(Environment.GetEnvironmentVariable("PGUSER") ?? "postgres", generator.GetVariableValue("CurrentUser", environment));
-            Assert.Equal(Environment.GetEnvironmentVariable("PGHOST") ?? "127.0.0.1", generator.GetVariableValue("Server", environment));
-            Assert.Equal("", generator.GetVariableValue("Server", new SqlCompleteEnvironmentDescriptor(() => null)));
+            using (PgHost host = CompletionTests.Start())
+            {
+                var generator = host.Container.Resolve<SnippetGenerator>();
+                IDataConnectionSupport connection = host.Connect(PgHost.Env("PGDATABASE", "postgres"));
+                var environment = new SqlCompleteEnvironmentDescriptor(() => connection);
+                Assert.Equal(Environment.GetEnvironmentVariable("PGUSER") ?? "postgres", generator.GetVariableValue("CurrentUser", environment));
+                Assert.Equal(Environment.GetEnvironmentVariable("PGHOST") ?? "127.0.0.1", generator.GetVariableValue("Server", environment));
+                Assert.Equal("", generator.GetVariableValue("Server", new SqlCompleteEnvironmentDescriptor(() => null)));
+            }
         }
     }
 }

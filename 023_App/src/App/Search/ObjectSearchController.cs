@@ -3,6 +3,7 @@ using Devart.DbForge.SqlSearch;
 using Devart.DbForge.SqlSearch.ViewModel;
 using Devart.Shell;
 using Devart.Shell.Common.Utils;
+using SqlSearch.Filters;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -29,7 +30,7 @@ namespace App.Search
         /// <summary>
         /// Объект, управляющий асинхронным выполнением задачи поиска объектов
         /// </summary>
-        private SearchOperation searchOperation;
+        private ObjectSearchOperation searchOperation;
         /// <summary>
         /// Признак того, что подключение изменилось
         /// </summary>
@@ -43,7 +44,7 @@ namespace App.Search
         /// <summary>
         /// Модель представления для типов объектов поиска
         /// </summary>
-        private ObjectTypeSelection objectTypesPresenter;
+        private ObjectTypeFilter objectTypesPresenter;
         /// <summary>
         /// Модель представления для баз данных
         /// </summary>
@@ -72,7 +73,7 @@ namespace App.Search
             stopChoice = null;
             connectionChanged = false;
             toolWindow = window;
-            searchOperation = new SearchOperation(new DatabaseObjectsCallback(OnDatabaseObjectsLoaded));
+            searchOperation = new ObjectSearchOperation(new DatabaseObjectsCallback(OnDatabaseObjectsLoaded));
             ((AsyncOperation)searchOperation).Done += OnOperationDone;
             ((AsyncOperation)searchOperation).Failed += OnOperationFailed;
             providers = new Hashtable();
@@ -101,12 +102,12 @@ namespace App.Search
         /// <summary>
         /// Модель представления для типов объектов поиска
         /// </summary>
-        public ObjectTypeSelection GetObjectTypesPresenter()
+        public ObjectTypeFilter GetObjectTypesPresenter()
         {
             return objectTypesPresenter;
         }
 
-        private void SetObjectTypesPresenter(ObjectTypeSelection value)
+        private void SetObjectTypesPresenter(ObjectTypeFilter value)
         {
             objectTypesPresenter = value;
         }
@@ -554,7 +555,7 @@ namespace App.Search
 
         private void InitializePresenters()
         {
-            SetObjectTypesPresenter(new ObjectTypeSelection(searchState, toolWindow.ObjectsTypeView));
+            SetObjectTypesPresenter(new ObjectTypeFilter(searchState, toolWindow.ObjectsTypeView));
             SetDatabasesPresenter(new DatabaseSelectionModel(searchState, toolWindow.DatabasesView, this));
             SetTablesPresenter(new SearchScopeFilter(searchState, toolWindow.TablesView));
             SetSearchPanelPresenter(new SearchPanelPresenter(searchState, toolWindow.SearchPanelView));
@@ -595,7 +596,7 @@ namespace App.Search
                     {
                         // Objects are loaded for the checked databases only; each database
                         // reported back goes to OnDatabaseObjectsLoaded.
-                        Task loading = searchOperation.LoadDatabaseObjectsAsync(GetDatabasesPresenter().GetCheckedDatabases().ToArray(), findProvider);
+                        Task loading = searchOperation.StartSearch(GetDatabasesPresenter().GetCheckedDatabases().ToArray(), findProvider);
                         await loading;
                     }
                     finally
@@ -689,7 +690,7 @@ namespace App.Search
                 groups[typeGroupName].Add(type);
             }
 
-            GetObjectTypesPresenter().LoadTypes(groups, findProvider);
+            GetObjectTypesPresenter().Populate(groups, findProvider);
         }
 
         private bool IsValidSearchString(string searchString, ObjectSearchMode mode, bool useWildCards, bool matchWholeWord)

@@ -1,3 +1,4 @@
+using Devart.DbForge.SqlSearch;
 using System.Collections.Generic;
 using Devart.DbForge;
 
@@ -7,7 +8,7 @@ namespace App.Search
 	/// Mutable holder for one search's settings and results; the collections are created once in
 	/// the constructor and only their contents change afterwards.
 	/// </summary>
-	internal class SearchState
+	internal class SearchState : SqlSearch.Filters.ITypeSelectionStore
 	{
 		private List<string> matchedNames;
 
@@ -49,6 +50,11 @@ namespace App.Search
 		}
 
 		public List<string> GetMatchedNames()
+		{
+			return this.matchedNames;
+		}
+
+		public ICollection<string> GetSearchingTypes()
 		{
 			return this.matchedNames;
 		}

@@ -1,3 +1,4 @@
+using Devart.DbForge.SqlSearch;
 using Devart.DbForge.Compare;
 using Devart.DbForge.DbObjects;
 using Devart.DbForge;
@@ -19,7 +20,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml;
-using DbObjectNotExistedException = Devart.DbForge.DbObjects.NotExistedException;
+using DbObjectNotExistedException = Devart.DbForge.NotExistedException;
 using System.ComponentModel;
 
 namespace Devart.DbForge

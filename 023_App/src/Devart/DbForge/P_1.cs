@@ -1,3 +1,4 @@
+using Devart.DbForge.SqlSearch;
 using System;
 using System.Data;
 using System.Text;

@@ -1,7 +1,7 @@
 namespace Devart.DbForge
 {
     /// <summary>An object with columns and constraints (table, view, domain).</summary>
-    public interface IDbTable : IDbObject
+    public interface IDbTable : IDbObject, DbObjects.IContainerObject
     {
         DbObjects.IDbColumnCollection Columns { get; }
 

@@ -10,6 +10,19 @@ namespace Devart.Shell.Common.AsyncOperation
         private volatile bool cancelRequested;
         private volatile bool isDone = true;
         private Task task;
+        protected string name;
+
+        /// <summary>Set by the running work; shown by the host while the operation runs.</summary>
+        public string StatusText { get; set; }
+
+        /// <summary>True when the last run ended without an error and without a cancel.</summary>
+        public bool HasCompleted { get; private set; }
+
+        /// <summary>Raised after every run, whatever its outcome.</summary>
+        public event EventHandler<AsyncOperationEventArgs> Done;
+
+        /// <summary>Raised before Done when the run threw.</summary>
+        public event EventHandler<AsyncExceptionEventArgs> Failed;
 
         public bool CancelRequested => cancelRequested;
 
@@ -24,6 +37,7 @@ namespace Devart.Shell.Common.AsyncOperation
         {
             cancelRequested = false;
             isDone = false;
+            HasCompleted = false;
             Error = null;
             if (synchronous)
                 Run();
@@ -42,6 +56,7 @@ namespace Devart.Shell.Common.AsyncOperation
             try
             {
                 DoWork();
+                HasCompleted = !cancelRequested;
             }
             catch (Exception e)
             {
@@ -50,6 +65,9 @@ namespace Devart.Shell.Common.AsyncOperation
             finally
             {
                 isDone = true;
+                if (Error != null)
+                    Failed?.Invoke(this, new AsyncExceptionEventArgs(this, Error));
+                Done?.Invoke(this, new AsyncOperationEventArgs(this));
                 Completed?.Invoke(this, EventArgs.Empty);
             }
         }
