@@ -22,5 +22,7 @@ namespace Devart.DbForge
         public static string DbColumnEditorForm_ColumnExists => "The table already has a column named '{0}'.";
 
         public static string DbColumnEditorForm_IndexExists => "The table already has an index named '{0}'.";
+
+        public static string CannotNavigateToDbObject => "Cannot go to the object '{0}'.";
     }
 }

@@ -20,5 +20,14 @@ namespace Devart.DbForge
         public static string RenameWithRefactoringRunScript => "Running the refactoring script...";
         public static string RenameWithRefactoringDone => "Renaming '{0}' done.";
         public static string DbObjectDocument_SavingObjectDone => "Saving '{0}' done.";
+
+        public static string ButtonEdit_Hint => "Edit the object";
+        public static string ConfirmDeleteObjects => "Delete the selected objects?";
+        public static string EnterSearchTextTooltip => "Enter the text to search for";
+        public static string FindInDbExplorerCmdTooltip => "Find the object in Database Explorer";
+        public static string FindInObjectExplorerCmdText => "Find in Database Explorer";
+        public static string FindInObjectExplorerCmdTooltip => "Find the object in Database Explorer";
+        public static string StartSearchTooltip => "Start the search";
+        public static string StopSearchTooltip => "Stop the search";
     }
 }

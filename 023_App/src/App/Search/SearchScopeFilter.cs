@@ -11,6 +11,7 @@ using Devart.DbForge.SqlSearch.Interfaces;
 using Devart.DbForge;
 using Devart.Shell;
 using System;
+using TablesSelectionView = Devart.DbForge.SqlSearch.View.TableView;
 
 namespace App.Search
 {

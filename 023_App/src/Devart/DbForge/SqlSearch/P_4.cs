@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Printing;
 using Devart.Shell;
 using Devart.Shell.UI;
 using Devart.DbForge.Utils;

@@ -8,6 +8,9 @@ namespace Devart.Shell.Controls
     {
         private IVisualStyleService visualStyle;
 
+        /// <summary>Kept for the designers that set it; the WinForms control tracks its active control itself.</summary>
+        public bool UseCustomActiveControlTracking { get; set; }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);

@@ -48,5 +48,83 @@ namespace Devart.Shell.Common.Utils
         {
             return ServiceManager.Help.ShowHelpFromF1Keyword(keyword);
         }
+
+        /// <summary>
+        /// Builds a regular expression from a search text. With <paramref name="useWildCards"/>, '*' matches any run
+        /// of characters and '?' one character; with <paramref name="useEscapes"/>, '\*', '\?' and '\\' stand for the
+        /// characters themselves (a lone trailing '\' is an ArgumentException). With <paramref name="wholeWord"/> the
+        /// match must start and end at word boundaries.
+        /// </summary>
+        public static string GetRegexpPattern(string text, bool useWildCards, bool wholeWord, bool useEscapes)
+        {
+            var pattern = new System.Text.StringBuilder();
+            text = text ?? string.Empty;
+            for (int i = 0; i < text.Length; i++)
+            {
+                char c = text[i];
+                if (useEscapes && c == '\\')
+                {
+                    if (i == text.Length - 1)
+                        throw new ArgumentException("The search text ends with an escape character.", nameof(text));
+                    pattern.Append(System.Text.RegularExpressions.Regex.Escape(text[++i].ToString()));
+                }
+                else if (useWildCards && c == '*')
+                    pattern.Append(".*");
+                else if (useWildCards && c == '?')
+                    pattern.Append('.');
+                else
+                    pattern.Append(System.Text.RegularExpressions.Regex.Escape(c.ToString()));
+            }
+            string result = wholeWord ? "\\b" + pattern + "\\b" : pattern.ToString();
+            new System.Text.RegularExpressions.Regex(result);
+            return result;
+        }
+
+        /// <summary>
+        /// Builds the text of a SQL LIKE pattern from a search text: '*' and '?' become '%' and '_' with
+        /// <paramref name="useWildCards"/>, a literal '%', '_' or '\' is escaped with '\', a quote is doubled. Unless
+        /// <paramref name="matchWhole"/>, the pattern matches the text anywhere in a value.
+        /// </summary>
+        public static string GetSqlPattern(string text, bool useWildCards, bool matchWhole)
+        {
+            var pattern = new System.Text.StringBuilder();
+            text = text ?? string.Empty;
+            for (int i = 0; i < text.Length; i++)
+            {
+                char c = text[i];
+                if (c == '\\' && i < text.Length - 1 && (text[i + 1] == '*' || text[i + 1] == '?' || text[i + 1] == '\\'))
+                    c = text[++i];
+                else if (useWildCards && c == '*')
+                {
+                    pattern.Append('%');
+                    continue;
+                }
+                else if (useWildCards && c == '?')
+                {
+                    pattern.Append('_');
+                    continue;
+                }
+                if (c == '%' || c == '_' || c == '\\')
+                    pattern.Append('\\');
+                else if (c == '\'')
+                    pattern.Append('\'');
+                pattern.Append(c);
+            }
+            return matchWhole ? pattern.ToString() : "%" + pattern + "%";
+        }
+
+        /// <summary>True when the text holds a '*' or '?' that is not escaped with '\\'.</summary>
+        public static bool WildCardExist(string text)
+        {
+            text = text ?? string.Empty;
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (text[i] == '\\')
+                    i++;
+                else if (text[i] == '*' || text[i] == '?')
+                    return true;
+            }
+            return false;
+        }
     }
 }
