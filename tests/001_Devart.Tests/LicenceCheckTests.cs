@@ -58,6 +58,33 @@ namespace Devart.Tests
         }
 
         [Fact]
+        public void AGrantedStartLetsTheProviderConnect()
+        {
+            string a = "h001_a" + Guid.NewGuid().ToString("N"), b = "h001_b" + Guid.NewGuid().ToString("N");
+            Psql("CREATE DATABASE " + a);
+            Psql("CREATE DATABASE " + b);
+            try
+            {
+                string server = string.Format("host={0};port={1};user={2};password={3};database=", Environment.GetEnvironmentVariable("PGHOST"),
+                    Environment.GetEnvironmentVariable("PGPORT"), Environment.GetEnvironmentVariable("PGUSER"), Environment.GetEnvironmentVariable("PGPASSWORD"));
+                int exit = Program.Run(Program.NewHome(), out string output, "datacompare", "/source:" + server + a, "/target:" + server + b);
+                Assert.True(exit == 0, exit + output);
+            }
+            finally
+            {
+                Psql("DROP DATABASE " + a);
+                Psql("DROP DATABASE " + b);
+            }
+        }
+
+        private static void Psql(string sql)
+        {
+            var info = new System.Diagnostics.ProcessStartInfo(Path.Combine(Environment.GetEnvironmentVariable("PGBIN") ?? "/usr/lib/postgresql/15/bin", "psql"), "-q -c \"" + sql + "\"") { UseShellExecute = false };
+            using (var process = System.Diagnostics.Process.Start(info))
+                process.WaitForExit();
+        }
+
+        [Fact]
         public void ActivateWithoutAKeyIsAUsageError()
         {
             Assert.Equal(10, Program.Run(Program.NewHome(), out _, "activate"));

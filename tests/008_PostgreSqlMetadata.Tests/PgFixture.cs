@@ -56,6 +56,10 @@ UNION ALL SELECT 'routine ' || prokind::text || ' ' || proname || '(' || pg_get_
   FROM pg_proc WHERE pronamespace = 'public'::regnamespace
 UNION ALL SELECT 'sequence ' || sequencename || ' ' || data_type || ' ' || start_value || ' ' || increment_by || ' ' || min_value || ' ' || max_value || ' ' || cache_size || ' ' || cycle
   FROM pg_sequences WHERE schemaname = 'public'
+UNION ALL SELECT 'partition ' || c.relname || ' ' || coalesce(pg_get_partkeydef(c.oid), '') || ' ' || coalesce(pg_get_expr(c.relpartbound, c.oid), '')
+  FROM pg_class c WHERE c.relnamespace = 'public'::regnamespace AND (c.relkind = 'p' OR c.relispartition)
+UNION ALL SELECT 'owned ' || d.objid::regclass || ' ' || d.refobjid::regclass || '.' || d.refobjsubid FROM pg_depend d JOIN pg_class s ON s.oid = d.objid AND s.relkind = 'S'
+  WHERE d.classid = 'pg_class'::regclass AND d.refclassid = 'pg_class'::regclass AND d.deptype IN ('a', 'i') AND s.relnamespace = 'public'::regnamespace
 UNION ALL SELECT 'comment ' || c.relname || ' ' || obj_description(c.oid, 'pg_class') FROM pg_class c
   WHERE c.relnamespace = 'public'::regnamespace AND obj_description(c.oid, 'pg_class') IS NOT NULL
 ORDER BY 1";

@@ -26,12 +26,17 @@ public class ScriptTests : IClassFixture<PgFixture>
     [Fact]
     public void CreateScriptRecreatesTheSchemaAndConstraintPiecesRunOnIt()
     {
-        string source = fixture.CreateDatabase(PgFixture.Schema);
+        // With a range partition and a serial column: the partition comes out as PARTITION OF with its bound, the sequence before its column.
+        string source = fixture.CreateDatabase(PgFixture.Schema + PgFixture.Partitions + "CREATE TABLE tags (id serial PRIMARY KEY, label text);");
         var connection = fixture.Connect(source);
         var objects = PgFixture.WithTriggers(PgFixture.ExplorerObjects(connection, source, Folders));
+        var partitions = new ArrayList();
+        objects.OfType<PgSqlTable>().Single(t => t.Name == "measures").Partitions.CreateChildren(partitions, null, false, SchemaType.DataSource, null);
+        objects.AddRange(partitions.OfType<IDbObject>());
 
         string script = fixture.Container.Resolve<ISqlScriptGenerator>().Generate(objects, GenerateContentType.Create);
         string target = fixture.CreateDatabase(null);
+        System.IO.File.WriteAllText("/tmp/hddl_script.sql", script);
         PgFixture.Execute(target, script);
         Assert.Equal(PgFixture.Query(source, PgFixture.CatalogQuery), PgFixture.Query(target, PgFixture.CatalogQuery));
 

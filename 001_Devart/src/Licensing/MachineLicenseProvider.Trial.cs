@@ -67,6 +67,8 @@ namespace Licensing
                 Install(ref state, checkedType, true, stateName);
                 AppHost.LicenseHost.Current2().sYDRpEFaCv(state.VersionNumber);
             }
+            // The lower parts (the data provider's licence calls) read the outcome of this check.
+            Devart.Common.ProductLicenseState.SetGranted(true);
             return new ProviderLicense(this, key ?? "");
         }
 

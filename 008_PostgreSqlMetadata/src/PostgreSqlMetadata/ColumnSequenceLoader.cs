@@ -27,7 +27,7 @@ namespace PostgreSqlMetadata
     public override string GetQuery(string name)
     {
       IEnumerable<PgSqlColumnModel> enumerable = GetSerialColumns();
-      // Builds (table oid, column number) pairs from each serial column's property 21 and its
+      // Builds (table oid, column number) pairs from each serial or identity column's property 21 and its
       // ColumnId. With no serial columns the filter is empty and no query runs.
       string filter = string.Join(", ", enumerable.Select((PgSqlColumnModel r) => string.Format("({0}, {1})", r.Properties.GetProperty<long>(21), r.ColumnId)));
       if (string.IsNullOrEmpty(filter))
@@ -47,6 +47,9 @@ namespace PostgreSqlMetadata
         columns = GetSerialColumns().ToList<PgSqlColumnModel>();
       }
       PgSqlColumnModel pgSqlColumnModel = columns[columnIndex++];
+      // A nextval default on a sequence no column owns gives no serial sequence.
+      if (reader.IsDBNull(0))
+        return;
       string[] nameParts = Context.NameConverter.Split(reader.GetString(0));
       // A sequence name without a schema part is placed in "public".
       PgSqlSchemaModel pgSqlSchemaModel = GetOrCreateSchema((nameParts.Length == 1) ? "public" : nameParts[0]);
@@ -61,7 +64,8 @@ namespace PostgreSqlMetadata
 
     private IEnumerable<PgSqlColumnModel> GetSerialColumns()
     {
-      return (Context.GetCollection(this, DbObjectType.Column) as ListModelCollection).Where((IDbObjectModel c) => c.Properties.GetProperty<bool>(15)).Cast<PgSqlColumnModel>();
+      // Identity columns (property 15) and serial ones, whose default reads their sequence with nextval.
+      return (Context.GetCollection(this, DbObjectType.Column) as ListModelCollection).Where((IDbObjectModel c) => c.Properties.GetProperty<bool>(15) || (c.Properties.GetProperty<string>(14)?.StartsWith("nextval(") ?? false)).Cast<PgSqlColumnModel>();
     }
   }
 }

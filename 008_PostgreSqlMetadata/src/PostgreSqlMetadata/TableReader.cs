@@ -28,7 +28,7 @@ namespace PostgreSqlMetadata
         {
             SortedList<string, object> values = new SortedList<string, object>();
             this.AddFilterParameter(values);
-            return DbForgeUtils.Format("\r\nSELECT\r\n  pc.oid,\r\n  pc.relname,\r\n  pn.nspname,\r\n  {if(no_temp)}'p' AS relpersistence{elseif(no_persistance)}CASE WHEN pc.relistemp THEN 't' ELSE 'p' END AS relpersistence{else}pc.relpersistence{endif},\r\n  {if(no_options)}NULL{else}pc.reloptions{endif},\r\n  {if(no_am)}NULL AS amname{else}pa.amname{endif},\r\n  pt.spcname,\r\n  pd.description,\r\n  {if(no_typebased)}NULL{else}tt.typname{endif} AS oftype,\r\n  {if(no_typebased)}NULL{else}tn.nspname{endif} AS oftypeschema,\r\n  {if(no_oids)}NULL{else}pc.relhasoids{endif} AS relhasoids,\r\n  {if(no_redshift)}NULL{else}CASE UPPER(bak.value) WHEN 'NO' THEN FALSE ELSE TRUE END{endif} AS is_backup,\r\n  {if(no_redshift)}NULL AS reldiststyle{else}pc.reldiststyle{endif},\r\n  pcinh.relname AS ancestor_name,\r\n  inhns.nspname AS ancestor_schema\r\nFROM pg_class pc\r\n  LEFT JOIN pg_namespace pn ON pc.relnamespace = pn.oid{if(no_am)}\r\n{else}\r\n  LEFT JOIN pg_am pa ON pc.relam = pa.oid\r\n{endif}\r\n  LEFT JOIN pg_tablespace pt ON pt.oid = pc.reltablespace\r\n  LEFT JOIN pg_description pd ON pd.objoid = pc.oid AND pd.objsubid = 0{if(no_typebased)}\r\n{else}\r\n  LEFT JOIN pg_type tt ON pc.reloftype = tt.oid\r\n  LEFT JOIN pg_namespace tn ON tt.typnamespace = tn.oid\r\n{endif}{if(no_redshift)}\r\n{else}\r\n  LEFT JOIN (SELECT SUBSTRING(key from '.+_([0-9]+)')::OID, value FROM pg_conf WHERE key LIKE 'pg_class_backup_%') AS bak (oid, value) ON bak.oid = pc.oid\r\n{endif}\r\n  LEFT JOIN pg_inherits inh\r\n    ON pc.oid = inh.inhrelid\r\n  LEFT JOIN pg_class pcinh\r\n    ON pcinh.oid = inh.inhparent\r\n  LEFT JOIN pg_namespace inhns\r\n    ON inhns.oid = pcinh.relnamespace\r\nWHERE pc.relkind IN ('p', 'r') AND (pc.oid IN ({filter}) OR pc.oid IN (SELECT pi.inhparent FROM pg_inherits pi WHERE pi.inhrelid IN ({filter})))\r\nORDER BY pc.oid;", (IEnumerable<KeyValuePair<string, object>>) values, '{', '}');
+            return DbForgeUtils.Format("\r\nSELECT\r\n  pc.oid,\r\n  pc.relname,\r\n  pn.nspname,\r\n  {if(no_temp)}'p' AS relpersistence{elseif(no_persistance)}CASE WHEN pc.relistemp THEN 't' ELSE 'p' END AS relpersistence{else}pc.relpersistence{endif},\r\n  {if(no_options)}NULL{else}pc.reloptions{endif},\r\n  {if(no_am)}NULL AS amname{else}pa.amname{endif},\r\n  pt.spcname,\r\n  pd.description,\r\n  {if(no_typebased)}NULL{else}tt.typname{endif} AS oftype,\r\n  {if(no_typebased)}NULL{else}tn.nspname{endif} AS oftypeschema,\r\n  {if(no_oids)}NULL{else}pc.relhasoids{endif} AS relhasoids,\r\n  {if(no_redshift)}NULL{else}CASE UPPER(bak.value) WHEN 'NO' THEN FALSE ELSE TRUE END{endif} AS is_backup,\r\n  {if(no_redshift)}NULL AS reldiststyle{else}pc.reldiststyle{endif},\r\n  pcinh.relname AS ancestor_name,\r\n  inhns.nspname AS ancestor_schema,\r\n  {if(no_partition)}NULL{else}pg_get_expr(pc.relpartbound, pc.oid){endif} AS partbound\r\nFROM pg_class pc\r\n  LEFT JOIN pg_namespace pn ON pc.relnamespace = pn.oid{if(no_am)}\r\n{else}\r\n  LEFT JOIN pg_am pa ON pc.relam = pa.oid\r\n{endif}\r\n  LEFT JOIN pg_tablespace pt ON pt.oid = pc.reltablespace\r\n  LEFT JOIN pg_description pd ON pd.objoid = pc.oid AND pd.objsubid = 0{if(no_typebased)}\r\n{else}\r\n  LEFT JOIN pg_type tt ON pc.reloftype = tt.oid\r\n  LEFT JOIN pg_namespace tn ON tt.typnamespace = tn.oid\r\n{endif}{if(no_redshift)}\r\n{else}\r\n  LEFT JOIN (SELECT SUBSTRING(key from '.+_([0-9]+)')::OID, value FROM pg_conf WHERE key LIKE 'pg_class_backup_%') AS bak (oid, value) ON bak.oid = pc.oid\r\n{endif}\r\n  LEFT JOIN pg_inherits inh\r\n    ON pc.oid = inh.inhrelid\r\n  LEFT JOIN pg_class pcinh\r\n    ON pcinh.oid = inh.inhparent\r\n  LEFT JOIN pg_namespace inhns\r\n    ON inhns.oid = pcinh.relnamespace\r\nWHERE pc.relkind IN ('p', 'r') AND (pc.oid IN ({filter}) OR pc.oid IN (SELECT pi.inhparent FROM pg_inherits pi WHERE pi.inhrelid IN ({filter})))\r\nORDER BY pc.oid;", (IEnumerable<KeyValuePair<string, object>>) values, '{', '}');
         }
 
         public override void Read(IDataReader reader)
@@ -50,6 +50,7 @@ namespace PostgreSqlMetadata
             values.Add("no_persistance", this.Context.ServerInfo.ServerVersionNumber < 9010000);
             values.Add("no_am", this.Context.ServerInfo.ServerVersionNumber < 12000000);
             values.Add("no_typebased", this.Context.ServerInfo.ServerVersionNumber < 9000000);
+            values.Add("no_partition", this.Context.ServerInfo.ServerVersionNumber < 10010000);
             // This flag is reversed from the others: the oids column is read only on servers below
             // 12.
             values.Add("no_oids", this.Context.ServerInfo.ServerVersionNumber >= 12000000);
@@ -85,6 +86,10 @@ namespace PostgreSqlMetadata
             string uname = reader.GetString(7);
             if (!string.IsNullOrEmpty(uname))
                 ((DbObjectModel) model).Properties.SetProperty<string>((byte) 3, uname);
+            // A partition's bound (FOR VALUES ...), which its DDL needs beside the parent.
+            string bound = reader.GetString(15);
+            if (!string.IsNullOrEmpty(bound))
+                ((DbObjectModel) model).Properties.SetProperty<string>(PgSqlTableModel.PartitionBoundProperty, bound);
             object obj1 = reader.GetValue(11);
             // The type check skips NULL from servers without oids or without Redshift, since only
             // a real bool is stored.

@@ -43,6 +43,7 @@ namespace PostgreSqlScripting
         private const byte TableStorageParametersProperty = 11;
         private const byte TableBackupProperty = 12;
         private const byte TableDistributionStyleProperty = 13;
+        private const byte TablePartitionBoundProperty = 14;
 
         private const byte ColumnDefaultProperty = 14;
         private const byte ColumnNullableProperty = 16;
@@ -577,11 +578,18 @@ namespace PostgreSqlScripting
 
         private string GetCreateTableText(PgSqlTableModel model)
         {
-            StringBuilder sb1 = new StringBuilder(this.GetTableDefinitionText(model));
+            // A serial column's sequence (read by its nextval default, not an identity's) is created
+            // before the table and owned by the column after it.
+            Func<IDbObjectModel, PgSqlSequenceModel> sequenceOf = c => c.References.FirstOrDefault<IDbObjectReference>(r => r.Type == DbObjectType.Sequence)?.Object as PgSqlSequenceModel;
+            List<IDbObjectModel> serialColumns = ((IDbObjectModel) model).Members.GetMembersOfType(DbObjectType.Column).Where<IDbObjectModel>(c => c.Properties.GetProperty<char>(ColumnIdentityTypeProperty) == '\0' && sequenceOf(c) != null).ToList<IDbObjectModel>();
+            StringBuilder sb1 = new StringBuilder(string.Concat(serialColumns.Select<IDbObjectModel, string>(c => this.GetCreateSequenceText(sequenceOf(c)) + Environment.NewLine + Environment.NewLine)));
+            sb1.Append(this.GetTableDefinitionText(model));
             // Indexes that back a key are left out here. The key constraint inside the table body
             // already creates them, so emitting them again would duplicate them.
             foreach (PgSqlIndexModel model1 in ((IDbObjectModel) model).Members.GetMembersOfType(DbObjectType.Index).OfType<PgSqlIndexModel>().Where<PgSqlIndexModel>((Func<PgSqlIndexModel, bool>) (i => !i.RelatedKeys.Any())))
                 sb1.AppendLine().AppendLine().Append(this.GetCreateIndexText(model1));
+            foreach (IDbObjectModel column in serialColumns)
+                sb1.AppendLine().AppendLine().Append("alter sequence " + this.GetModelName((IDbObjectModel) sequenceOf(column)) + " owned by " + this.GetModelName((IDbObjectModel) model) + "." + this.GetModelName(column) + ";");
 
             // Comments come after the table and its indexes, because COMMENT ON needs the objects
             // to exist first.
@@ -597,18 +605,26 @@ namespace PostgreSqlScripting
             IDbObjectReference userTypeRef = ((DbObjectModel) model).GetReference("UserType_BaseType");
             if (userTypeRef != null)
                 sb1.Append(" of " + this.GetReferenceName(userTypeRef));
+            // A partition is made "partition of" its parent, with its bound after the list (AppendTableOptions).
+            string bound = model.Properties.GetProperty<string>(TablePartitionBoundProperty);
+            if (bound != null)
+                sb1.Append(" partition of " + this.GetReferenceName(((DbObjectModel) model).GetReference("AncestorTable")));
+            int headLength = sb1.Length;
             sb1.Append(" (").AppendLine();
-            // For a typed table ("of" a user type), columns list only their names and constraints.
-            // Their types come from the base type.
-            bool flag = this.AppendColumns(sb1, ((DbObjectModel) model).Members.GetMembersOfType(DbObjectType.Column), userTypeRef != null);
+            // For a typed table ("of" a user type) or a partition, columns list only their names and
+            // constraints. Their types come from the base type or the parent.
+            bool flag = this.AppendColumns(sb1, ((DbObjectModel) model).Members.GetMembersOfType(DbObjectType.Column), userTypeRef != null || bound != null);
             // Each call receives whether anything was written before it and returns that state.
             // The comma goes between items and never before the first, even when the table has no
             // columns.
             bool first = this.AppendConstraints(sb1, ((DbObjectModel) model).Members.GetMembersOfType(DbObjectType.UniqueKey), flag);
             bool first1 = this.AppendConstraints(sb1, ((DbObjectModel) model).Members.GetMembersOfType(DbObjectType.ForeignKey), first);
             bool first2 = this.AppendConstraints(sb1, ((DbObjectModel) model).Members.GetMembersOfType(DbObjectType.CheckConstraint), first1);
-            this.AppendConstraints(sb1, ((DbObjectModel) model).Members.GetMembersOfType(DbObjectType.ExclusionConstraint), first2);
+            bool any = this.AppendConstraints(sb1, ((DbObjectModel) model).Members.GetMembersOfType(DbObjectType.ExclusionConstraint), first2);
             sb1.AppendLine().Append(")");
+            // A partition with no columns or constraints of its own takes no list (PostgreSQL rejects "()" there).
+            if (bound != null && !any)
+                sb1.Length = headLength;
             // Unlike AppendStorageParameters, this cast needs the "IsAmazonRedshift" property to
             // be a non-null bool. A missing value throws here.
             bool isAmazonRedshift = (bool) this.IServerInformation.GetProperty("IsAmazonRedshift");
@@ -649,7 +665,11 @@ namespace PostgreSqlScripting
 
         private void AppendTableOptions(StringBuilder sb, PgSqlTableModel model)
         {
-            this.AppendInherits(sb, ((DbObjectModel) model).GetReferences("AncestorTable"));
+            string bound = model.Properties.GetProperty<string>(TablePartitionBoundProperty);
+            if (bound != null)
+                sb.AppendLine().Append(bound);
+            else
+                this.AppendInherits(sb, ((DbObjectModel) model).GetReferences("AncestorTable"));
             IDbObjectModel member = ((IDbObjectModel) model).Members.GetMembersOfType(DbObjectType.Partition).FirstOrDefault<IDbObjectModel>();
             if (member != null)
                 this.AppendPartition(sb, (PgSqlPartitionModel) member);

@@ -267,7 +267,7 @@ namespace App.Search
                 _wordWrapItem.ImageIndex = ServiceManager.Images.GetImageIndex(212);
             }
 
-            _wordWrapItem.Hint = Devart.SytaTor.TextCompareSR.WordWrapCmdTooltip;
+            _wordWrapItem.Hint = Devart.DbForge.TextCompareSR.WordWrapCmdTooltip;
             _wordWrapItem.Enabled = true;
             _wordWrapItem.CheckBoxVisibility = CheckBoxVisibility.None;
             _wordWrapItem.ItemClick += new ItemClickEventHandler(WordWrapItem_ItemClick);
@@ -279,7 +279,7 @@ namespace App.Search
                 _showLineNumbersItem.ImageIndex = ServiceManager.Images.GetImageIndex(218);
             }
 
-            _showLineNumbersItem.Hint = Devart.SytaTor.TextCompareSR.ShowLineNumbersCmdTooltip;
+            _showLineNumbersItem.Hint = Devart.DbForge.TextCompareSR.ShowLineNumbersCmdTooltip;
             _showLineNumbersItem.Enabled = true;
             // Checked is true here to match "ShowLineNumbers" being true in InitializeEditor, so
             // the button and the editor start in step.

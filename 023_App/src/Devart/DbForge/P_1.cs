@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
 using System.Text.RegularExpressions;
 using System.Collections;
 using System.Globalization;

@@ -7,6 +7,22 @@ namespace DevExpress.Utils
 
         public System.Drawing.Font Font { get; set; }
 
+        public System.Drawing.Color ForeColor { get; set; }
+
         public TextOptions TextOptions { get; } = new TextOptions();
+
+        /// <summary>Draws the text in the bounds with this appearance's font, alignment and trimming.</summary>
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, System.Drawing.Rectangle bounds)
+        {
+            var flags = System.Windows.Forms.TextFormatFlags.VerticalCenter | System.Windows.Forms.TextFormatFlags.NoPrefix;
+            if (TextOptions.Trimming != Trimming.None)
+                flags |= System.Windows.Forms.TextFormatFlags.EndEllipsis;
+            if (TextOptions.HAlignment == HorzAlignment.Center)
+                flags |= System.Windows.Forms.TextFormatFlags.HorizontalCenter;
+            else if (TextOptions.HAlignment == HorzAlignment.Far)
+                flags |= System.Windows.Forms.TextFormatFlags.Right;
+            System.Windows.Forms.TextRenderer.DrawText(cache.Graphics, text, Font ?? System.Windows.Forms.Control.DefaultFont, bounds,
+                ForeColor.IsEmpty ? System.Drawing.SystemColors.WindowText : ForeColor, flags);
+        }
     }
 }

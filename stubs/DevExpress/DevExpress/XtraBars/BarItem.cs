@@ -44,6 +44,15 @@ namespace DevExpress.XtraBars
             set { Button.ImageIndex = value; }
         }
 
+        public string AccessibleName
+        {
+            get { return Button.AccessibleName; }
+            set { Button.AccessibleName = value; }
+        }
+
+        /// <summary>The shortcut text shown beside the caption in menus.</summary>
+        public string ShortcutKeyDisplayString { get; set; }
+
         public BarItemPaintStyle PaintStyle { get; set; }
 
         public int Id { get; set; }

@@ -5,6 +5,30 @@ namespace DevExpress.XtraBars
 {
     public class BarManager : System.ComponentModel.ISupportInitialize
     {
+        private readonly BarManagerController controller = new BarManagerController();
+
+        public BarManager()
+        {
+        }
+
+        public BarManager(System.ComponentModel.IContainer container)
+        {
+        }
+
+        /// <summary>The dock panels the bars are placed in.</summary>
+        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
+
+        public bool AllowCustomization { get; set; }
+
+        public bool AllowQuickCustomization { get; set; }
+
+        public bool AllowShowToolbarsPopup { get; set; }
+
+        /// <summary>The images the items' ImageIndex values point into.</summary>
+        public object Images { get; set; }
+
+        public BarManagerController GetController() => controller;
+
         public List<BarItem> Items { get; } = new List<BarItem>();
 
         public List<Bar> Bars { get; } = new List<Bar>();

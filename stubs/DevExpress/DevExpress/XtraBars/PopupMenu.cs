@@ -8,7 +8,17 @@ namespace DevExpress.XtraBars
 {
     public class PopupMenu : ISupportInitialize
     {
+        public PopupMenu()
+        {
+        }
+
+        public PopupMenu(IContainer container)
+        {
+        }
+
         public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
+
+        public void AddItem(BarItem item) => LinksPersistInfo.Add(new LinkPersistInfo(item));
 
         public BarManager Manager { get; set; }
 

@@ -50,6 +50,12 @@ namespace DevExpress.XtraTreeList
         /// <summary>The data objects of the rows, in display order.</summary>
         public IList<object> Nodes { get; } = new List<object>();
 
+        /// <summary>Whether the filter hides the node (true) or leaves it shown; the base hides none.</summary>
+        protected virtual bool DoFilterNode(DevExpress.XtraTreeList.Nodes.TreeListNode node)
+        {
+            return false;
+        }
+
         public void RefreshDataSource()
         {
             listView.BeginUpdate();

@@ -22,6 +22,11 @@ namespace Devart.Shell
 
         public int ImageIndex { get; set; } = -1;
 
+        public int ImageId => ImageIndex;
+
+        /// <summary>The key bound to the command; None when no key is bound.</summary>
+        public System.Windows.Forms.Keys Shortcut { get; set; }
+
         public CommandBehaviour Behaviour { get; set; }
 
         public bool Enabled { get; set; } = true;

@@ -5,20 +5,14 @@ using System.Windows.Forms;
 
 namespace Devart.Shell
 {
-    public interface ICodeEditor : IPropertyProvider
+    public interface ICodeEditor : IPropertyProvider, ITextEditor
     {
         /// <summary>The control that shows the editor.</summary>
         Control Control { get; }
 
         string Text { get; set; }
 
-        string SelectedText { get; set; }
-
         bool ReadOnly { get; set; }
-
-        bool IsEmpty { get; }
-
-        Point CaretPosition { get; set; }
 
         TextMarkerCollection Markers { get; }
 
@@ -28,9 +22,6 @@ namespace Devart.Shell
         string GetSpanText(TextSpan span);
 
         void ReplaceText(Point start, Point end, string text);
-
-        /// <summary>Client coordinates of the character at (column, line).</summary>
-        Point PosToClient(int column, int line);
 
         void StartCompoundAction(string name);
 

@@ -9,6 +9,10 @@ namespace Devart.Shell
 
         string Text { get; set; }
 
+        string ToolTip { get; set; }
+
+        int ImageId { get; }
+
         bool Enabled { get; set; }
 
         bool Visible { get; set; }

@@ -16,6 +16,8 @@ namespace Devart.DbForge.DbObjectModels.PostgreSql
 		public const byte OptionsProperty = 11;
 		public const byte BackupProperty = 12;
 		public const byte DistributionStyleProperty = 13;
+		/// <summary>A partition's bound, as pg_get_expr(relpartbound) gives it ("FOR VALUES ...").</summary>
+		public const byte PartitionBoundProperty = 14;
 
 		public PgSqlTableModel(ObjectModelName modelName, ILocation location)
 			: base((IObjectModelName)modelName, location)

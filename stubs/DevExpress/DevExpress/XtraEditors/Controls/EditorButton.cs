@@ -13,5 +13,11 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public ButtonPredefines Kind { get; set; }
+
+        public System.Drawing.Image Image { get; set; }
+
+        public string ToolTip { get; set; }
+
+        public int Width { get; set; } = -1;
     }
 }

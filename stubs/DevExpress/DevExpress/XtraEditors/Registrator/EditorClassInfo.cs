@@ -16,6 +16,11 @@ namespace DevExpress.XtraEditors.Registrator
             Image = image;
         }
 
+        public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, object painter, bool designTimeVisible)
+            : this(name, editorType, propertiesType, viewInfoType, painter, designTimeVisible, null)
+        {
+        }
+
         public string Name { get; }
 
         public Type EditorType { get; }

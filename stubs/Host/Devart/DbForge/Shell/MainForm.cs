@@ -1,7 +1,9 @@
 // Stand-in for the host IDE framework (Devart.DbForge.Shell): the main window of the standalone shell. Its menus and
 // toolbars are built from the registered command bars and commands (update handlers run when a menu opens, invoke
-// handlers on click); tool windows ([ToolWindow] classes, Database Explorer, Output) sit in side panes, documents in
-// tabs; Tools > Options edits the registered option groups; Help holds the product's Activate/Deactivate commands.
+// handlers on click; the active document's command target answers first); the host's standard menus (Database, SQL)
+// take the controls the parts place on them and the handled commands of that category placed on no bar; tool windows
+// ([ToolWindow] classes, Database Explorer, Output) sit in side panes, documents in tabs; Tools > Options edits the
+// registered option groups; Help holds the product's Activate/Deactivate commands.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,6 +18,9 @@ namespace Devart.DbForge.Shell
     public class MainForm : Form, IWindowService
     {
         public const string HelpMenuName = "help";
+
+        /// <summary>The host's standard menus parts place commands on (bar name "CR" + category + "Menu").</summary>
+        private static readonly string[][] HostMenus = { new[] { "CRDatabaseMenu", "Database" }, new[] { "CRSqlMenu", CommonServicesSR.SqlMenu } };
 
         private readonly DbForgeShell shell;
         private readonly MenuStrip menu = new MenuStrip { Name = "MainMenu" };
@@ -201,6 +206,10 @@ namespace Devart.DbForge.Shell
                 foreach (CommandBarControlInfo control in bars.GetControls(main.Name))
                     menus[control.Name] = AddMenu(menu.Items, control.Name, CommandText(control.Name, control.Group));
 
+            foreach (string[] host in HostMenus)
+                if (!menus.ContainsKey(host[0]))
+                    menus[host[0]] = AddMenu(menu.Items, host[0], host[1]);
+
             // Menus hang off a top-level item or another menu; repeat until no more find their parent.
             var pending = all.Where(b => b.Type == CommandBarType.Menu && !menus.ContainsKey(b.Name)).ToList();
             for (bool added = true; added && pending.Count > 0;)
@@ -228,6 +237,24 @@ namespace Devart.DbForge.Shell
                         pair.Value.DropDownItems.Add(CommandItem(new ToolStripMenuItem(), control));
                 }
             }
+
+            // A handled command placed on no bar goes to the host menu of its category.
+            var placed = new HashSet<Tuple<string, string>>(all.SelectMany(b => bars.GetControls(b.Name)).Select(c => Tuple.Create(c.Name, c.Group ?? string.Empty)));
+            var commands = ServiceManager.Commands as CommandsService;
+            foreach (ICommand command in ServiceManager.Commands.Commands)
+            {
+                if (placed.Contains(Tuple.Create(command.Name, command.Group ?? string.Empty)) || string.IsNullOrEmpty((command as Command)?.Category)
+                    || !menus.TryGetValue("CR" + ((Command)command).Category + "Menu", out ToolStripMenuItem host)
+                    || commands == null || !commands.Target.TryGetHandlers(command.Name, command.Group, out CommandHandler invoke, out CommandHandler update) || invoke == null)
+                    continue;
+                host.DropDownItems.Add(CommandItem(new ToolStripMenuItem(), new CommandBarControlInfo { Type = CommandBarControlType.Button, Name = command.Name, Group = command.Group, Bar = host.Name }));
+            }
+            foreach (string[] host in HostMenus)
+                if (menus[host[0]].DropDownItems.Count == 0)
+                {
+                    menu.Items.Remove(menus[host[0]]);
+                    menus.Remove(host[0]);
+                }
 
             foreach (CommandBarInfo bar in all.Where(b => b.Type == CommandBarType.ToolBar))
             {
@@ -265,8 +292,14 @@ namespace Devart.DbForge.Shell
             item.Text = CommandText(control.Name, control.Group);
             item.Tag = control;
             item.ToolTipText = (ServiceManager.Commands.FindCommand(control.Name, control.Group) as Command)?.ToolTip;
-            item.Click += (sender, e) => ServiceManager.Commands.InvokeCommand(control.Name, control.Group, null);
+            item.Click += (sender, e) => ServiceManager.Commands.InvokeCommand(ServiceManager.Commands.FindCommand(control.Name, control.Group), null, ActiveTargets());
             return item;
+        }
+
+        /// <summary>The command target of the active document (answers before the shell's handlers).</summary>
+        private static IList<ICommandTarget> ActiveTargets()
+        {
+            return ServiceManager.Documents?.ActiveDocument is ICommandTarget target ? new[] { target } : null;
         }
 
         /// <summary>Runs the update handlers of the items' commands: a command with no handler is disabled.</summary>
@@ -278,13 +311,16 @@ namespace Devart.DbForge.Shell
                 if (!(item.Tag is CommandBarControlInfo control))
                     continue;
                 ICommand command = ServiceManager.Commands.FindCommand(control.Name, control.Group);
+                IList<ICommandTarget> targets = ActiveTargets();
                 bool handled = commands != null && commands.Target.TryGetHandlers(control.Name, control.Group, out CommandHandler invoke, out CommandHandler update) && invoke != null;
+                if (command != null && !handled && targets != null)
+                    handled = targets.Any(t => t.UpdateCommand(command, null) != CommandStatus.Unsupported);
                 if (command == null || !handled)
                 {
                     item.Enabled = false;
                     continue;
                 }
-                CommandStatus status = ServiceManager.Commands.UpdateCommand(command, null, null);
+                CommandStatus status = ServiceManager.Commands.UpdateCommand(command, null, targets);
                 item.Text = string.IsNullOrEmpty(command.Text) ? control.Name : command.Text;
                 item.Enabled = command.Enabled && status != CommandStatus.Disabled;
                 item.Visible = command.Visible;

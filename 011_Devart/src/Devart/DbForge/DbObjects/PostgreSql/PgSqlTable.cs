@@ -608,8 +608,10 @@ SELECT rulename FROM pg_rewrite WHERE ev_class = {0}", ObjectId);
 					throw new OperationCanceledException();
 				}
 				PgSqlTable partition = new PgSqlTable(Container, reader, ConnectionSupport);
-				// The owner is set so that each partition node resolves under this parent table.
+				// The owner is set so that each partition node resolves under this parent table, and
+				// in this table's database (as tables of a schema are).
 				partition.OwnerObject = this;
+				partition.Owner = Owner;
 				list.Add(partition);
 			}
 			while (reader.Read());

@@ -123,6 +123,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 table.DefaultView.Sort = "[" + column.FieldName + "]" + (order == ColumnSortOrder.Descending ? " DESC" : " ASC");
         }
 
+        /// <summary>The columns a filter of this view can be built on.</summary>
+        public DevExpress.XtraEditors.Filtering.FilterColumnCollection GetFilterColumns() => CreateFilterColumnCollection();
+
+        protected virtual DevExpress.XtraEditors.Filtering.FilterColumnCollection CreateFilterColumnCollection()
+        {
+            return new DevExpress.XtraGrid.FilterEditor.ViewFilterColumnCollection(this);
+        }
+
         public void BestFitColumns() => grid.DataGridView.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 
         public void BeginUpdate() => grid.DataGridView.SuspendLayout();
