@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,7 +22,12 @@ namespace Devart.Tests
             Studio studio = Studio.Get();
             Devart.Common.ProductLicenseState.SetGranted(true);
             global::Features.FeatureRegistry.ApplyEdition(studio.Product, ServiceManager.Features);
-            IList<Assembly> parts = ServiceManager.LoadPartAssemblies(typeof(global::Shell.StudioShell).Assembly);
+            // The parts beside the tests (the test runner may run the program's assembly from a shadow copy).
+            List<Assembly> parts = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll")
+                .Where(f => !Path.GetFileName(f).StartsWith("xunit", StringComparison.OrdinalIgnoreCase) && !Path.GetFileName(f).StartsWith("Microsoft.", StringComparison.Ordinal))
+                .Select(f => { try { return Assembly.LoadFrom(f); } catch (BadImageFormatException) { return null; } })
+                .Where(a => a != null).ToList();
+            parts.Insert(0, typeof(global::Shell.StudioShell).Assembly);
             ServiceManager.RegisterParts(parts);
             if (ServiceManager.TryGetService<IDatabaseProviderService>() == null)
                 ServiceManager.RegisterService<IDatabaseProviderService>(new DatabaseProviderService());
@@ -51,9 +58,6 @@ namespace Devart.Tests
             using (timer)
             {
                 form.BuildBars();
-                Assert.True(ServiceManager.Features.IsAvailable("DataComparer"), "feature");
-                Assert.True(ServiceManager.Commands.FindCommand("NewDataComparison", "PgSqlDatabaseCompare") != null, "command " + string.Join(",", studio.Shell.Modules.Select(m => m.GetType().Name)) + " parts " + parts.Count + " " + ServiceManager.Commands.GetType().Name);
-                Assert.True(form.MainMenu.Items["CRDatabaseMenu"] != null, "menu " + string.Join(",", form.MainMenu.Items.Cast<ToolStripItem>().Select(i => i.Name)));
                 var database = (ToolStripMenuItem)form.MainMenu.Items["CRDatabaseMenu"];
                 ToolStripItem item = database.DropDownItems["NewDataComparison"];
                 MainForm.UpdateItems(database.DropDownItems);

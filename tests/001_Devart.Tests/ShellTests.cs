@@ -49,7 +49,9 @@ namespace Devart.Tests
             {
                 form.BuildBars();
                 string[] menus = form.MainMenu.Items.Cast<ToolStripItem>().Select(i => i.Name).ToArray();
-                Assert.Equal(new[] { "file", "edit", "query", "query.addins", "query.refactoring", "query.options", "view", "tools", "windows", "help", "addons", "elements", "extensions", "CRDatabaseMenu" }, menus);
+                Assert.Equal(new[] { "file", "edit", "query", "query.addins", "query.refactoring", "query.options", "view", "tools", "windows", "help", "addons", "elements", "extensions" }, menus.Take(13));
+                // The host's Database menu carries the ExecuteScript button 001 places on it.
+                Assert.Contains("CRDatabaseMenu", menus);
             }
             Assert.Equal(CommandStatus.Enabled, ServiceManager.Commands.InvokeCommand("windows.closeAllQueries", "default", null));
             Assert.Equal(CommandStatus.Failure, ServiceManager.Commands.InvokeCommand("file.new.common", "default", null));

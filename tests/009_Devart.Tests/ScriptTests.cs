@@ -36,7 +36,6 @@ public class ScriptTests : IClassFixture<PgFixture>
 
         string script = fixture.Container.Resolve<ISqlScriptGenerator>().Generate(objects, GenerateContentType.Create);
         string target = fixture.CreateDatabase(null);
-        System.IO.File.WriteAllText("/tmp/hddl_script.sql", script);
         PgFixture.Execute(target, script);
         Assert.Equal(PgFixture.Query(source, PgFixture.CatalogQuery), PgFixture.Query(target, PgFixture.CatalogQuery));
 

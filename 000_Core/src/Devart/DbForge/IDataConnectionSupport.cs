@@ -44,6 +44,9 @@ namespace Devart.DbForge
 
         event EventHandler Closing;
 
+        /// <summary>The connection was opened or closed.</summary>
+        event EventHandler StateChange;
+
         void Open();
 
         void OpenFromAsyncOperation(IAsyncOperation asyncOperation);

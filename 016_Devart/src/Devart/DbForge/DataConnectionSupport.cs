@@ -82,6 +82,8 @@ namespace Devart.DbForge
 
         public event EventHandler Closing;
 
+        public event EventHandler StateChange;
+
         protected virtual void SetConnectionString(string newConnectionString)
         {
             connectionString = newConnectionString;
@@ -120,6 +122,7 @@ namespace Devart.DbForge
                 ServiceManager.Messages.ShowWarning(null, string.Format(CultureInfo.CurrentCulture,
                     "The server version {0} is not supported. Some functions may not work as expected.", ServerInformation.ServerVersion));
             Opened?.Invoke(this, EventArgs.Empty);
+            StateChange?.Invoke(this, EventArgs.Empty);
         }
 
         public void OpenFromAsyncOperation(IAsyncOperation asyncOperation)
@@ -146,6 +149,7 @@ namespace Devart.DbForge
                 CloseConnection(connection);
             isOpen = false;
             DbObjectManager.Clear();
+            StateChange?.Invoke(this, EventArgs.Empty);
         }
 
         private void CloseConnection(IDbConnection connection)

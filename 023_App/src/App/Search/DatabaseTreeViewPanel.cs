@@ -143,7 +143,7 @@ internal class DatabaseTreeViewPanel : ScalableControl
 
   void tlDatabasesView_AfterCheckNode(object sender, NodeEventArgs e)
   {
-    this.chkSelectAll.CheckState = this.tlDatabasesView.GetTreeList().GetTotalCheckState();
+    this.chkSelectAll.CheckState = this.tlDatabasesView.GetTreeList().GetRootCheckState();
   }
 
   private void chkSelectAll_CheckedChanged(object sender, EventArgs e)

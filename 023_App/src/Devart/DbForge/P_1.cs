@@ -38,7 +38,7 @@ namespace Devart.DbForge
         private string OwnerObjectName_;
         private string OwnerObjectType_;
 
-        public DbObjectInfo(string database, string schema, string name, string dbType, string ownerObjectName, string ownerObjectType, ISchemaObjectNameConverter nameConverter)
+        public DbObjectInfo(string database, string schema, string name, string dbType, string ownerObjectName = null, string ownerObjectType = null, ISchemaObjectNameConverter nameConverter = null)
         {
             Database_ = database;
             Schema_ = schema;
@@ -794,7 +794,7 @@ namespace Devart.DbForge
         {
             ((IAsyncSqlOperation)sender).Completed -= OnFetchFinished;
             string str = GetDbObject().OwnerObject.FullName + "(found data)";
-            str = Shell.Common.Utils.FileUtils.ValidateDocumentName(str);
+            str = Devart.Shell.Common.Utils.FileUtils.ValidateDocumentName(str);
             IDocument doc = ServiceManager.Documents.FindDocument(str);
             if (doc == null)
                 return;

@@ -55,15 +55,30 @@ namespace Devart.Shell
                 if (commands.TryGetValue(Tuple.Create(name, group ?? string.Empty), out Command command))
                     return command;
             }
-            // A command that has handlers but was never added is still known by its handlers.
-            if (Target.TryGetHandlers(name, group, out CommandHandler invoke, out CommandHandler update))
-                return AddCommand(name, group, null, null, null, -1);
             return null;
+        }
+
+        private readonly Dictionary<Tuple<string, string>, Command> handledOnly = new Dictionary<Tuple<string, string>, Command>();
+
+        /// <summary>The added command, else one known only by the handlers registered for it (never added to Commands,
+        /// so a part that adds the command after registering its handlers still finds none).</summary>
+        public ICommand FindHandledCommand(string name, string group)
+        {
+            ICommand added = FindCommand(name, group);
+            if (added != null || string.IsNullOrEmpty(name) || !Target.TryGetHandlers(name, group, out CommandHandler invoke, out CommandHandler update))
+                return added;
+            lock (commands)
+            {
+                var key = Tuple.Create(name, group ?? string.Empty);
+                if (!handledOnly.TryGetValue(key, out Command command))
+                    handledOnly[key] = command = new Command(name, group);
+                return command;
+            }
         }
 
         public CommandStatus InvokeCommand(string name, string group, object parameter)
         {
-            ICommand command = FindCommand(name, group);
+            ICommand command = FindHandledCommand(name, group);
             return command == null ? CommandStatus.Unsupported : InvokeCommand(command, parameter);
         }
 
@@ -99,7 +114,7 @@ namespace Devart.Shell
 
         public void UpdateCommand(string name, string group, object param)
         {
-            ICommand command = FindCommand(name, group);
+            ICommand command = FindHandledCommand(name, group);
             if (command != null)
             {
                 UpdateCommand(command, param, null);

@@ -23,6 +23,9 @@ namespace Devart.Shell
         Molten,
         PaintLight,
         PanelCaption,
-        BarItemDisabledPaintLink
+        BarItemDisabledPaintLink,
+        Light,
+        GrayText,
+        All
     }
 }

@@ -32,6 +32,8 @@ namespace Devart.Shell
                 case SkinColors.PaintLight: return SystemColors.ControlLightLight;
                 case SkinColors.PanelCaption: return SystemColors.ActiveCaption;
                 case SkinColors.BarItemDisabledPaintLink: return SystemColors.GrayText;
+                case SkinColors.Light: return SystemColors.ControlLight;
+                case SkinColors.GrayText: return SystemColors.GrayText;
                 default: return SystemColors.Control;
             }
         }

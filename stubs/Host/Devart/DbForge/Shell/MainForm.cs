@@ -282,8 +282,14 @@ namespace Devart.DbForge.Shell
 
         private static string CommandText(string name, string group)
         {
-            ICommand command = ServiceManager.Commands.FindCommand(name, group);
+            ICommand command = FindCommand(name, group);
             return string.IsNullOrEmpty(command?.Text) ? name : command.Text;
+        }
+
+        /// <summary>The added command, else one known by its handlers only (a bar may place a command no part adds).</summary>
+        private static ICommand FindCommand(string name, string group)
+        {
+            return (ServiceManager.Commands as CommandsService)?.FindHandledCommand(name, group) ?? ServiceManager.Commands.FindCommand(name, group);
         }
 
         private static ToolStripItem CommandItem(ToolStripItem item, CommandBarControlInfo control)
@@ -291,8 +297,8 @@ namespace Devart.DbForge.Shell
             item.Name = control.Name;
             item.Text = CommandText(control.Name, control.Group);
             item.Tag = control;
-            item.ToolTipText = (ServiceManager.Commands.FindCommand(control.Name, control.Group) as Command)?.ToolTip;
-            item.Click += (sender, e) => ServiceManager.Commands.InvokeCommand(ServiceManager.Commands.FindCommand(control.Name, control.Group), null, ActiveTargets());
+            item.ToolTipText = (FindCommand(control.Name, control.Group) as Command)?.ToolTip;
+            item.Click += (sender, e) => ServiceManager.Commands.InvokeCommand(FindCommand(control.Name, control.Group), null, ActiveTargets());
             return item;
         }
 
@@ -310,7 +316,7 @@ namespace Devart.DbForge.Shell
             {
                 if (!(item.Tag is CommandBarControlInfo control))
                     continue;
-                ICommand command = ServiceManager.Commands.FindCommand(control.Name, control.Group);
+                ICommand command = FindCommand(control.Name, control.Group);
                 IList<ICommandTarget> targets = ActiveTargets();
                 bool handled = commands != null && commands.Target.TryGetHandlers(control.Name, control.Group, out CommandHandler invoke, out CommandHandler update) && invoke != null;
                 if (command != null && !handled && targets != null)

@@ -9,6 +9,19 @@ namespace Devart.Shell.Common.Utils
     public static class FileUtils
     {
         /// <summary>The encoding of a text file by its byte order mark; UTF-8 when it has none.</summary>
+        /// <summary>The name with each character a file name may not hold replaced by '_'.</summary>
+        public static string ValidateDocumentName(string name)
+        {
+            var invalid = System.IO.Path.GetInvalidFileNameChars();
+            var chars = (name ?? string.Empty).ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (System.Array.IndexOf(invalid, chars[i]) >= 0 || chars[i] == ':' || chars[i] == '\\' || chars[i] == '*' || chars[i] == '?')
+                    chars[i] = '_';
+            }
+            return new string(chars);
+        }
+
         public static Encoding GetFileEncoding(string fileName)
         {
             var bom = new byte[4];

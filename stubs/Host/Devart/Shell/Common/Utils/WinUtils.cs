@@ -14,6 +14,9 @@ namespace Devart.Shell.Common.Utils
         {
         }
 
+        /// <summary>A size in pixels at 96 DPI, scaled to the screen.</summary>
+        public static int Scale(int value) => (int)Math.Round(value * ScaleFactor);
+
         /// <summary>The screen uses large fonts (more than 96 DPI).</summary>
         public static bool SystemHasLargeFonts => ScaleFactor > 1f;
 
