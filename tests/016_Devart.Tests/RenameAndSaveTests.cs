@@ -21,7 +21,7 @@ public class RenameAndSaveTests
         return tables;
     }
 
-    [Fact(Skip = "the alter script of 005's comparison service reads the renamed copy from the server (open)")]
+    [Fact]
     public void ARenameRunsTheAlterScriptOfTheComparisonServiceAfterTheQuestion()
     {
         using (var host = new PgHost())
@@ -35,7 +35,7 @@ public class RenameAndSaveTests
         }
     }
 
-    [Fact(Skip = "the alter script of 005's comparison service reads the renamed copy from the server (open)")]
+    [Fact]
     public void SavingAnEditedObjectRunsItsAlterScript()
     {
         using (var host = new PgHost())

@@ -1,3 +1,4 @@
+using Devart.DbForge;
 using Devart.DbForge.SqlSearch.Interfaces;
 using Devart.DbForge.SqlSearch.ViewModel;
 using Devart.Shell;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Devart.Shell;
+using Devart.Shell.Common.Utils;
 
 namespace Devart.DbForge.SqlSearch.View
 {
