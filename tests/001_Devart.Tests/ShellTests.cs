@@ -49,7 +49,7 @@ namespace Devart.Tests
             {
                 form.BuildBars();
                 string[] menus = form.MainMenu.Items.Cast<ToolStripItem>().Select(i => i.Name).ToArray();
-                Assert.Equal(new[] { "file", "edit", "query", "query.addins", "query.refactoring", "query.options", "view", "tools", "windows", "help", "addons", "elements", "extensions" }, menus.Take(13));
+                Assert.Equal(new[] { "file", "edit", "query", "query.addins", "query.refactoring", "query.options", "view", "tools", "windows", "help", "addons", "elements", "extensions" }, menus.Where(m => !m.StartsWith("CR")));
                 // The host's Database menu carries the ExecuteScript button 001 places on it.
                 Assert.Contains("CRDatabaseMenu", menus);
             }

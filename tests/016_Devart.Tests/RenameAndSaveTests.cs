@@ -48,6 +48,8 @@ public class RenameAndSaveTests
             var helper = (Devart.DbForge.DbObjects.DbObjectEditHelper)host.Container.Resolve<IDbObjectEditHelper>();
             string script = helper.GetPostScript(true, null, server, null, local, null);
             Assert.Contains("orders_saved", script);
+            // A new name alone renames the table in place (its rows stay): no DROP.
+            Assert.DoesNotContain("DROP", script.ToUpperInvariant());
             Assert.True(helper.Post(true, null, server, null, local, null));
             Assert.Equal(new[] { "orders_saved" }, Tables(db));
         }

@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+using Devart.DbForge.DbObjects;
 using Devart.Shell;
 
 namespace Devart.DbForge.Compare
@@ -16,19 +18,27 @@ namespace Devart.DbForge.Compare
         public IIocContainer Container { get; }
 
         /// <summary>
-        /// The script that turns the target object into the source one: its CREATE script when there is no target,
-        /// nothing when both scripts agree, else the target's DROP and the source's CREATE.
+        /// The script that turns the target object (on the server) into the source one (an edited copy, scripted from
+        /// its own definition): its CREATE script when there is no target; a rename when only the name differs;
+        /// nothing when both agree; else the target's DROP and the source's CREATE.
         /// </summary>
         public string GetAlterScript(IDbObject sourceObject, IDbObject targetObject, ISchemaComparisonOptions options, bool includeDependencies, bool includeHeader, bool includeComments)
         {
             var generator = Container.Resolve<ISqlScriptGenerator>();
-            string create = generator.Generate(new[] { sourceObject }, GenerateContentType.Create);
+            var source = (DbObject)sourceObject;
+            string create = source.GetDdlText(options, source.ServerInformation) ?? generator.Generate(new[] { sourceObject }, GenerateContentType.Create);
             if (targetObject == null)
                 return create;
-            string existing = generator.Generate(new[] { targetObject }, GenerateContentType.Create);
-            if (string.Equals(System.Text.RegularExpressions.Regex.Replace(create, @"\s+", " ").Trim(), System.Text.RegularExpressions.Regex.Replace(existing, @"\s+", " ").Trim()))
-                return string.Empty;
-            return generator.Generate(new[] { targetObject }, GenerateContentType.Drop) + create;
+            // The target under the source's name, so a rename alone leaves both scripts alike.
+            var target = (DbObject)targetObject.CloneTo(null);
+            target.Name = source.Name;
+            string existing = target.GetDdlText(options, target.ServerInformation) ?? generator.Generate(new[] { targetObject }, GenerateContentType.Create);
+            if (string.Equals(Regex.Replace(create, @"\s+", " ").Trim(), Regex.Replace(existing, @"\s+", " ").Trim()))
+                return source.Name == targetObject.Name ? string.Empty
+                    : "ALTER " + Regex.Replace(targetObject.ObjectType, "(?<=[a-z])(?=[A-Z])", " ").ToUpperInvariant() + " " + targetObject.FullName + " RENAME TO " + source.ValidName + ";" + System.Environment.NewLine;
+            string drop = targetObject.Model != null ? Container.Resolve<IModelScriptBuilder>(targetObject.ServerInformation).GetDdlText(targetObject.Model, GenerateContentType.Drop) + System.Environment.NewLine
+                : generator.Generate(new[] { targetObject }, GenerateContentType.Drop);
+            return drop + create;
         }
     }
 }

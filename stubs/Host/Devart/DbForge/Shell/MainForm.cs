@@ -206,9 +206,14 @@ namespace Devart.DbForge.Shell
                 foreach (CommandBarControlInfo control in bars.GetControls(main.Name))
                     menus[control.Name] = AddMenu(menu.Items, control.Name, CommandText(control.Name, control.Group));
 
+            // Before View, so they stay in sight when the bar is full.
             foreach (string[] host in HostMenus)
                 if (!menus.ContainsKey(host[0]))
+                {
                     menus[host[0]] = AddMenu(menu.Items, host[0], host[1]);
+                    if (menus.TryGetValue("view", out ToolStripMenuItem view))
+                        menu.Items.Insert(menu.Items.IndexOf(view), menus[host[0]]);
+                }
 
             // Menus hang off a top-level item or another menu; repeat until no more find their parent.
             var pending = all.Where(b => b.Type == CommandBarType.Menu && !menus.ContainsKey(b.Name)).ToList();
