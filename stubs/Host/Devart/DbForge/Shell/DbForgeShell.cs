@@ -96,6 +96,14 @@ namespace Devart.DbForge.Shell
 
         protected virtual IActivationCommands CreateActivationCommands() => null;
 
+        /// <summary>The host's own command that adds a connection (the start page invokes it): the connection service's prompt.</summary>
+        private static void RegisterHostCommands()
+        {
+            ServiceManager.Commands.AddCommand("Connection_AddConnection", "Connection", "Database", "New Connection...", null, -1);
+            (ServiceManager.Commands as CommandsService)?.Target.RegisterCommandHandlers("Connection_AddConnection", "Connection",
+                (ICommand command, ref CommandStatus status, object param) => ServiceManager.GetService<IDataConnectionService>().PromptAndAddConnection(Guid.Empty, true), null);
+        }
+
         public void Start() => Start(Environment.GetCommandLineArgs().Skip(1).ToArray());
 
         public void Start(string[] args)
@@ -142,6 +150,7 @@ namespace Devart.DbForge.Shell
 
             RegisterCommands(this);
             RegisterCommandHandlers();
+            RegisterHostCommands();
             activationCommands = CreateActivationCommands();
             StartModules(assemblies);
             AddDocumentFactories(assemblies);
