@@ -57,7 +57,72 @@ namespace Devart.DbForge
 
         public IHierarchyWindow HierarchyWindow => this;
 
+        public IHierarchyWindow Window => this;
+
         public IList<INode> SelectedNodes => tree.SelectedNode?.Tag is INode node ? new List<INode> { node } : new List<INode>();
+
+        public void SelectNode(INode node, bool ensureVisible)
+        {
+            TreeNode treeNode = FindTreeNode(tree.Nodes, node);
+            if (treeNode == null)
+                return;
+            tree.SelectedNode = treeNode;
+            if (ensureVisible)
+                treeNode.EnsureVisible();
+        }
+
+        private static TreeNode FindTreeNode(TreeNodeCollection nodes, INode node)
+        {
+            foreach (TreeNode treeNode in nodes)
+            {
+                if (treeNode.Tag == node)
+                    return treeNode;
+                TreeNode found = FindTreeNode(treeNode.Nodes, node);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The node of the path (names joined by \u0001, as DbObject.GetPath gives) under the connection's node: each name is
+        /// looked for among the children of the last node found, through the folders between them, listing them as needed.
+        /// </summary>
+        public INode ExpandPath(IDataConnectionSupport connectionSupport, string path, bool expandLast)
+        {
+            TreeNode current = tree.Nodes.Cast<TreeNode>().FirstOrDefault(n => (n.Tag as ConnectionNode)?.Connection.ConnectionSupport == connectionSupport);
+            if (current == null || string.IsNullOrEmpty(path))
+                return null;
+            foreach (string name in path.Split('\u0001'))
+            {
+                current = FindChild(current, name);
+                if (current == null)
+                    return null;
+            }
+            if (expandLast)
+                current.Expand();
+            return current.Tag as INode;
+        }
+
+        private TreeNode FindChild(TreeNode parent, string name)
+        {
+            Fill(parent);
+            foreach (TreeNode child in parent.Nodes)
+            {
+                if (child.Tag is INode node && !(node is FolderNode) && node.Text == name)
+                    return child;
+            }
+            foreach (TreeNode child in parent.Nodes)
+            {
+                if (child.Tag is FolderNode)
+                {
+                    TreeNode found = FindChild(child, name);
+                    if (found != null)
+                        return found;
+                }
+            }
+            return null;
+        }
 
         /// <summary>Shows the connections of the connection service again (collapsed).</summary>
         public void Reload()
@@ -281,6 +346,8 @@ namespace Devart.DbForge
 
             public INode ParentNode { get; set; }
 
+            public IHierarchy ParentHierarchy => Connection.ConnectionSupport?.Hierarchy;
+
             public int ImageId => -1;
 
             public bool IsAlwaysLeaf => false;
@@ -306,6 +373,8 @@ namespace Devart.DbForge
 
             public INode ParentNode { get; set; }
 
+            public IHierarchy ParentHierarchy => ParentNode?.ParentHierarchy;
+
             public int ImageId => -1;
 
             public bool IsAlwaysLeaf => false;
@@ -330,6 +399,8 @@ namespace Devart.DbForge
             public object NodeObject { get; }
 
             public INode ParentNode { get; set; }
+
+            public IHierarchy ParentHierarchy => ((IDbObject)NodeObject).ConnectionSupport?.Hierarchy ?? ParentNode?.ParentHierarchy;
 
             public int ImageId => -1;
 

@@ -16,5 +16,8 @@ namespace Devart.DbForge
         IErrorProvider ErrorProvider { get; set; }
 
         bool IsDone { get; }
+
+        /// <summary>Raised when a run has ended.</summary>
+        event System.EventHandler Completed;
     }
 }

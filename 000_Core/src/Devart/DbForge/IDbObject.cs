@@ -40,5 +40,14 @@ namespace Devart.DbForge
         string GetDatabaseName();
 
         void PartialDescribe(bool force, params string[] data);
+
+        /// <summary>Reads the named groups of the description (all of the object's groups when none are named).</summary>
+        void Describe(bool force, params string[] groups);
+
+        /// <summary>A key of the object unique within its connection: its type and explorer path.</summary>
+        string GetObjectId();
+
+        /// <summary>The statement that creates the object.</summary>
+        string GetDdlText();
     }
 }

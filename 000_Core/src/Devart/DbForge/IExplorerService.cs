@@ -10,5 +10,8 @@ namespace Devart.DbForge
         IDataConnection CurrentConnection { get; }
 
         IHierarchyWindow HierarchyWindow { get; }
+
+        /// <summary>The explorer's window; null when the explorer shows none.</summary>
+        IHierarchyWindow Window { get; }
     }
 }

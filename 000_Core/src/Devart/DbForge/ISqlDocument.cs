@@ -11,5 +11,8 @@ namespace Devart.DbForge
 
         /// <summary>The SQL text of the document.</summary>
         string Sql { get; set; }
+
+        /// <summary>The operation that runs the document's text.</summary>
+        IAsyncSqlOperation AsyncSqlOperation { get; }
     }
 }

@@ -108,6 +108,8 @@ namespace Devart.DbForge
 
         public string DatabaseName { get; set; }
 
+        public IAsyncSqlOperation AsyncSqlOperation => Executor;
+
         /// <summary>The editor of the SQL text.</summary>
         public ICodeEditor Editor => editor;
 

@@ -11,6 +11,11 @@ namespace DevExpress.Utils
 
         public TextOptions TextOptions { get; } = new TextOptions();
 
+        /// <summary>The images ImageIndex points into (an ImageList).</summary>
+        public object ImageList { get; set; }
+
+        public int ImageIndex { get; set; } = -1;
+
         /// <summary>Draws the text in the bounds with this appearance's font, alignment and trimming.</summary>
         public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, System.Drawing.Rectangle bounds)
         {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public class BarItem
+    public class BarItem : System.ComponentModel.Component
     {
         public BarItem()
         {
@@ -54,6 +54,12 @@ namespace DevExpress.XtraBars
         public string ShortcutKeyDisplayString { get; set; }
 
         public BarItemPaintStyle PaintStyle { get; set; }
+
+        public BarItemVisibility Visibility
+        {
+            get => Button.Available ? BarItemVisibility.Always : BarItemVisibility.Never;
+            set => Button.Available = value != BarItemVisibility.Never && value != BarItemVisibility.OnlyInCustomizing;
+        }
 
         public int Id { get; set; }
 

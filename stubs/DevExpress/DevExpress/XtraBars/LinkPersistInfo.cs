@@ -10,7 +10,19 @@ namespace DevExpress.XtraBars
 
         public BarItem Item { get; }
 
+        private bool beginGroup;
+
+        internal Bar Owner { get; set; }
+
         /// <summary>Starts a group: a separator before the item.</summary>
-        public bool BeginGroup { get; set; }
+        public bool BeginGroup
+        {
+            get => beginGroup;
+            set
+            {
+                beginGroup = value;
+                Owner?.Rebuild();
+            }
+        }
     }
 }

@@ -24,6 +24,9 @@ namespace DevExpress.XtraBars
 
         public string Name { get; set; }
 
+        /// <summary>Whether the menu is shown now.</summary>
+        public bool Opened { get; private set; }
+
         /// <summary>Shows the menu at the screen point.</summary>
         public void ShowPopup(Point screenPoint)
         {
@@ -35,6 +38,8 @@ namespace DevExpress.XtraBars
                 BarItem item = link.Item;
                 menu.Items.Add(new ToolStripMenuItem(item.Caption, null, (sender, e) => item.PerformClick()) { Enabled = item.Enabled });
             }
+            menu.Closed += (sender, e) => Opened = false;
+            Opened = true;
             menu.Show(screenPoint);
         }
 

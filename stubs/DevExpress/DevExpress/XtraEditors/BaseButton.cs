@@ -5,5 +5,7 @@ namespace DevExpress.XtraEditors
 {
     public class BaseButton : Button
     {
+        /// <summary>The size that shows the text and image whole.</summary>
+        public System.Drawing.Size CalcBestSize() => GetPreferredSize(System.Drawing.Size.Empty);
     }
 }

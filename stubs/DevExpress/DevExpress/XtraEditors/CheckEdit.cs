@@ -26,6 +26,21 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
+        /// <summary>Raised before a click changes the value; a handler may cancel the change.</summary>
+        public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (EditValueChanging != null)
+            {
+                var args = new DevExpress.XtraEditors.Controls.ChangingEventArgs(EditValue, !Checked);
+                EditValueChanging(this, args);
+                if (args.Cancel)
+                    return;
+            }
+            base.OnClick(e);
+        }
+
         /// <summary>Designer batching; the stand-in applies every setting at once.</summary>
         public void BeginInit()
         {

@@ -26,6 +26,23 @@ namespace DevExpress.XtraEditors
 
         public LabelAutoSizeMode AutoSizeMode { get; set; }
 
+        /// <summary>Where the image of the appearance stands by the text.</summary>
+        public ImageAlignToText ImageAlignToText { get; set; }
+
+        private ToolTip toolTip;
+
+        /// <summary>The hint shown when the mouse rests on the label.</summary>
+        public string ToolTip
+        {
+            get => toolTip?.GetToolTip(this) ?? string.Empty;
+            set
+            {
+                if (toolTip == null)
+                    toolTip = new ToolTip();
+                toolTip.SetToolTip(this, value);
+            }
+        }
+
         public LineLocation LineLocation { get; set; }
 
         /// <summary>Draws a line beside the text (at LineLocation; at the bottom by default).</summary>
@@ -34,6 +51,8 @@ namespace DevExpress.XtraEditors
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            if (Appearance.ImageList is ImageList images && Appearance.ImageIndex >= 0 && Appearance.ImageIndex < images.Images.Count)
+                e.Graphics.DrawImage(images.Images[Appearance.ImageIndex], 0, 0);
             if (!LineVisible)
                 return;
             int y = LineLocation == LineLocation.Top ? 0 : LineLocation == LineLocation.Center ? Height / 2 : Height - 1;

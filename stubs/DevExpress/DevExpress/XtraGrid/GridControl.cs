@@ -33,6 +33,8 @@ namespace DevExpress.XtraGrid
 
         public DataGridView DataGridView => dataGridView;
 
+        public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
+
         /// <summary>The view the grid shows (a designer assigns its own view and then the view's GridControl).</summary>
         public GridView MainView
         {

@@ -12,7 +12,7 @@ namespace DevExpress.XtraTreeList
     /// A tree grid over a ListView in details view: the rows are the nodes of the virtual data source, depth first,
     /// the first column indented by the depth; the cells come from IVirtualTreeListData.
     /// </summary>
-    public class TreeList : UserControl
+    public partial class TreeList : UserControl
     {
         /// <summary>A node of a virtual tree list supplies its own cells and children.</summary>
         public interface IVirtualTreeListData

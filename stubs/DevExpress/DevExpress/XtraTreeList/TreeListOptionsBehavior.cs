@@ -6,5 +6,10 @@ namespace DevExpress.XtraTreeList
         public bool AllowRecursiveNodeChecking { get; set; }
 
         public bool Editable { get; set; } = true;
+
+        public bool AllowExpandOnDblClick { get; set; } = true;
+
+        /// <summary>Whether the nodes are filtered (by the find text).</summary>
+        public bool EnableFiltering { get; set; }
     }
 }

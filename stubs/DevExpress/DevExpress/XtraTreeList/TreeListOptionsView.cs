@@ -27,5 +27,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowVertLines { get; set; } = true;
 
         public LineStyle TreeLineStyle { get; set; }
+
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 }

@@ -14,8 +14,6 @@ namespace Devart.Shell
 
         bool ReadOnly { get; set; }
 
-        TextMarkerCollection Markers { get; }
-
         /// <summary>What the language service attached (see ILanguageService.CreateEditorSource).</summary>
         object EditorSource { get; set; }
 

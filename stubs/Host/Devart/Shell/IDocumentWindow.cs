@@ -7,9 +7,17 @@ namespace Devart.Shell
     {
         IDocument Document { get; }
 
-        /// <summary>The names of the views the document has.</summary>
-        IList<string> Views { get; }
+        /// <summary>The views the document has.</summary>
+        DocumentViewCollection Views { get; }
+
+        /// <summary>The view shown now; null before a view is opened.</summary>
+        IDocumentView ActiveView { get; }
 
         void OpenView(string view, bool activate);
+
+        /// <summary>Opens the view and makes it the shown one.</summary>
+        void OpenView(string view);
+
+        void OpenView(IDocumentView view);
     }
 }

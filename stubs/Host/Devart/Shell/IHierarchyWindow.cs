@@ -6,5 +6,8 @@ namespace Devart.Shell
     public interface IHierarchyWindow
     {
         IList<INode> SelectedNodes { get; }
+
+        /// <summary>Selects the node (and shows it when <paramref name="ensureVisible"/>).</summary>
+        void SelectNode(INode node, bool ensureVisible);
     }
 }

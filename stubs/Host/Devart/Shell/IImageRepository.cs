@@ -19,6 +19,9 @@ namespace Devart.Shell
 
         Image GetImage(int imageId);
 
+        /// <summary>The image drawn for the given background.</summary>
+        Image GetImage(int imageId, SkinColors color);
+
         Image GetImage(int imageId, int width, int height, SkinColors color);
     }
 }

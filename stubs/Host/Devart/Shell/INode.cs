@@ -12,5 +12,8 @@ namespace Devart.Shell
         object NodeObject { get; }
 
         INode ParentNode { get; }
+
+        /// <summary>The hierarchy (tree) the node belongs to.</summary>
+        IHierarchy ParentHierarchy { get; }
     }
 }

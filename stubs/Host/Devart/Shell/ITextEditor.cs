@@ -12,6 +12,9 @@ namespace Devart.Shell
 
         Point CaretPosition { get; set; }
 
+        /// <summary>The marked spans of the text (find hits, errors).</summary>
+        TextMarkerCollection Markers { get; }
+
         /// <summary>Client coordinates of the character at (column, line).</summary>
         Point PosToClient(int column, int line);
     }

@@ -31,6 +31,8 @@ namespace Devart.Shell
 
         public Image GetImage(int imageId) => ImageList.Images[GetImageIndex(imageId)];
 
+        public Image GetImage(int imageId, SkinColors color) => GetImage(imageId);
+
         /// <summary>The image at the given size; the colour scheme does not change a blank slot.</summary>
         public Image GetImage(int imageId, int width, int height, SkinColors color) => new Bitmap(GetImage(imageId), width, height);
     }

@@ -26,6 +26,7 @@ namespace Devart.Shell
         BarItemDisabledPaintLink,
         Light,
         GrayText,
-        All
+        All,
+        Empty
     }
 }

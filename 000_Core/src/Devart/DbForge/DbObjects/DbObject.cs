@@ -170,6 +170,11 @@ namespace Devart.DbForge.DbObjects
 
         public string GetDdlText() => GetDdlText(null, ServerInformation);
 
+        public virtual void Describe(bool force, params string[] groups) =>
+            PartialDescribe(force, groups == null || groups.Length == 0 ? GetSchemaInfoGroups(null) : groups);
+
+        public virtual string GetObjectId() => ObjectType + '\u0001' + GetPath();
+
         public virtual string GetDdlText(IOptionGroup options, IServerInformation serverInformation) => null;
 
         public virtual string GetDropText(IOptionGroup options, IServerInformation serverInformation) => null;
@@ -189,6 +194,8 @@ namespace Devart.DbForge.DbObjects
             string ownerPath = GetOwnerPath();
             return string.IsNullOrEmpty(ownerPath) ? Name : ownerPath + '\u0001' + Name;
         }
+
+        public string GetPath() => GetPath(SchemaType.DataSource);
 
         protected virtual string GetOwnerPath() => OwnerObject?.GetPath(SchemaType.DataSource);
 

@@ -26,5 +26,12 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public DefaultBoolean AllowHtmlDraw { get; set; }
+
+        /// <summary>Whether the box has the third (indeterminate) state.</summary>
+        public bool AllowGrayed
+        {
+            get => owner.ThreeState;
+            set => owner.ThreeState = value;
+        }
     }
 }

@@ -29,6 +29,24 @@ namespace DevExpress.XtraGrid.Columns
 
         public int Width { get; set; } = 75;
 
+        /// <summary>The smallest width the column takes.</summary>
+        public int MinWidth { get; set; }
+
+        /// <summary>The position of the column in the view's Columns.</summary>
+        public int AbsoluteIndex { get; set; }
+
+        public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
+
+        /// <summary>Whether the column filters on its values or its shown text.</summary>
+        public ColumnFilterMode FilterMode { get; set; }
+
+        /// <summary>The grouping level of the column; -1 when the rows are not grouped by it.</summary>
+        public int GroupIndex { get; set; } = -1;
+
+        public void Group() => GroupIndex = 0;
+
+        public void UnGroup() => GroupIndex = -1;
+
         /// <summary>The largest width the column takes; 0 for no limit.</summary>
         public int MaxWidth { get; set; }
 

@@ -6,5 +6,7 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnCollection : List<GridColumn>
     {
         public GridColumn this[string fieldName] => Find(c => c.FieldName == fieldName);
+
+        public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
     }
 }

@@ -14,5 +14,7 @@ namespace DevExpress.XtraTreeList.Columns
         public int Width { get; set; } = 100;
 
         public int VisibleIndex { get; set; }
+
+        public int MinWidth { get; set; }
     }
 }

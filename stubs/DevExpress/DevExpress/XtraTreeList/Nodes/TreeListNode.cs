@@ -75,6 +75,44 @@ namespace DevExpress.XtraTreeList.Nodes
             }
         }
 
+        public bool HasChildren => Nodes.Count > 0;
+
+        private bool visible = true;
+
+        /// <summary>The tree view of a tree list in node mode and the nodes of the same level (set when it is appended).</summary>
+        internal TreeView View { get; set; }
+
+        internal System.Collections.IEnumerable Siblings { get; set; }
+
+        /// <summary>Whether the node is shown; a hidden node's TreeNode is taken out of its level and put back in its place.</summary>
+        public bool Visible
+        {
+            get => visible;
+            set
+            {
+                if (visible == value)
+                    return;
+                visible = value;
+                TreeNodeCollection level = ParentNode != null ? ParentNode.TreeNode.Nodes : View?.Nodes;
+                if (level == null)
+                    return;
+                if (!value)
+                {
+                    level.Remove(TreeNode);
+                    return;
+                }
+                int index = 0;
+                foreach (object sibling in Siblings)
+                {
+                    if (sibling == this)
+                        break;
+                    if (sibling is TreeListNode other && other.Visible)
+                        index++;
+                }
+                level.Insert(System.Math.Min(index, level.Count), TreeNode);
+            }
+        }
+
         public string GetDisplayText(int column) => Data != null && column < Data.Length ? Data[column]?.ToString() : string.Empty;
     }
 }

@@ -9,7 +9,21 @@ namespace Devart.DbForge.Shell
     public class DocumentWindow : IDocumentWindow
     {
         private readonly MainForm owner;
-        private readonly List<string> views = new List<string>();
+        private readonly DocumentViewCollection views = new DocumentViewCollection();
+
+        /// <summary>A view of the stand-in's window: every view shows the document's own control.</summary>
+        private sealed class DocumentView : IDocumentView
+        {
+            public DocumentView(string name, Control control)
+            {
+                Name = name;
+                Control = control;
+            }
+
+            public string Name { get; }
+
+            public Control Control { get; }
+        }
 
         public DocumentWindow(MainForm owner, IDocument document)
         {
@@ -36,9 +50,9 @@ namespace Devart.DbForge.Shell
             set => Page.Text = value;
         }
 
-        public IList<string> Views => views;
+        public DocumentViewCollection Views => views;
 
-        public string ActiveView { get; private set; }
+        public IDocumentView ActiveView { get; private set; }
 
         public WindowVisibility Visibility
         {
@@ -52,12 +66,17 @@ namespace Devart.DbForge.Shell
 
         public void OpenView(string view, bool activate)
         {
-            if (!views.Contains(view))
-                views.Add(view);
+            IDocumentView documentView = views.Find(view);
+            if (documentView == null)
+                views.Add(documentView = new DocumentView(view, HostedControl));
             if (activate || ActiveView == null)
-                ActiveView = view;
+                ActiveView = documentView;
             Show();
         }
+
+        public void OpenView(string view) => OpenView(view, true);
+
+        public void OpenView(IDocumentView view) => OpenView(view.Name, true);
 
         public void Show() => owner.ShowDocumentWindow(this, true);
 

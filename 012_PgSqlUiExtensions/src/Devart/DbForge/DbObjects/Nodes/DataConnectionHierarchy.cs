@@ -17,6 +17,20 @@ namespace Devart.DbForge.DbObjects
 			return true;
 		}
 
+		/// <summary>The Database Explorer's node of the path under this hierarchy's connection.</summary>
+		public INode ExpandPath(string path, bool expandLast, bool loadChildren, bool select)
+		{
+			var explorer = ServiceManager.TryGetService<IExplorerService>() as DatabaseExplorer;
+			IDataConnectionSupport connectionSupport = explorer == null ? null : ServiceManager.GetService<IDataConnectionService>().Connections
+				.Select(c => c.ConnectionSupport).FirstOrDefault(s => s?.Hierarchy == this);
+			INode node = connectionSupport == null ? null : explorer.ExpandPath(connectionSupport, path, expandLast);
+			if (node != null && select)
+				explorer.SelectNode(node, true);
+			return node;
+		}
+
+		public IHierarchyWindow HierarchyWindow => ServiceManager.TryGetService<IExplorerService>()?.HierarchyWindow;
+
 		private const string DeleteQuestion = "Remove '{0}' from the tree?";
 
 		private static TreeNode Find(TreeNodeCollection nodes, object item)

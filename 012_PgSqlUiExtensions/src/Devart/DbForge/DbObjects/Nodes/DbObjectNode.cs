@@ -24,6 +24,8 @@ namespace Devart.DbForge.DbObjects
 
 		public INode ParentNode { get; set; }
 
+		public IHierarchy ParentHierarchy => GetDbObject()?.ConnectionSupport?.Hierarchy ?? ParentNode?.ParentHierarchy;
+
 		public bool IsAlwaysLeaf { get; set; }
 
 		public bool CanDeleteNode { get; set; }

@@ -118,7 +118,7 @@ namespace Devart.DbForge.SqlSearch.ViewModel
 			IDbObject dbObject = SelectedItem.GetDbObject();
 			if (dbObject == null) return;
 			var targetObjects = new List<IDbObject> {dbObject};
-			ServiceManager.CommandBars.ShowPopup(position, targetObjects, this.popupProvider);
+			ServiceManager.CommandBars.ShowPopup(position, targetObjects.ToArray(), this.popupProvider);
 		}
 
 		#region ISearchResultCommandHandler Members

@@ -10,5 +10,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean AllowAddRows { get; set; }
 
         public DefaultBoolean AllowDeleteRows { get; set; }
+
+        public bool Editable { get; set; } = true;
     }
 }

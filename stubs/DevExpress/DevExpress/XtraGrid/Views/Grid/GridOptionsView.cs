@@ -12,5 +12,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowIndicator { get; set; } = true;
 
         public bool ShowGroupPanel { get; set; } = true;
+
+        public bool RowAutoHeight { get; set; }
     }
 }

@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Columns;
 namespace DevExpress.XtraGrid.Views.Grid
 {
     /// <summary>The view of a GridControl: columns, sorting and options over its DataGridView.</summary>
-    public class GridView : DevExpress.XtraGrid.Views.Base.BaseView, System.ComponentModel.ISupportInitialize
+    public partial class GridView : DevExpress.XtraGrid.Views.Base.BaseView, System.ComponentModel.ISupportInitialize
     {
         private GridControl grid;
 
@@ -34,6 +34,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (value == null)
                     return;
                 value.DataGridView.CellBeginEdit += (s, e) => e.Cancel = !OnShowingEditor();
+                AttachRowEvents(value.DataGridView);
                 if (value.MainView != this)
                     value.MainView = this;
             }
@@ -96,7 +97,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (grid.DataSource is DataTable table)
             {
                 foreach (DataColumn column in table.Columns)
-                    Columns.Add(new GridColumn(column.ColumnName, column.Caption));
+                    Columns.Add(new GridColumn(column.ColumnName, column.Caption) { AbsoluteIndex = Columns.Count, ColumnType = column.DataType });
             }
             ApplyColumns();
         }

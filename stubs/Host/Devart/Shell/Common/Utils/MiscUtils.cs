@@ -126,5 +126,12 @@ namespace Devart.Shell.Common.Utils
             }
             return false;
         }
+
+        /// <summary>Puts the data on the clipboard in the given format (DataFormats name).</summary>
+        public static void SetDataToClipboard(object data, string format)
+        {
+            if (data != null)
+                System.Windows.Forms.Clipboard.SetData(format, data);
+        }
     }
 }

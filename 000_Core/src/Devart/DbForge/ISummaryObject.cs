@@ -1,0 +1,7 @@
+namespace Devart.DbForge
+{
+    /// <summary>An object the Summary window can show.</summary>
+    public interface ISummaryObject
+    {
+    }
+}

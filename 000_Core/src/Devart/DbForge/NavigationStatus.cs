@@ -1,0 +1,8 @@
+namespace Devart.DbForge
+{
+    public enum NavigationStatus
+    {
+        Success,
+        Warning
+    }
+}

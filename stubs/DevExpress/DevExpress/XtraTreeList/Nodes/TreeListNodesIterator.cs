@@ -1,0 +1,33 @@
+// Stand-in for DevExpress DevExpress.XtraTreeList.Nodes.TreeListNodesIterator: runs an operation on every node of a tree list.
+using System.Collections.Generic;
+using DevExpress.XtraTreeList.Nodes.Operations;
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    public class TreeListNodesIterator
+    {
+        private readonly IEnumerable<object> roots;
+
+        internal TreeListNodesIterator(IEnumerable<object> roots)
+        {
+            this.roots = roots;
+        }
+
+        /// <summary>Runs the operation on the nodes, each before its children.</summary>
+        public void DoOperation(TreeListOperation operation)
+        {
+            foreach (object root in roots)
+            {
+                if (root is TreeListNode node)
+                    Visit(node, operation);
+            }
+        }
+
+        private static void Visit(TreeListNode node, TreeListOperation operation)
+        {
+            operation.Execute(node);
+            foreach (TreeListNode child in node.Nodes)
+                Visit(child, operation);
+        }
+    }
+}
