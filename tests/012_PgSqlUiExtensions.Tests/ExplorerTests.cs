@@ -12,8 +12,6 @@ using Devart.DbForge.DbObjects.PostgreSql;
 using Devart.Shell;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 /// <summary>The Database Explorer on a saved connection to a database of every kind of object 012 has a node for.</summary>
 public sealed class ExplorerFixture : IDisposable
 {
