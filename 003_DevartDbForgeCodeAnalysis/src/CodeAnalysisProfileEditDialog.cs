@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
@@ -18,7 +17,6 @@ using Devart.DbForge.Controls;
 using Devart.DbForge.Controls.Options;
 using Devart.Shell;
 using Devart.Shell.Common;
-using Devart.Shell.Components;
 using Devart.Shell.Controls;
 using DevartSR = Devart.DbForge.CodeAnalysisSR;
 using DevartRes = Devart.DbForge.CodeAnalysisRes;
@@ -174,7 +172,7 @@ namespace Devart.DbForge.CodeAnalysis
 			// Rules arrive flat; a group node is created the first time one of its rules appears,
 			// so groups show in order of their first rule. The lookup is linear in the number of
 			// groups.
-			foreach (CodeAnalysisRule rule in GetProfile<CodeAnalysisProfile>().GetRules(delegate (CodeAnalysisRule rule, OptionGroup.OptionInfo optionInfo)
+			foreach (CodeAnalysisRule rule in GetProfile<CodeAnalysisProfile>().GetRules(delegate (CodeAnalysisRule rule, Devart.Shell.Common.OptionGroup.OptionInfo optionInfo)
 			{
 				return optionInfo.Browsable;
 			}))

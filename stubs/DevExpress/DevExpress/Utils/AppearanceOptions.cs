@@ -6,5 +6,7 @@ namespace DevExpress.Utils
         public bool UseTextOptions { get; set; }
 
         public bool UseFont { get; set; }
+
+        public bool UseBackColor { get; set; }
     }
 }

@@ -5,6 +5,8 @@ namespace DevExpress.Utils
     {
         public HorzAlignment HAlignment { get; set; }
 
+        public VertAlignment VAlignment { get; set; }
+
         public Trimming Trimming { get; set; }
 
         public WordWrap WordWrap { get; set; }

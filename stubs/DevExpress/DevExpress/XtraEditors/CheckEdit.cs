@@ -16,6 +16,13 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemCheckEdit Properties { get; }
 
+        /// <summary>Set through CheckState, which raises CheckStateChanged as well under Mono too.</summary>
+        public new bool Checked
+        {
+            get => base.Checked;
+            set => CheckState = value ? CheckState.Checked : CheckState.Unchecked;
+        }
+
         public bool AutoSizeInLayoutControl { get; set; }
 
         public object EditValue

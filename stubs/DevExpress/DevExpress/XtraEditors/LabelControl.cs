@@ -50,7 +50,11 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            // Label paints Text, which keeps the tags: a tagged text is drawn here without them.
+            if (text != base.Text)
+                TextRenderer.DrawText(e.Graphics, base.Text, Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
+            else
+                base.OnPaint(e);
             if (Appearance.ImageList is ImageList images && Appearance.ImageIndex >= 0 && Appearance.ImageIndex < images.Images.Count)
                 e.Graphics.DrawImage(images.Images[Appearance.ImageIndex], 0, 0);
             if (!LineVisible)

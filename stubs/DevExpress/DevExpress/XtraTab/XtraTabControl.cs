@@ -16,6 +16,12 @@ namespace DevExpress.XtraTab
         /// <summary>The space around the pages' content (given to every page).</summary>
         public new Padding Padding { get; set; }
 
+        public DevExpress.Utils.DefaultBoolean MultiLine
+        {
+            get => Multiline ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+            set => Multiline = value == DevExpress.Utils.DefaultBoolean.True;
+        }
+
         public XtraTabPage SelectedTabPage
         {
             get => SelectedTab as XtraTabPage;

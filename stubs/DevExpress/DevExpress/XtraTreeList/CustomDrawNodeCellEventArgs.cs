@@ -19,6 +19,12 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode Node { get; }
 
+        /// <summary>The column of the cell (the tree's first).</summary>
+        public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
+
+        /// <summary>The text drawn in the cell; a handler may change it.</summary>
+        public string CellText { get; set; }
+
         public GraphicsCache Cache { get; }
 
         public Graphics Graphics => Cache.Graphics;

@@ -89,7 +89,7 @@ namespace DevExpress.XtraTreeList
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
         {
             TreeView view = NodeView;
-            var node = new TreeListNode(parentNode, nodeData as object[] ?? new[] { nodeData }) { Tag = tag, View = view };
+            var node = new TreeListNode(parentNode, nodeData as object[] ?? new[] { nodeData }) { Tag = tag, View = view, TreeList = this };
             if (parentNode == null)
             {
                 node.Siblings = Nodes;
@@ -103,6 +103,13 @@ namespace DevExpress.XtraTreeList
                 parentNode.TreeNode.Nodes.Add(node.TreeNode);
             }
             return node;
+        }
+
+        /// <summary>A cell of the node was set: the first column is the node's text.</summary>
+        internal virtual void OnNodeValueChanged(TreeListNode node, int column)
+        {
+            if (column == 0)
+                node.TreeNode.Text = Convert.ToString(node.Data[0], System.Globalization.CultureInfo.CurrentCulture);
         }
 
         public void ClearNodes()

@@ -12,7 +12,7 @@ namespace DevExpress.XtraTreeList
     /// A tree grid over a ListView in details view: the rows are the nodes of the virtual data source, depth first,
     /// the first column indented by the depth; the cells come from IVirtualTreeListData.
     /// </summary>
-    public partial class TreeList : UserControl
+    public partial class TreeList : UserControl, System.ComponentModel.ISupportInitialize
     {
         /// <summary>A node of a virtual tree list supplies its own cells and children.</summary>
         public interface IVirtualTreeListData
@@ -35,7 +35,23 @@ namespace DevExpress.XtraTreeList
 
         public ListView ListView => listView;
 
+        /// <summary>Designer batching; the stand-in applies every setting at once.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
+
+        public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
+
+        public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
+
+        /// <summary>The in-place editors the columns use.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
 
         public object DataSource
         {

@@ -8,5 +8,10 @@ namespace DevExpress.XtraTreeList
         public bool ShowCloseButton { get; set; } = true;
 
         public bool ShowFindButton { get; set; } = true;
+
+        public FindMode FindMode { get; set; }
+
+        /// <summary>The field names of the columns the find text is searched in.</summary>
+        public string FindFilterColumns { get; set; } = "*";
     }
 }

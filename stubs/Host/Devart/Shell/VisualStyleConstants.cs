@@ -6,5 +6,7 @@ namespace Devart.Shell
     public static class VisualStyleConstants
     {
         public static Font FontUI { get; } = SystemFonts.MessageBoxFont ?? SystemFonts.DefaultFont;
+
+        public static Font FontUIBold { get; } = new Font(FontUI, FontStyle.Bold);
     }
 }

@@ -13,6 +13,24 @@ namespace DevExpress.XtraEditors.Repository
             this.owner = owner;
         }
 
+        /// <summary>The settings of an in-place check box of a tree list's cells.</summary>
+        public RepositoryItemCheckEdit()
+            : this(new CheckBox())
+        {
+            owner.CheckedChanged += (sender, e) => CheckedChanged?.Invoke(sender, e);
+            owner.MouseUp += (sender, e) => MouseUp?.Invoke(sender, e);
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public bool AutoHeight { get; set; } = true;
+
+        public HorzAlignment GlyphAlignment { get; set; }
+
+        public event System.EventHandler CheckedChanged;
+
+        public event MouseEventHandler MouseUp;
+
         public string Caption
         {
             get => owner.Text;

@@ -9,7 +9,23 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox(ComboBox owner)
         {
             Items = new ComboBoxItemCollection(owner);
+            Editor = owner;
         }
+
+        /// <summary>The settings of an in-place combo box of a tree list's cells; it chooses from the items.</summary>
+        public RepositoryItemComboBox()
+            : this(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList })
+        {
+            Editor.SelectedIndexChanged += (sender, e) => EditValueChanged?.Invoke(Editor, e);
+        }
+
+        /// <summary>The combo box the items belong to.</summary>
+        internal ComboBox Editor { get; }
+
+        /// <summary>The text shown for no value.</summary>
+        public string NullText { get; set; }
+
+        public event System.EventHandler EditValueChanged;
 
         public ComboBoxItemCollection Items { get; }
 

@@ -7,7 +7,19 @@ namespace DevExpress.XtraTreeList.Columns
 
         public string Caption { get; set; }
 
-        public string FieldName { get; set; }
+        private string fieldName;
+
+        /// <summary>The name node cells are looked up by; an unbound column added without one goes by its caption.</summary>
+        public string FieldName
+        {
+            get => fieldName ?? Caption;
+            set => fieldName = value;
+        }
+
+        /// <summary>The in-place editor of the column's cells.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
+
+        public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
 
         public bool Visible { get; set; }
 

@@ -6,5 +6,13 @@ namespace DevExpress.XtraTreeList.Columns
     public class TreeListColumnCollection : List<TreeListColumn>
     {
         public TreeListColumn this[string name] => Find(c => c.Name == name);
+
+        /// <summary>Adds a visible unbound column at the end.</summary>
+        public TreeListColumn Add()
+        {
+            var column = new TreeListColumn { Visible = true, VisibleIndex = Count };
+            Add(column);
+            return column;
+        }
     }
 }

@@ -21,6 +21,41 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public TreeListNode ParentNode { get; }
 
+        /// <summary>The tree list the node was appended to.</summary>
+        internal TreeList TreeList { get; set; }
+
+        /// <summary>The depth of the node: 0 for a root node.</summary>
+        public int Level => ParentNode == null || ParentNode.Data == null ? 0 : ParentNode.Level + 1;
+
+        /// <summary>The cell of a column (the column, its index or its field name); an unknown column has none.</summary>
+        public object this[object column]
+        {
+            get
+            {
+                int index = IndexOf(column);
+                return index >= 0 && index < Data.Length ? Data[index] : null;
+            }
+            set
+            {
+                int index = IndexOf(column);
+                if (index < 0 || index >= Data.Length)
+                    return;
+                Data[index] = value;
+                TreeList?.OnNodeValueChanged(this, index);
+            }
+        }
+
+        private int IndexOf(object column)
+        {
+            if (column is int index)
+                return index;
+            if (TreeList == null || Data == null)
+                return -1;
+            if (column is DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn)
+                return TreeList.Columns.IndexOf(treeListColumn);
+            return TreeList.Columns.FindIndex(c => c.FieldName == column as string);
+        }
+
         public TreeListNodes Nodes { get; }
 
         public object Tag { get; set; }

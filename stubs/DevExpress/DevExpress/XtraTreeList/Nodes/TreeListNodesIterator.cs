@@ -23,6 +23,22 @@ namespace DevExpress.XtraTreeList.Nodes
             }
         }
 
+        /// <summary>Runs the action on the nodes, each before its children.</summary>
+        public void DoOperation(System.Action<TreeListNode> operation) => DoLocalOperation(operation, roots);
+
+        /// <summary>Runs the action on the given nodes and their descendants, each before its children.</summary>
+        public void DoLocalOperation(System.Action<TreeListNode> operation, IEnumerable<object> nodes)
+        {
+            foreach (object root in nodes)
+            {
+                if (root is TreeListNode node)
+                {
+                    operation(node);
+                    DoLocalOperation(operation, node.Nodes);
+                }
+            }
+        }
+
         private static void Visit(TreeListNode node, TreeListOperation operation)
         {
             operation.Execute(node);

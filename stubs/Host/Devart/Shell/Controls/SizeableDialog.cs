@@ -22,7 +22,7 @@ namespace Devart.Shell.Controls
 
         public LayoutInfo LayoutInfo { get; set; }
 
-        protected virtual string HelpKeyword => null;
+        protected virtual string HelpKeyword { get; set; }
 
         /// <summary>The registry key (under the host's root) the dialog keeps its settings in.</summary>
         protected virtual string RegistryBranch => "Dialogs\\" + GetType().Name;
