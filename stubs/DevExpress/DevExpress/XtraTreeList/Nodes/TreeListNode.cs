@@ -25,7 +25,7 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeList TreeList { get; set; }
 
         /// <summary>The depth of the node: 0 for a root node.</summary>
-        public int Level => ParentNode == null || ParentNode.Data == null ? 0 : ParentNode.Level + 1;
+        public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
 
         /// <summary>The cell of a column (the column, its index or its field name); an unknown column has none.</summary>
         public object this[object column]

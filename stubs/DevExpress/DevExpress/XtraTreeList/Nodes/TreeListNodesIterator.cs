@@ -14,14 +14,7 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         /// <summary>Runs the operation on the nodes, each before its children.</summary>
-        public void DoOperation(TreeListOperation operation)
-        {
-            foreach (object root in roots)
-            {
-                if (root is TreeListNode node)
-                    Visit(node, operation);
-            }
-        }
+        public void DoOperation(TreeListOperation operation) => DoLocalOperation(operation.Execute, roots);
 
         /// <summary>Runs the action on the nodes, each before its children.</summary>
         public void DoOperation(System.Action<TreeListNode> operation) => DoLocalOperation(operation, roots);
@@ -37,13 +30,6 @@ namespace DevExpress.XtraTreeList.Nodes
                     DoLocalOperation(operation, node.Nodes);
                 }
             }
-        }
-
-        private static void Visit(TreeListNode node, TreeListOperation operation)
-        {
-            operation.Execute(node);
-            foreach (TreeListNode child in node.Nodes)
-                Visit(child, operation);
         }
     }
 }

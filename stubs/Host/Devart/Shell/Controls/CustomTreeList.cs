@@ -63,8 +63,8 @@ namespace Devart.Shell.Controls
             set => treeView.SelectedNode = value?.TreeNode;
         }
 
-        /// <summary>The in-place editor shown for the focused node (none when it is no editor control of the parts' kind).</summary>
-        public BaseEdit ActiveEditor => (editorColumn?.ColumnEdit as RepositoryItemComboBox)?.Editor as BaseEdit;
+        /// <summary>The in-place editor of the parts' kind shown for the focused node: none, as the stand-in's editor is a plain combo box.</summary>
+        public BaseEdit ActiveEditor => null;
 
         public event NodeEventHandler AfterFocusNode;
 
@@ -80,6 +80,9 @@ namespace Devart.Shell.Controls
 
         /// <summary>The first column when its cells are edited by a check box (their values then are the nodes' boxes).</summary>
         private TreeListColumn CheckColumn => Columns.Count > 0 && Columns[0].ColumnEdit is RepositoryItemCheckEdit ? Columns[0] : null;
+
+        /// <summary>The check column whose values the nodes' boxes show (none when the boxes are the nodes' own check states).</summary>
+        private TreeListColumn BoxColumn => OptionsView.ShowCheckBoxes ? null : CheckColumn;
 
         private void UpdateCheckBoxes()
         {
@@ -101,7 +104,7 @@ namespace Devart.Shell.Controls
             else
                 parentNode.TreeNode.Nodes.Add(node.TreeNode);
             updatingChecks = true;
-            if (CheckColumn != null && !OptionsView.ShowCheckBoxes)
+            if (BoxColumn != null)
                 node.TreeNode.Checked = Equals(node.Data[0], true);
             else
                 node.CheckState = checkState;
@@ -162,7 +165,7 @@ namespace Devart.Shell.Controls
 
         internal override void OnNodeValueChanged(TreeListNode node, int column)
         {
-            if (column == 0 && CheckColumn != null && !OptionsView.ShowCheckBoxes)
+            if (column == 0 && BoxColumn != null)
             {
                 updatingChecks = true;
                 node.TreeNode.Checked = Equals(node.Data[0], true);
@@ -171,7 +174,7 @@ namespace Devart.Shell.Controls
             else if (column == 0)
                 base.OnNodeValueChanged(node, column);
             if (node == FocusedNode && editorColumn != null && column == Columns.IndexOf(editorColumn))
-                ShowEditor();
+                LoadEditor(node);
             treeView.Invalidate();
         }
 
@@ -188,10 +191,16 @@ namespace Devart.Shell.Controls
                 editor.Dock = DockStyle.Bottom;
                 Controls.Add(editor);
             }
-            loadingEditor = true;
-            editor.SelectedItem = node[editorColumn];
-            loadingEditor = false;
+            LoadEditor(node);
             ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Puts the node's value into the combo box without posting it back.</summary>
+        private void LoadEditor(TreeListNode node)
+        {
+            loadingEditor = true;
+            ((RepositoryItemComboBox)editorColumn.ColumnEdit).Editor.SelectedItem = node[editorColumn];
+            loadingEditor = false;
         }
 
         /// <summary>Puts the active editor's value into the focused node's cell and raises CellValueChanged.</summary>
@@ -213,11 +222,11 @@ namespace Devart.Shell.Controls
         {
             if (updatingChecks || !(e.Node.Tag is TreeListNode node))
                 return;
-            TreeListColumn checkColumn = CheckColumn;
-            if (checkColumn != null && !OptionsView.ShowCheckBoxes)
+            TreeListColumn boxColumn = BoxColumn;
+            if (boxColumn != null)
             {
                 node.Data[0] = e.Node.Checked;
-                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(checkColumn, node, e.Node.Checked));
+                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(boxColumn, node, e.Node.Checked));
                 return;
             }
             node.CheckState = e.Node.Checked ? CheckState.Checked : CheckState.Unchecked;
