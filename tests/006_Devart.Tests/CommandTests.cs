@@ -53,6 +53,13 @@ namespace Provider.Tests
           positional.Parameters.AddWithValue("p2", "y");
           Assert.Equal("xy", positional.ExecuteScalar());
         }
+        foreach (string sql in new[] { "SELECT ?::int - ?::int", "SELECT $1::int - $2::int" })
+          using (PgSqlCommand unnamed = new PgSqlCommand(sql, connection))
+          {
+            unnamed.Parameters.Add(new PgSqlParameter { Value = 50 });
+            unnamed.Parameters.Add(new PgSqlParameter { Value = 8 });
+            Assert.Equal(42, unnamed.ExecuteScalar());
+          }
         using (PgSqlCommand unprepared = new PgSqlCommand("SELECT :s", connection) { UnpreparedExecute = true })
         {
           unprepared.Parameters.AddWithValue("s", "it's");
@@ -62,7 +69,7 @@ namespace Provider.Tests
     }
 
     [Fact]
-    public void OutputParametersOfAFunction()
+    public void OutputParametersOfAFunctionAndAProcedure()
     {
       using (PgSqlConnection connection = Pg.Open())
       {
@@ -78,10 +85,20 @@ namespace Provider.Tests
           Assert.Equal(42, call.Parameters["doubled"].Value);
           Assert.Equal("n21", call.Parameters["label"].Value);
         }
+        Pg.Exec(connection, "CREATE OR REPLACE PROCEDURE public.h006_proc(a int, INOUT b int) LANGUAGE plpgsql AS $$ BEGIN b := a + b; END $$");
+        foreach (bool check in new[] { true, false })
+          using (PgSqlCommand call = new PgSqlCommand("public.h006_proc", connection) { CommandType = CommandType.StoredProcedure, ParameterCheck = check })
+          {
+            call.Parameters.AddWithValue("a", 40);
+            call.Parameters.AddWithValue("b", 2).Direction = ParameterDirection.InputOutput;
+            call.ExecuteNonQuery();
+            Assert.Equal(42, call.Parameters["b"].Value);
+          }
         }
         finally
         {
           Pg.Exec(connection, "DROP FUNCTION public.h006_out(int)");
+          Pg.Exec(connection, "DROP PROCEDURE IF EXISTS public.h006_proc(int, int)");
         }
       }
     }
@@ -101,7 +118,7 @@ namespace Provider.Tests
     }
 
     [Fact]
-    public void FetchInPagesWhenNotFetchingAll()
+    public void FetchInPagesOrAll()
     {
       using (PgSqlConnection connection = Pg.Open())
       {
@@ -117,6 +134,22 @@ namespace Provider.Tests
         using (PgSqlDataReader reader = command.ExecuteReader())
           Assert.True(reader.Read());
         Assert.Equal(5, Pg.Scalar(connection, "SELECT 5"));
+        // Fetching all (the default) brings every row whatever the fetch size, in or out of a transaction.
+        foreach (bool inTransaction in new[] { false, true })
+        {
+          PgSqlTransaction transaction = inTransaction ? connection.BeginTransaction() : null;
+          using (PgSqlCommand command = new PgSqlCommand("SELECT g FROM generate_series(1, 95) g", connection) { FetchSize = 10 })
+          using (PgSqlDataReader reader = command.ExecuteReader())
+          {
+            int count = 0;
+            while (reader.Read())
+              count++;
+            Assert.Equal(95, count);
+          }
+          Assert.Equal(6, Pg.Scalar(connection, "SELECT 6"));
+          if (transaction != null)
+            transaction.Commit();
+        }
       }
     }
 
@@ -133,6 +166,18 @@ namespace Provider.Tests
         Assert.Equal("57014", error.ErrorCode);
         Assert.True((DateTime.UtcNow - start).TotalSeconds < 20);
         Assert.Equal(1, Pg.Scalar(connection, "SELECT 1"));
+      }
+    }
+
+    [Fact]
+    public void CommandTimeoutCancelsAndTheSessionStaysInStep()
+    {
+      using (PgSqlConnection connection = Pg.Open())
+      {
+        using (PgSqlCommand command = new PgSqlCommand("SELECT pg_sleep(30)", connection) { CommandTimeout = 1 })
+          Assert.Equal("57014", Assert.Throws<PgSqlException>(() => command.ExecuteNonQuery()).ErrorCode);
+        Assert.Equal("a", Pg.Scalar(connection, "SELECT 'a'"));
+        Assert.Equal("b", Pg.Scalar(connection, "SELECT 'b'"));
       }
     }
   }

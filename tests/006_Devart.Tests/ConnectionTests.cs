@@ -60,6 +60,15 @@ namespace Provider.Tests
     }
 
     [Fact]
+    public void IntegratedSecurityWithoutUserIdUsesTheCurrentUserName()
+    {
+      string cs = string.Format("Host={0};Port={1};Integrated Security=true;Password=wrong-{2};Database=postgres;Pooling=false",
+        Pg.Env("PGHOST", "127.0.0.1"), Pg.Env("PGPORT", "5432"), Guid.NewGuid());
+      PgSqlException error = Assert.Throws<PgSqlException>(() => new PgSqlConnection(cs).Open());
+      Assert.Contains("\"" + Environment.UserName + "\"", error.Message);
+    }
+
+    [Fact]
     public void NoConnectionWithoutTheProgramsLicence()
     {
       Assert.NotNull(Pg.ConnectionString());

@@ -27,6 +27,21 @@ namespace Provider.Tests
     }
 
     [Fact]
+    public void ValidatedPoolDropsASessionTheServerEnded()
+    {
+      string extra = "Application Name=h006_validate;Validate Connection=true";
+      int pid;
+      using (PgSqlConnection connection = Pg.Open(extra))
+        pid = (int)Pg.Scalar(connection, "SELECT pg_backend_pid()");
+      using (PgSqlConnection killer = Pg.Open("Pooling=false"))
+        Pg.Exec(killer, "SELECT pg_terminate_backend(" + pid + ")");
+      System.Threading.Thread.Sleep(300);
+      using (PgSqlConnection connection = Pg.Open(extra))
+        Assert.NotEqual(pid, (int)Pg.Scalar(connection, "SELECT pg_backend_pid()"));
+      PgSqlConnection.ClearAllPools();
+    }
+
+    [Fact]
     public void LocalFailoverReconnectsAfterALostSession()
     {
       using (PgSqlConnection connection = Pg.Open("Pooling=false"))

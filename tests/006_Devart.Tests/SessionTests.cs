@@ -29,6 +29,28 @@ namespace Provider.Tests
     }
 
     [Fact]
+    public void ConnectionLevelCommitAndRollbackEndTheTransaction()
+    {
+      using (PgSqlConnection connection = Pg.Open())
+      {
+        Pg.Exec(connection, "CREATE TEMP TABLE tc(v int)");
+        foreach (int v in new[] { 1, 2 })
+        {
+          connection.BeginTransaction();
+          Pg.Exec(connection, "INSERT INTO tc VALUES (" + v + ")");
+          connection.Rollback();
+        }
+        connection.BeginTransaction();
+        Pg.Exec(connection, "INSERT INTO tc VALUES (3)");
+        connection.Commit();
+        connection.BeginTransaction();
+        Pg.Exec(connection, "INSERT INTO tc VALUES (4)");
+        connection.Rollback();
+        Assert.Equal(3, Pg.Scalar(connection, "SELECT sum(v)::int FROM tc"));
+      }
+    }
+
+    [Fact]
     public void LargeObjectWritesAndReadsBack()
     {
       using (PgSqlConnection connection = Pg.Open())

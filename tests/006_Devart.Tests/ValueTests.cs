@@ -91,6 +91,35 @@ namespace Provider.Tests
     }
 
     [Fact]
+    public void CompositeColumnsReadAsRows()
+    {
+      using (PgSqlConnection connection = Pg.Open())
+      {
+        foreach (string sql in new[] { "DROP TYPE IF EXISTS public.h006_pair", "CREATE TYPE public.h006_pair AS (n int, s text)",
+          "DROP TYPE IF EXISTS public.h006_dated", "CREATE TYPE public.h006_dated AS (d date, s text)" })
+          Pg.Exec(connection, sql);
+        try
+        {
+          using (PgSqlDataReader r = Row(connection, "SELECT ROW(7, 'x y')::public.h006_pair"))
+          {
+            PgSqlRow row = r.GetPgSqlRow(0);
+            Assert.Equal(7, row["n"]);
+            Assert.Equal("x y", row["s"]);
+          }
+          // A row type already known before the column is read (here through its name).
+          Assert.NotNull(PgSqlRowType.GetRowType("h006_dated", connection));
+          using (PgSqlDataReader r = Row(connection, "SELECT ROW('2020-01-02', 'z')::public.h006_dated"))
+            Assert.Equal(new DateTime(2020, 1, 2), r.GetPgSqlRow(0)["d"]);
+        }
+        finally
+        {
+          Pg.Exec(connection, "DROP TYPE public.h006_pair");
+          Pg.Exec(connection, "DROP TYPE public.h006_dated");
+        }
+      }
+    }
+
+    [Fact]
     public void ParameterValuesRoundTrip()
     {
       using (PgSqlConnection connection = Pg.Open())

@@ -338,10 +338,22 @@ namespace CryptoTransforms
 
     #region Reading
 
+    /// <summary>Set after the startup: called when a read times out (the command is cancelled on the server), then the read waits once more.</summary>
+    public Action ReadTimedOut;
+
     private void Fill()
     {
       readPosition = 0;
-      readLength = stream.Read(readBuffer, 0, readBuffer.Length);
+      readLength = 0;
+      try
+      {
+        readLength = stream.Read(readBuffer, 0, readBuffer.Length);
+      }
+      catch (PgSqlException e) when (e.InnerException is TimeoutException && ReadTimedOut != null)
+      {
+        ReadTimedOut();
+        readLength = stream.Read(readBuffer, 0, readBuffer.Length);
+      }
       if (readLength <= 0)
       {
         readLength = 0;

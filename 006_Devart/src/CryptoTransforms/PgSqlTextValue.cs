@@ -528,10 +528,12 @@ namespace CryptoTransforms
                 case PgSqlType.Text:
                 case PgSqlType.Char:
                 case PgSqlType.VarChar:
-                    // Text-typed columns are forwarded to ReadRow, which throws unless the type is
-                    // Row, so these cases never succeed.
+                    // A composite type the mapper did not know reads as text; ReadRow finds its row type.
                     return ReadRow(buffer, offset, length);
             }
+            // A registered composite type keeps its own oid as its type.
+            if (PgSqlRowType.GetRowType(TypeOid) != null)
+                return ReadRow(buffer, offset, length);
             throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlRow)));
         }
 
@@ -1564,13 +1566,9 @@ namespace CryptoTransforms
 
         protected virtual PgSqlRow ReadRow(byte[] buffer, int offset, int length)
         {
-            // Only Row-typed columns can be read as rows; the row layout is found from the type
-            // OID, and an unknown OID is a conversion error.
-            if (DataType != PgSqlType.Row)
-            {
-                throw new PgSqlException(ErrorMessages.GetString("CannotConvert"));
-            }
-            PgSqlRowType rowType = PgSqlRowType.J2fcXJQ4Ki(TypeOid);
+            // The row layout is found from the type OID (read from the catalog when not yet
+            // registered); an OID that is no composite type is a conversion error.
+            PgSqlRowType rowType = PgSqlRowType.CreateRowType(TypeOid, PgSqlUtils.GetCloneIfConnectionIsBusy(Connection));
             if (rowType == null)
             {
                 throw new PgSqlException(ErrorMessages.GetString("CannotConvert"));

@@ -456,13 +456,14 @@ namespace CryptoTransforms
 			{
 				// With integrated security and no explicit user, the user is taken from the
 				// current Windows identity. Only the part after the first backslash is kept, so
-				// for "DOMAIN\jdoe" this stores "jdoe". The result is written back to the field,
+				// for "DOMAIN\jdoe" this stores "jdoe"; a name with no domain part (as under Mono)
+				// is taken whole. The result is written back to the field,
 				// so the lookup runs only once per instance. Equals reads UserId rather than the
 				// field, so comparing two options objects can trigger this lookup.
 				if (integratedSecurity && string.IsNullOrEmpty(userId))
 				{
 					System.Security.Principal.WindowsIdentity identity = System.Security.Principal.WindowsIdentity.GetCurrent();
-					userId = identity.Name.Split('\\')[1];
+					userId = identity.Name.IndexOf('\\') < 0 ? identity.Name : identity.Name.Split('\\')[1];
 				}
 				return userId;
 			}

@@ -203,6 +203,7 @@ namespace CryptoTransforms
             // Encoding and the startup replies are handled only once login has reached the
             // Authentication state.
             connection.EndStartup();
+            connection.ReadTimedOut = CancelRequest;
             if (GetState() == ProtocolState.Authentication)
             {
                 connection.Encoding = encoding;

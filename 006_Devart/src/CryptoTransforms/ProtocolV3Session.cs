@@ -74,7 +74,8 @@ namespace CryptoTransforms
     public override void FinishCommand(PgSqlDataReader2 command)
     {
       this.ChangeState(ProtocolState.Executing, command);
-      int rowLimit = command.GetRowLimit();
+      // A forward-only (fetch-all) execution is synced at once, so it asks for every row.
+      int rowLimit = command.GetIsForwardOnly() ? 0 : command.GetRowLimit();
       byte[][] dataBlocks = command.GetDataBlocks();
       if (!command.GetIsForwardOnly() && rowLimit == 0)
         rowLimit = 100;

@@ -195,7 +195,8 @@ namespace CryptoTransforms
             if (ioException != null)
             {
                 SocketException socketException = ioException.InnerException as SocketException;
-                if (socketException != null && socketException.SocketErrorCode == SocketError.TimedOut)
+                // Mono reports a receive timeout as WouldBlock.
+                if (socketException != null && (socketException.SocketErrorCode == SocketError.TimedOut || socketException.SocketErrorCode == SocketError.WouldBlock))
                 {
                     return true;
                 }

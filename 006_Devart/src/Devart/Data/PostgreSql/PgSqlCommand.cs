@@ -345,7 +345,7 @@ namespace Devart.Data.PostgreSql
 										// inlined as literal text, and bytea gets an explicit
 										// cast.
 										if (connection.ProtocolVersion == ProtocolVersion.Ver30 && !UnpreparedExecute)
-											paramValue = "$" + (IndexOfParameter(paramS, paramName) + 1);
+											paramValue = "$" + (paramS.IndexOf(param) + 1);
 										else
 										{
 											paramValue = PgSqlUtils.ParamValueToStr(connection.GetOpenSession().GetEncodingSettings().Encoding, param.PgSqlType, param.Value,
@@ -556,7 +556,7 @@ namespace Devart.Data.PostgreSql
 			isProc = false;
 			name = ParseFunctionArgument(name, out overloadIndex, out isProc);
 			if (!ParameterCheck)
-				isProcedure = isProc;
+				isProcedure = isProc || IsProcedureName(name);
 
 			if (this.paramS.Count > 0)
 			{
@@ -625,6 +625,18 @@ namespace Devart.Data.PostgreSql
                 commandText = string.Empty;
 
 			return commandText;
+		}
+
+		/// <summary>Whether the catalog names a procedure by this (unambiguous) name; procedures exist from server 11 on.</summary>
+		private bool IsProcedureName(string name)
+		{
+			if (string.Compare(connection.GetServerInfo().GetServerVersion(), "11.00") < 0)
+				return false;
+			using (PgSqlCommand cmd = new PgSqlCommand("SELECT prokind = 'p' FROM pg_proc WHERE oid = to_regproc(:name)", connection))
+			{
+				cmd.Parameters.AddWithValue("name", name);
+				return true.Equals(cmd.ExecuteScalar());
+			}
 		}
 
 		/// <summary>
@@ -737,8 +749,9 @@ namespace Devart.Data.PostgreSql
 		}
 
 		/// <summary>
-		/// Keeps output and return-value parameters and drops the inputs, which are about to be
-		/// re-described. It does nothing if paramS is already empty.
+		/// Keeps output and return-value parameters and drops the inputs (In and InOut, as paramS
+		/// holds them), which are about to be re-described. It does nothing if paramS is already
+		/// empty.
 		/// </summary>
 		private void RemoveInputParameters()
 		{
@@ -749,7 +762,7 @@ namespace Devart.Data.PostgreSql
 				int i = 0;
 				while (i < metaparameters.Count)
 				{
-					if (metaparameters[i].Direction == ParameterDirection.Input)
+					if (metaparameters[i].Direction == ParameterDirection.Input || metaparameters[i].Direction == ParameterDirection.InputOutput)
 						metaparameters.RemoveAt(i);
 					else
 						i++;

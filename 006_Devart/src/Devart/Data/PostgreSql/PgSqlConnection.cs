@@ -300,6 +300,7 @@ namespace Devart.Data.PostgreSql {
                 cmd.CommandTimeout = this.CommitTimeout;
                 try {
                     cmd.ExecuteNonQuery();
+                    this.transaction = null;
                 }
                 catch (Exception e) {
                     PgSqlMonitor.pUSEpS6Cia(e, this);
@@ -344,6 +345,7 @@ namespace Devart.Data.PostgreSql {
                 }
                 finally {
                     cmd.Dispose();
+                    this.transaction = null;
                 }
             }
             // The After trace point is reached only when ROLLBACK succeeds.
