@@ -78,5 +78,54 @@ namespace TestsCompletion
                 Assert.Contains("posint", Shown());
             }
         }
+
+        /// <summary>A SQL document connected to a new database, shown in <paramref name="form"/>: its editor.</summary>
+        private static TextBox Open(PgHost host, Form form)
+        {
+            var document = new PgSqlDocument(host.Container, null, "Code", null, null, null) { Dock = DockStyle.Fill };
+            document.ConnectionSupport = host.Connect(host.CreateDatabase("CREATE TABLE t1 (id int)"));
+            form.Controls.Add(document);
+            form.Show();
+            return (TextBox)document.Editor;
+        }
+
+        private static string[] Shown(Form form) => form.Controls.Find("memberList", true).Cast<ListBox>().Where(l => l.Visible).SelectMany(l => l.Items.Cast<string>()).ToArray();
+
+        [Fact]
+        public void BuiltInTypesAreOfferedForACast()
+        {
+            using (PgHost host = Start())
+            using (var form = new Form())
+            {
+                TextBox editor = Open(host, form);
+                Type(editor, "SELECT CAST(1 AS ", 17, Keys.Control | Keys.Space);
+                var names = Shown(form).ToList();
+                // The built-in resource's types; an array type (leading underscore) comes after its element type.
+                Assert.Contains("numeric", names);
+                Assert.True(names.IndexOf("int4") >= 0 && names.IndexOf("int4") < names.IndexOf("_int4"), string.Join(",", names));
+            }
+        }
+
+        [Fact]
+        public void TheScriptsOwnDeclarationsAreOffered()
+        {
+            using (PgHost host = Start())
+            using (var form = new Form())
+            {
+                TextBox editor = Open(host, form);
+                string text = "CREATE TABLE public.t_new (a int); SELECT * FROM ";
+                Type(editor, text, text.Length, Keys.Space, ' ');
+                Assert.Contains("t_new", Shown(form));
+
+                // A trigger's row aliases in its WHEN condition, inserted as they are declared.
+                text = "CREATE TRIGGER trg BEFORE UPDATE ON t1 FOR EACH ROW WHEN (";
+                Type(editor, text, text.Length, Keys.Control | Keys.Space);
+                Assert.Equal(new[] { "NEW", "OLD" }, Shown(form).Intersect(new[] { "NEW", "OLD" }).OrderBy(n => n));
+                var list = (ListBox)form.Controls.Find("memberList", true).Single();
+                list.SelectedIndex = list.Items.IndexOf("NEW");
+                Type(editor, text, text.Length, Keys.Enter);
+                Assert.Equal(text + "NEW", editor.Text);
+            }
+        }
     }
 }

@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Devart.DbForge.DeclarationRepository;
+using Devart.Shell;
 
 namespace Devart.DbForge
 {
-    /// <summary>The environment of a SQL document's editor: the document's connection; its database is the current one.</summary>
+    /// <summary>The environment of a SQL document's editor: the document's connection, its database the current one; the editor's text up to the caret is the script state there.</summary>
     public class SqlCompleteEnvironmentDescriptor : ISqlCompleteEnvironmentDescriptorEx
     {
         private readonly Func<IDataConnectionSupport> connection;
@@ -16,6 +17,9 @@ namespace Devart.DbForge
         }
 
         public IDataConnectionSupport ConnectionSupport => connection();
+
+        /// <summary>The document's editor (the window host helper sets it): the script whose state is asked for.</summary>
+        public ICodeEditor Editor { get; set; }
 
         public string ActiveScope => ConnectionSupport?.Database;
 
@@ -31,6 +35,7 @@ namespace Devart.DbForge
             return map;
         }
 
-        public ISqlScriptState GetScriptState(Point caretLocation) => null;
+        /// <summary>The script of the editor up to <paramref name="caretLocation"/> (column, line).</summary>
+        public ISqlScriptState GetScriptState(Point caretLocation) => Editor == null ? null : new SqlScriptState(Editor.GetSpanText(new TextSpan(Point.Empty, caretLocation)));
     }
 }

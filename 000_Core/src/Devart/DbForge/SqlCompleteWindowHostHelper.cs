@@ -13,6 +13,8 @@ namespace Devart.DbForge
     {
         public SqlCompleteWindowHostHelper(IIocContainer container, ICodeEditor codeEditor, ISqlCompleteEnvironmentDescriptor environment, Control parent)
         {
+            if (environment is SqlCompleteEnvironmentDescriptor descriptor)
+                descriptor.Editor = codeEditor;
             Environment = AdaptEnvironment(environment);
             if (container.IsRegistered<ISqlCompleteControllerFactory>())
                 Controller = container.Resolve<ISqlCompleteControllerFactory>().CreateController(container, codeEditor, Environment, parent);

@@ -30,7 +30,7 @@ namespace Devart.DbForge.SqlComplete
             BitSet tableSources = CodeContext.TypesTree.TableSourceTypes;
             BitSet owners = DeclarationType.Database | DeclarationType.Schema;
             BitSet expression = DeclarationType.Column | DeclarationType.Function | DeclarationType.BuiltInFunction | DeclarationType.Schema
-                | DeclarationType.Alias | DeclarationType.Variable | DeclarationType.Parameter | DeclarationType.SystemVariable;
+                | DeclarationType.Alias | DeclarationType.DmlAlias | DeclarationType.Variable | DeclarationType.Parameter | DeclarationType.SystemVariable;
             Set(typeof(ExpressionContext), expression, owners | tableSources, tableSources);
             Set(typeof(SelectColumnContext), expression | DeclarationType.Functions, owners | tableSources, tableSources | DeclarationType.Functions);
             Set(typeof(GroupByContext), expression, owners | tableSources, tableSources);

@@ -2,14 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using Devart.DbForge.SqlComplete.Core.SqlParsing.Ast;
 using Devart.Shell;
 using Devart.Shell.Common;
 
 namespace Devart.DbForge.DeclarationRepository
 {
     /// <summary>
-    /// The declarations a script makes itself. The parser reports what it meets through
-    /// <see cref="DoAction"/>; the provider adds the declarations.
+    /// The declarations a script makes itself. The script of the settings is read statement by
+    /// statement and what it declares is reported through <see cref="DoAction"/>; the provider adds
+    /// the declarations.
     /// </summary>
     public abstract class ScriptScopeProvider : ScopeProvider
     {
@@ -25,6 +27,23 @@ namespace Devart.DbForge.DeclarationRepository
         /// <summary>The special objects of a trigger: (trigger name, owner kinds, span).</summary>
         public const uint SpecialObjectsAction = 262192u;
 
+        /// <summary>An object a DDL statement makes: (name, kind).</summary>
+        public const uint DdlAction = 458761u;
+
+        /// <summary>The kinds of the objects a CREATE statement declares, by the word that names the kind.</summary>
+        private static readonly Dictionary<string, BitSet> CreatedKinds = new Dictionary<string, BitSet>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "TABLE", DeclarationType.Table }, { "VIEW", DeclarationType.View }, { "SEQUENCE", DeclarationType.Sequence }
+        };
+
+        /// <summary>The words that may stand between CREATE and the kind.</summary>
+        private static readonly HashSet<string> CreateModifiers = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "OR", "REPLACE", "TEMP", "TEMPORARY", "UNLOGGED", "GLOBAL", "LOCAL", "RECURSIVE", "MATERIALIZED", "CONSTRAINT"
+        };
+
+        private static readonly string[] TriggerEvents = { "INSERT", "UPDATE", "DELETE", "TRUNCATE" };
+
         private ISchemaObjectNameConverter nameConverter;
 
         protected ScriptScopeProvider(IIocContainer container, IScriptScopeSettings settings)
@@ -34,8 +53,50 @@ namespace Devart.DbForge.DeclarationRepository
 
         protected ISchemaObjectNameConverter NameConverter => nameConverter ?? (nameConverter = Container.Resolve<ISchemaObjectNameConverter>());
 
+        /// <summary>
+        /// Each CREATE TABLE, VIEW, MATERIALIZED VIEW or SEQUENCE declares its object; a CREATE TRIGGER
+        /// declares its row aliases only in the last statement (the one being written).
+        /// </summary>
         protected override void LoadDeclarations()
         {
+            List<SqlToken> tokens = SqlTokenizer.Tokenize((Settings as IScriptScopeSettings)?.Text ?? string.Empty);
+            int start = 0;
+            for (int i = 0; i <= tokens.Count; i++)
+            {
+                if (i < tokens.Count && tokens[i].Text != ";")
+                    continue;
+                ReadStatement(tokens.GetRange(start, i - start), i == tokens.Count);
+                start = i + 1;
+            }
+        }
+
+        private void ReadStatement(List<SqlToken> statement, bool last)
+        {
+            if (statement.Count == 0 || !statement[0].Is("CREATE"))
+                return;
+            int i = 1;
+            bool materialized = false;
+            while (i < statement.Count && statement[i].Kind == SqlTokenKind.Word && CreateModifiers.Contains(statement[i].Text))
+                materialized |= statement[i++].Is("MATERIALIZED");
+            if (i + 1 >= statement.Count)
+                return;
+            SqlToken kind = statement[i++];
+            if (statement[i].Is("IF") && i + 3 < statement.Count)
+                i += 3;
+            // The last part of a qualified name is the object's name.
+            while (i + 2 < statement.Count && statement[i + 1].Text == ".")
+                i += 2;
+            if (!statement[i].IsName)
+                return;
+            string name = statement[i].Kind == SqlTokenKind.QuotedIdentifier ? NameConverter.ClearQuotes(statement[i].Text) : statement[i].Text.ToLowerInvariant();
+            if (kind.Kind == SqlTokenKind.Word && CreatedKinds.TryGetValue(kind.Text, out BitSet type))
+                DoAction(DdlAction, name, materialized ? DeclarationType.MaterializedView : type);
+            else if (kind.Is("TRIGGER") && last)
+            {
+                int on = statement.FindIndex(i, t => t.Is("ON"));
+                var events = statement.GetRange(i, (on < 0 ? statement.Count : on) - i).Where(t => TriggerEvents.Any(t.Is)).Select(t => t.Text).ToList();
+                DoAction(TriggerAction, name, null, events);
+            }
         }
 
         public object DoAction(uint actionType, params object[] parameters) => DoActionInternal(actionType, parameters);
@@ -44,6 +105,10 @@ namespace Devart.DbForge.DeclarationRepository
         {
             switch (actionType)
             {
+                case DdlAction:
+                    var created = new CompositeDeclaration((string)parameters[0], (BitSet)parameters[1], -1, Location);
+                    AddDeclaration(created);
+                    return created;
                 case TriggerAction:
                     CreateTriggerAliases(parameters);
                     return null;

@@ -36,18 +36,35 @@ namespace Devart.DbForge.SqlComplete.Core.Features.MemberList
             ICodeContext context = container.Resolve<ICodeContextsFactory>().CreateContext(syntax.Kind);
             ScopeProvider scope = ServerScopeCache.GetScope(container, environment.ConnectionSupport);
             IDefaultNameMap defaultOwners = environment.GetDefaultOwners(System.Drawing.Point.Empty);
-            IList<IDeclaration> declarations = container.Resolve<IDeclarationResolver>(environment).Resolve(context, syntax, scope, defaultOwners);
+            var resolver = container.Resolve<IDeclarationResolver>(environment);
+            IList<IDeclaration> found = resolver.Resolve(context, syntax, scope, defaultOwners);
+            // The provider's built-in types and the script's own declarations before the caret are
+            // found too; an object of the script that the server already has is not repeated.
+            IEnumerable<IDeclaration> declarations = found.Concat(resolver.Resolve(context, syntax, BuiltInScopeCache.GetScope(container), defaultOwners))
+                .Concat(resolver.Resolve(context, syntax, GetScriptScope(syntax, environment), defaultOwners).Where(d => !found.Any(s => s.Type == d.Type && s.Name == d.Name)));
             string typed = syntax.InputName.Count > 0 ? syntax.InputName[syntax.InputName.Count - 1].Text.Trim('"') : string.Empty;
-            declarations = declarations.Where(d => d.Name.StartsWith(typed, StringComparison.OrdinalIgnoreCase)).ToList();
-            declarations = container.Resolve<IDeclarationsPriorityManager>().Sort(syntax.Kind, declarations);
+            IList<IDeclaration> sorted = container.Resolve<IDeclarationsPriorityManager>().Sort(syntax.Kind, declarations.Where(d => d.Name.StartsWith(typed, StringComparison.OrdinalIgnoreCase)));
 
             var settings = new GenerationSettings();
             settings.SetValue("DefaultOwners", defaultOwners);
             settings.SetValue("SearchCriteria", syntax.InputName.Take(Math.Max(0, syntax.InputName.Count - 1)).Select(part => new CriteriaInfo(part.Text)).ToList());
             var generator = container.Resolve<NameGenerator>();
-            foreach (IDeclaration declaration in declarations)
+            foreach (IDeclaration declaration in sorted)
                 items.Add(new CompletionItem(declaration, generator.GenerateDeclaration(declaration, settings)));
             return items;
+        }
+
+        /// <summary>What the script declares before the caret (the environment's script state there), read by the provider's script scope.</summary>
+        private ScopeProvider GetScriptScope(DetectedContext syntax, ISqlCompleteEnvironmentDescriptor environment)
+        {
+            string before = syntax.Text.Substring(0, syntax.CaretOffset);
+            ISqlScriptState state = environment.GetScriptState(new System.Drawing.Point(before.Length - before.LastIndexOf('\n') - 1, before.Count(c => c == '\n')));
+            if (state == null || !container.IsRegistered<IScopeProviderFactory>())
+                return null;
+            var factory = container.Resolve<IScopeProviderFactory>();
+            ScopeProvider scope = factory.CreateScriptScope(new ScopeSettings(new Location(LocationType.Container, "Script", factory.ProviderId)) { Text = state.Text });
+            scope.Load();
+            return scope;
         }
     }
 }
