@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Devart.Data.PostgreSql;
 using Devart.DbForge;
 using Devart.DbForge.Controls;
 using Devart.DbForge.PostgreSql;
@@ -54,6 +55,36 @@ public class ConnectionEditorTests
     }
 
     [Fact]
+    public void TheSecurityTabShowsItsControlsWhenTheFeatureIsOnAndTheSslChoiceReachesTheConnectionString()
+    {
+        using (new PgHost("SecureConnectionSupport"))
+        using (var shell = new TestShell())
+        {
+            ServiceManager.RegisterService<IShell>(shell);
+            ServiceManager.RegisterService<IDataConnectionService>(new DataConnectionService(Constants.PgSqlProviderId, shell.GetDirectory(ShellDirectoryType.Settings)));
+            using (var dialog = new DataConnectionDialog(Constants.PgSqlProviderId))
+            {
+                dialog.Show();
+                Control editor = (Control)dialog.Editor;
+                var page = (DevExpress.XtraTab.XtraTabPage)Find(editor, "tpSecurity");
+                Assert.True(page.PageVisible);
+                ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+                var doNotUse = (DevExpress.XtraEditors.CheckEdit)Find(editor, "chkDoNotUse");
+                Assert.True(doNotUse.Checked && Find(editor, "sslPanel").Visible && !Find(editor, "sslPanel").Enabled);
+
+                ((DevExpress.XtraEditors.CheckEdit)Find(editor, "chkSSL")).Checked = true;
+                Find(editor, "beAuthority").Text = "ca.crt";
+                Assert.False(doNotUse.Checked);
+                Assert.True(Find(editor, "beAuthority").Visible && Find(editor, "sslPanel").Enabled && !Find(editor, "sshPanel").Visible);
+                var builder = new PgSqlConnectionStringBuilder(dialog.Editor.ConnectionString.ToString());
+                Assert.Equal(SslMode.Require, builder.SslMode);
+                Assert.Equal("ca.crt", builder.SslCACert);
+                Assert.Equal("1.2", builder.SslTlsProtocol);
+            }
+        }
+    }
+
+    [Fact]
     public void TheConnectPromptAsksForAMissingPassword()
     {
         using (var host = new PgHost())
@@ -72,6 +103,40 @@ public class ConnectionEditorTests
             Assert.False(support.PromptForPassword);
             support.Open();
             Assert.True(support.IsOpen);
+        }
+    }
+
+    [Fact]
+    public void AFailedOpenAfterTheConnectPromptAsksAgainOnTheNextOpen()
+    {
+        using (var host = new PgHost())
+        {
+            string withoutPassword = PgHost.ConnectionString("postgres").Replace("Password=" + PgHost.Env("PGPASSWORD", "") + ";", string.Empty);
+            var connection = new DataConnection(Constants.PgSqlProviderId, new PgSqlDataConnectionSupport { ConnectionString = withoutPassword }, "saved");
+            var answers = new System.Collections.Generic.Queue<string>(new[] { "wrong-password", PgHost.Env("PGPASSWORD", "") });
+            // The prompt (a modal dialog) is answered from the queue once it shows.
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<PgSqlConnectForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                form.AuthenticationGroups["General"].Password = answers.Dequeue();
+                form.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => connection.Open());
+                Assert.True(connection.ConnectionSupport.PromptForPassword);
+                connection.Open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.Empty(answers);
+            Assert.True(connection.IsOpen);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace ConnectionSettings
 {
     internal class SecurityConnectionSettingsControl : ScalableControl
     {
-        private ConnectionConfig securityOptions;
+        private SecuritySettingsViewModel securityOptions;
         private bool isLoading;
         private IContainer components;
         private TableLayoutPanel mainPanel;
@@ -63,7 +63,7 @@ namespace ConnectionSettings
             UpdateControls();
         }
 
-        public ConnectionConfig SecurityOptions
+        public SecuritySettingsViewModel Settings
         {
             get
             {
@@ -118,7 +118,7 @@ namespace ConnectionSettings
             isLoading = true;
             try
             {
-                SshSettings ssh = securityOptions.GetSshSettings();
+                SshSettingsViewModel ssh = securityOptions.SSH;
                 teRemoteHost.DataBindings.Add("Text", ssh, "Host", false, DataSourceUpdateMode.OnPropertyChanged);
                 seRemotePort.DataBindings.Add("Value", ssh, "Port", false, DataSourceUpdateMode.OnPropertyChanged);
                 teUser.DataBindings.Add("Text", ssh, "User", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -129,11 +129,11 @@ namespace ConnectionSettings
                 chkSavePassphrase.DataBindings.Add("Checked", ssh, "AllowSavingPassphrase", false, DataSourceUpdateMode.OnPropertyChanged);
                 // Keyboard-interactive counts as password sign-in: it checks the password radio
                 // and the mode box together, which GetAuthenticationType reverses.
-                chkPasswordAuth.Checked = ssh.GetAuthenticationType() == SshAuthenticationType.Password || ssh.GetAuthenticationType() == SshAuthenticationType.KeyboardInteractive;
-                chkPublicKeyAuth.Checked = ssh.GetAuthenticationType() == SshAuthenticationType.PublicKey;
-                chkKeyboardInteractiveMode.Checked = ssh.GetAuthenticationType() == SshAuthenticationType.KeyboardInteractive;
+                chkPasswordAuth.Checked = ssh.AuthType == SshAuthenticationType.Password || ssh.AuthType == SshAuthenticationType.KeyboardInteractive;
+                chkPublicKeyAuth.Checked = ssh.AuthType == SshAuthenticationType.PublicKey;
+                chkKeyboardInteractiveMode.Checked = ssh.AuthType == SshAuthenticationType.KeyboardInteractive;
 
-                SslSettings ssl = securityOptions.GetSslSettings();
+                SslSettingsViewModel ssl = securityOptions.SSL;
                 beAuthority.DataBindings.Add("Text", ssl, "SslCACert", false, DataSourceUpdateMode.OnPropertyChanged);
                 beClient.DataBindings.Add("Text", ssl, "SslCert", false, DataSourceUpdateMode.OnPropertyChanged);
                 beSslPrivateKey.DataBindings.Add("Text", ssl, "SslKey", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -142,9 +142,9 @@ namespace ConnectionSettings
 
                 // These three share radio group 0, so only one stays checked. The order of these
                 // assignments does not change the outcome because isLoading blocks the writes.
-                chkDoNotUse.Checked = securityOptions.Protocol == ConnectionProtocol.None;
-                chkSSH.Checked = securityOptions.Protocol == ConnectionProtocol.Ssh;
-                chkSSL.Checked = securityOptions.Protocol == ConnectionProtocol.Ssl;
+                chkDoNotUse.Checked = securityOptions.Protocol == SecurityProtocol.None;
+                chkSSH.Checked = securityOptions.Protocol == SecurityProtocol.SSH;
+                chkSSL.Checked = securityOptions.Protocol == SecurityProtocol.SSL;
             }
             finally
             {
@@ -173,17 +173,17 @@ namespace ConnectionSettings
         /// When neither None nor SSH is checked, the result is always Ssl, including the brief
         /// moment a radio switch leaves none checked.
         /// </summary>
-        private ConnectionProtocol GetProtocol()
+        private SecurityProtocol GetProtocol()
         {
             if (chkDoNotUse.Checked)
             {
-                return ConnectionProtocol.None;
+                return SecurityProtocol.None;
             }
             if (chkSSH.Checked)
             {
-                return ConnectionProtocol.Ssh;
+                return SecurityProtocol.SSH;
             }
-            return ConnectionProtocol.Ssl;
+            return SecurityProtocol.SSL;
         }
 
         private void UpdateControls()
@@ -266,7 +266,7 @@ namespace ConnectionSettings
             UpdateAuthenticationControls();
             if (!isLoading)
             {
-                securityOptions.GetSshSettings().SetAuthenticationType(GetAuthenticationType());
+                securityOptions.SSH.AuthType = GetAuthenticationType();
             }
         }
 

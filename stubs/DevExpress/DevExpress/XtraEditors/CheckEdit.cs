@@ -36,8 +36,25 @@ namespace DevExpress.XtraEditors
         /// <summary>Raised before a click changes the value; a handler may cancel the change.</summary>
         public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
 
+        /// <summary>In a radio group, checking this box unchecks the others of the group in the same parent.</summary>
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && Properties.RadioGroupIndex != -1 && Parent != null)
+            {
+                foreach (Control control in Parent.Controls)
+                {
+                    if (control != this && control is CheckEdit edit && edit.Properties.RadioGroupIndex == Properties.RadioGroupIndex)
+                        edit.Checked = false;
+                }
+            }
+            base.OnCheckedChanged(e);
+        }
+
         protected override void OnClick(EventArgs e)
         {
+            // A checked box of a radio group stays checked when clicked.
+            if (Checked && Properties.RadioGroupIndex != -1)
+                return;
             if (EditValueChanging != null)
             {
                 var args = new DevExpress.XtraEditors.Controls.ChangingEventArgs(EditValue, !Checked);

@@ -123,6 +123,9 @@ namespace Devart.DbForge.DbObjects
             }
         }
 
+        /// <summary>schema.name (or the name alone), unquoted.</summary>
+        public string GetNameWithSchema() => string.IsNullOrEmpty(SchemaName) ? Name : SchemaName + "." + Name;
+
         public string ValidName => NameConverter?.Validate(Name, ValidateOptions.QuoteIfNeeded) ?? Name;
 
         /// <summary>The database the object is in: its database object, else its owner chain, else the connection's.</summary>
@@ -304,7 +307,9 @@ namespace Devart.DbForge.DbObjects
             if (constructor == null)
                 throw new MissingMethodException(typeof(T).FullName, ".ctor");
             var item = (T)constructor.Invoke(args);
-            item.OwnerObject = item.OwnerObject ?? this;
+            // An object of a schema names its schema and has no owner object (only members of another object have one).
+            if (string.IsNullOrEmpty(item.SchemaName))
+                item.OwnerObject = item.OwnerObject ?? this;
             item.InitializeFromReader(createParams.DataReader);
             createParams.List?.Add(item);
             return item;

@@ -68,7 +68,7 @@ namespace Devart.DbForge.PostgreSql
         private ComboBoxWithActiveItem cbHost;
         private DatabaseComboBox cbDatabase;
         private AdvancedConnectionSettingsControl tlpAdvanced;
-        private SecurityConnectionSettingsControl securitySettingsControl;
+        private ConnectionSettings.SecurityConnectionSettingsControl securitySettingsControl;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelGeneral;
         private CheckEdit chkIntegratedSecurity;
         private CheckEdit chkShowAllDatabases;
@@ -146,7 +146,7 @@ namespace Devart.DbForge.PostgreSql
             this.tpAdvanced = new DevExpress.XtraTab.XtraTabPage();
             this.tpSecurity = new DevExpress.XtraTab.XtraTabPage();
             this.tlpAdvanced = new Devart.DbForge.PostgreSql.AdvancedConnectionSettingsControl();
-            this.securitySettingsControl = new Devart.DbForge.PostgreSql.SecurityConnectionSettingsControl();
+            this.securitySettingsControl = new ConnectionSettings.SecurityConnectionSettingsControl();
             ((System.ComponentModel.ISupportInitialize)(this.edPassword.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.edPassword)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbUser)).BeginInit();

@@ -125,6 +125,7 @@ namespace Devart.DbForge.PostgreSql
 		private string sslCert;
 		private string sslKey;
 		private string sslCipherList;
+		private string tlsVersion;
 
 
 		public string SslCACert
@@ -155,12 +156,21 @@ namespace Devart.DbForge.PostgreSql
 		}
 
 
+		public string TlsVersion
+		{
+			get { return tlsVersion; }
+			set { tlsVersion = value; }
+		}
+
+
 		internal void CopyFrom(PgSqlConnectionStringBuilder connectionString)
 		{
 			SslCACert = connectionString.SslCACert;
 			SslCert = connectionString.SslCert;
 			SslKey = connectionString.SslKey;
 			SslCipherList = connectionString.SslCipherList;
+			// An empty protocol loads as "1.2", the security control's default TLS choice.
+			TlsVersion = string.IsNullOrEmpty(connectionString.SslTlsProtocol) ? ConnectionSettings.SslSettings.TlsVersions[2] : connectionString.SslTlsProtocol;
 		}
 
 
@@ -170,6 +180,7 @@ namespace Devart.DbForge.PostgreSql
 			connectionString.SslCert = SslCert;
 			connectionString.SslKey = SslKey;
 			connectionString.SslCipherList = SslCipherList;
+			connectionString.SslTlsProtocol = TlsVersion;
 
 			// Writing SSL settings forces SslMode to Require, which CopyFrom reads back as the SSL
 			// protocol; without it a saved SSL choice would reopen as None or SSH.

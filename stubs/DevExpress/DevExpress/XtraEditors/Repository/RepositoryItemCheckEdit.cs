@@ -1,6 +1,7 @@
 // Stand-in for DevExpress DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit: the settings of a check box; the caption is the check box's text.
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
@@ -44,6 +45,11 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public DefaultBoolean AllowHtmlDraw { get; set; }
+
+        public CheckStyles CheckStyle { get; set; }
+
+        /// <summary>Check edits of one parent with the same index (not -1) are a radio group: checking one unchecks the others.</summary>
+        public int RadioGroupIndex { get; set; } = -1;
 
         /// <summary>Whether the box has the third (indeterminate) state.</summary>
         public bool AllowGrayed
