@@ -1,4 +1,6 @@
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using Xunit;
 
 namespace Tests005
@@ -6,7 +8,22 @@ namespace Tests005
     [Collection("host")]
     public class DataCompareTests
     {
-        private const string Table = "CREATE TABLE public.item (id integer PRIMARY KEY, name varchar(20), amount numeric(10,2), created timestamp);";
+        // A parent/child pair, arrays, char(n), bit(n), time and range columns, a CHECK, a UNIQUE key and a trigger that
+        // marks every row it writes (so a synchronization that leaves it enabled does not match the source).
+        private const string Table = "CREATE TABLE public.parent (id integer PRIMARY KEY, name varchar(20));" +
+            "CREATE TABLE public.item (id integer PRIMARY KEY, name varchar(20), amount numeric(10,2) CHECK (amount >= 0), created timestamp," +
+            " parent_id integer REFERENCES public.parent, tags text[], code char(3) UNIQUE, flags bit(4), at time, nums int[], span int4range);";
+
+        private const string Trigger = "CREATE FUNCTION public.mark() RETURNS trigger LANGUAGE plpgsql AS $$BEGIN NEW.name := NEW.name || '*'; RETURN NEW; END$$;" +
+            "CREATE TRIGGER item_mark BEFORE INSERT OR UPDATE ON public.item FOR EACH ROW EXECUTE FUNCTION public.mark();";
+
+        /// <summary>Runs the datacompare verb on the two databases; the console output is the message when the exit code differs.</summary>
+        private static string Compare(int expected, string source, string target, params string[] options)
+        {
+            int code = Host.Run(out string output, new[] { "/datacompare", "/source:" + Db.Side(source), "/target:" + Db.Side(target) }.Concat(options).ToArray());
+            Assert.True(expected == code, code + ": " + output);
+            return output;
+        }
 
         [Fact]
         public void CommandLineUsageErrors()
@@ -28,29 +45,52 @@ namespace Tests005
             Directory.CreateDirectory(folder);
             try
             {
-                Db.Execute(source, Table + "INSERT INTO public.item VALUES (1, 'one', 1.50, '2024-01-01 10:00'), (2, 'two', 2.00, NULL), (3, 'three', 3.25, '2024-03-03');");
-                Db.Execute(target, Table + "INSERT INTO public.item VALUES (1, 'one', 1.50, '2024-01-01 10:00'), (2, 'TWO', 2.00, NULL), (4, 'four', 4.00, NULL);");
-                string html = Path.Combine(folder, "report.html"), csv = Path.Combine(folder, "report.csv"), script = Path.Combine(folder, "sync.sql"), log = Path.Combine(folder, "log.txt");
+                Db.Execute(source, Table + "INSERT INTO public.parent VALUES (1, 'p1'), (2, 'p2');" +
+                    "INSERT INTO public.item VALUES (1, 'one', 1.50, '2024-01-01 10:00', 1, '{a,b}', 'abc', B'1010', '10:00', '{1,2}', '[1,5)')," +
+                    " (2, 'two', 2.00, NULL, 2, '{\"c d\",NULL}', 'de', B'0001', '11:30', '{3}', '[2,3)'), (3, 'back\\slash', 3.25, '2024-03-03', 2, NULL, NULL, NULL, NULL, NULL, NULL);" + Trigger);
+                Db.Execute(target, Table + "INSERT INTO public.parent VALUES (1, 'p1'), (3, 'p3');" +
+                    "INSERT INTO public.item VALUES (1, 'one', 1.50, '2024-01-01 10:00', 1, '{a,b}', 'abc', B'1010', '10:00', '{1,2}', '[1,5)')," +
+                    " (2, 'TWO', 2.00, NULL, 1, '{x}', 'xy', B'0000', NULL, NULL, NULL), (4, 'four', 4.00, NULL, 3, NULL, NULL, NULL, NULL, NULL, NULL);" + Trigger);
+                string html = Path.Combine(folder, "report.html"), csv = Path.Combine(folder, "report.csv"), xlsx = Path.Combine(folder, "report.xlsx"), script = Path.Combine(folder, "sync.sql"), log = Path.Combine(folder, "log.txt");
 
-                Assert.Equal(100, Host.Run(out string output, "/datacompare", "/source:" + Db.Side(source), "/target:" + Db.Side(target), "/report:" + html, "/reportformat:html", "/log:" + log, "/norules:yes"));
+                string output = Compare(100, source, target, "/report:" + html, "/reportformat:html", "/log:" + log, "/norules:yes");
                 Assert.Contains("/norules is ignored", output);
                 Assert.Contains("public.item", output);
-                Assert.Contains("1 different, 1 only in source, 1 only in target", output);
+                Assert.Contains("public.item: Differences found: 1 different, 1 only in source, 1 only in target", output);
                 Assert.Contains("Database = " + source, output);
                 Assert.EndsWith(File.ReadAllText(log).Trim(), output.Trim());
                 string report = File.ReadAllText(html);
                 Assert.Contains("<html>", report);
                 Assert.Contains("TWO", report);
-                Assert.Contains("three", report);
+                Assert.Contains("back", report);
 
-                Assert.Equal(100, Host.Run(out output, "/datacompare", "/source:" + Db.Side(source), "/target:" + Db.Side(target), "/report:" + csv, "/reportformat:csv", "/sync:" + script));
+                // The workbook is Office Open XML: a zip with the content types, the workbook, its relations and the sheets.
+                Compare(100, source, target, "/report:" + xlsx, "/reportformat:xlsx");
+                using (ZipArchive zip = ZipFile.OpenRead(xlsx))
+                {
+                    foreach (string part in new[] { "[Content_Types].xml", "_rels/.rels", "xl/workbook.xml", "xl/_rels/workbook.xml.rels" })
+                        Assert.NotNull(zip.GetEntry(part));
+                    Assert.Contains(zip.Entries, e => e.FullName.StartsWith("xl/worksheets/sheet") && new StreamReader(e.Open()).ReadToEnd().Contains("public.item"));
+                }
+
+                // Triggers, foreign keys, checks and keys are taken off around the rows and put back; one transaction.
+                Compare(100, source, target, "/report:" + csv, "/reportformat:csv", "/sync:" + script,
+                    "/nodmltr:yes", "/nofk:yes", "/nocheck:yes", "/dropkeys:yes", "/tran:yes");
                 Assert.Contains("public.item,Different,1,1,1,1", File.ReadAllText(csv));
+                string sql = File.ReadAllText(script);
+                Assert.Matches(@"(?s)^\s*BEGIN;.*DISABLE TRIGGER.*DROP CONSTRAINT.*ENABLE TRIGGER.*COMMIT;\s*$", sql);
+                Assert.Contains("CHECK ((amount >= (0)::numeric))", sql, System.StringComparison.OrdinalIgnoreCase);
                 Db.RunScript(target, script);
-                Assert.Equal(0, Host.Run(out output, "/datacompare", "/source:" + Db.Side(source), "/target:" + Db.Side(target)));
+                Compare(0, source, target);
+                Assert.Equal(4L, Db.Scalar(target, "SELECT count(*) FROM pg_constraint WHERE conrelid = 'public.item'::regclass"));
+                Assert.Equal("O", Db.Scalar(target, "SELECT tgenabled::text FROM pg_trigger WHERE tgname = 'item_mark'"));
 
-                Db.Execute(target, "DELETE FROM public.item WHERE id = 3; UPDATE public.item SET amount = 9 WHERE id = 1;");
-                Assert.Equal(100, Host.Run(out output, "/datacompare", "/source:" + Db.Side(source), "/target:" + Db.Side(target), "/sync"));
-                Assert.Equal(0, Host.Run(out output, "/datacompare", "/source:" + Db.Side(source), "/target:" + Db.Side(target)));
+                // Direct synchronization with the foreign key in place: the child is deleted before its parent, the parent
+                // inserted before its children; a successful synchronization exits 0.
+                Db.Execute(target, "INSERT INTO public.parent VALUES (3, 'p3'); INSERT INTO public.item (id, parent_id) VALUES (4, 3);" +
+                    "DELETE FROM public.item WHERE id IN (2, 3); DELETE FROM public.parent WHERE id = 2; UPDATE public.item SET amount = 9 WHERE id = 1;");
+                Compare(0, source, target, "/sync", "/nodmltr:yes");
+                Compare(0, source, target);
             }
             finally
             {

@@ -92,13 +92,14 @@ namespace Tests005
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
 
-            string html = Path.Combine(folder, "r.html"), csv = Path.Combine(folder, "r.csv"), xls = Path.Combine(folder, "r.xls");
+            string html = Path.Combine(folder, "r.html"), csv = Path.Combine(folder, "r.csv"), xlsx = Path.Combine(folder, "r.xlsx");
             control.GenerateReport(ReportType.Html, html);
             control.GenerateReport(ReportType.Csv, csv);
-            control.GenerateReport(ReportType.Xlsx, xls);
+            control.GenerateReport(ReportType.Xlsx, xlsx);
             Assert.Contains("TWO", File.ReadAllText(html));
             Assert.Contains(",Different,1,1,1,1", File.ReadAllText(csv));
-            Assert.Contains("urn:schemas-microsoft-com:office:spreadsheet", File.ReadAllText(xls));
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(xlsx))
+                Assert.NotNull(zip.GetEntry("xl/workbook.xml"));
             control.Dispose();
         }
 
@@ -129,8 +130,20 @@ namespace Tests005
             Assert.Contains(" /norules:no", commandLine);
             Assert.Contains(" /sync", commandLine);
 
+            // "Execute" asks first (the host's console answers no) and leaves the target as it was.
+            Host.Messages.Lines.Clear();
+            wizard.Finish();
+            Assert.Contains(Host.Messages.Lines, l => l.Contains(target));
+            Assert.Equal(2L, Db.Scalar(target, "SELECT count(*) FROM public.item WHERE name IN ('TWO', 'four')"));
+
+            // The script is saved in one transaction; run in psql it makes the sides equal.
+            string script = Path.Combine(folder, "sync.sql");
+            ((RadioButton)wizard.CurrentPage.Controls.Find("rbSaveToFile", true)[0]).Checked = true;
+            wizard.CurrentPage.Controls.Find("tbFileName", true)[0].Text = script;
             wizard.Finish();
             wizard.Dispose();
+            Assert.Matches(@"(?s)^\s*BEGIN;.*COMMIT;\s*$", File.ReadAllText(script));
+            Db.RunScript(target, script);
             comparison.Compare();
             Assert.Equal(ComparisonStatus.Equal, Assert.Single(comparison.Result.Objects).Status);
             control.Dispose();

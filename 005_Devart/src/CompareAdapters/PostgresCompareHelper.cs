@@ -40,31 +40,31 @@ namespace CompareAdapters
 			switch (dataType)
 			{
 			case 20U:
-				return new CompareFunction(CompareTimestampWithIgnoreTime);
+				return NullsFirst(CompareTimestampWithIgnoreTime);
 			case 21U:
-				return new CompareFunction(CompareIntervalBinary);
+				return NullsFirst(CompareIntervalBinary);
 			case 22U:
-				return new CompareFunction(CompareBitArrayBinary);
+				return NullsFirst(CompareBitArrayBinary);
 			case 23U:
-				return new CompareFunction(CompareArrayBinary);
+				return NullsFirst(CompareArrayBinary);
 			case 24U:
-				return new CompareFunction(CompareIPAdrAccressBinary);
+				return NullsFirst(CompareIPAdrAccressBinary);
 			case 25U:
-				return new CompareFunction(CompareMacAdrAccrBinary);
+				return NullsFirst(CompareMacAdrAccrBinary);
 			case 26U:
-				return new CompareFunction(ComparePgsqlTimeBinary);
+				return NullsFirst(ComparePgsqlTimeBinary);
 			case 27U:
-				return new CompareFunction(ComparePgsqlIntRangeBinary);
+				return NullsFirst(ComparePgsqlIntRangeBinary);
 			case 28U:
-				return new CompareFunction(ComparePgsqlBigIntRangeBinary);
+				return NullsFirst(ComparePgsqlBigIntRangeBinary);
 			case 29U:
-				return new CompareFunction(ComparePgsqlNumricRangeBinary);
+				return NullsFirst(ComparePgsqlNumricRangeBinary);
 			case 30U:
-				return new CompareFunction(ComparePgsqlTimeStampRangeBinary);
+				return NullsFirst(ComparePgsqlTimeStampRangeBinary);
 			case 31U:
-				return new CompareFunction(ComparePgsqlTimeStampTZRangeBinary);
+				return NullsFirst(ComparePgsqlTimeStampTZRangeBinary);
 			case 32U:
-				return new CompareFunction(ComparePgsqlDateRangeBinary);
+				return NullsFirst(ComparePgsqlDateRangeBinary);
 			default:
 				return base.GetCompareFunction(ref columnInfo, demandConvert);
 			}
@@ -973,6 +973,22 @@ namespace CompareAdapters
 				}
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// A NULL read as DBNull (no provider value) sorts first as the typed nulls do; the typed
+		/// comparer gets the rest.
+		/// </summary>
+		private static CompareFunction NullsFirst(CompareFunction compare)
+		{
+			return (row, valueIndex, dataOffset) =>
+			{
+				object source = row.Source.Values[valueIndex], target = row.Target.Values[valueIndex];
+				bool sourceNull = source == null || source is DBNull, targetNull = target == null || target is DBNull;
+				if (!sourceNull && !targetNull)
+					return compare(row, valueIndex, dataOffset);
+				return sourceNull == targetNull ? 0 : (sourceNull ? -1 : 1);
+			};
 		}
 
 		/// <summary>

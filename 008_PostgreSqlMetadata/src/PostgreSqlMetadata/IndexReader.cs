@@ -12,7 +12,7 @@ using Devart.DbForge.Utils;
 namespace PostgreSqlMetadata
 {
 	/// <summary>
-	/// Builds one index model per pg_index row of the tables already read.
+	/// Builds one index model per pg_index row of the tables and materialized views already read.
 	/// </summary>
 	internal class IndexReader: PgSqlObjectReader
 	{
@@ -28,14 +28,19 @@ namespace PostgreSqlMetadata
 		public IndexReader()
 			: base("TableIndex", null)
 		{
-			// Tables must be read first, since the parent lookup uses their collection.
+			// Tables and materialized views must be read first, since the parent lookup uses their collections.
 			AddDependency("Table");
+			AddDependency("MaterializedView");
 		}
 
 		public override string GetQuery(string filter)
 		{
-			_tables = Context.GetCollection(this, DbObjectType.Table) as ListModelCollection;
-			if (_tables == null || _tables.Count == 0)
+			// The parents are the tables and the materialized views, in oid order as the rows come.
+			_tables = new ListModelCollection();
+			foreach (var parent in new[] { DbObjectType.Table, DbObjectType.MaterializedView }.Select(t => Context.GetCollection(this, t) as ListModelCollection)
+				.Where(c => c != null).SelectMany(c => c).OrderBy(m => m.Properties.GetProperty<long>(OidPropertyId)))
+				_tables.Add(parent);
+			if (_tables.Count == 0)
 				return null;
 
 			var args = new SortedList<string, object>();
@@ -70,7 +75,7 @@ ORDER BY pi.indrelid, pi.indexrelid;", args, '{', '}');
 			long parentOid = dr.GetInt64(0);
 			// _tableIndex persists across rows and depends on the ORDER BY indrelid.
 			var parent = this.FindModelFromIndex(_tables, parentOid, ref _tableIndex);
-			var parentRef = CreateLocalReference(parent.Name, DbObjectType.Table, null);
+			var parentRef = CreateLocalReference(parent.Name, parent.Type, null);
 			parentRef.Parent = parent.Parent;
 
 			var index = new PgSqlIndexModel(new ObjectModelName(Context.NameConverter) { Parts = { { "Index", dr.GetString(1) } } }, GetLocation())

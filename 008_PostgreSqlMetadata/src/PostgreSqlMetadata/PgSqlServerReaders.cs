@@ -296,6 +296,15 @@ namespace PostgreSqlMetadata {
       }
       if (this.materializedViewIds.Count > 0) {
         context.AddReader(new MaterializedViewLoader(this.materializedViewIds));
+        // A materialized view's indexes are read as a table's are (with tables, the readers above read them).
+        if (this.tableIds.Count == 0) {
+          context.AddReader(new IndexReader());
+          context.AddReader(new IndexColumnLoader());
+          context.AddReader(new OperatorClassReader());
+          if (context.ServerInfo.ServerVersionNumber >= 9010000) {
+            context.AddReader(new CollationReader());
+          }
+        }
       }
       // Sequences are added independently of the chosen object ids, so they are read on qualifying
       // servers even when no sequence was selected.

@@ -531,6 +531,9 @@ namespace PostgreSqlScripting
             // empty or the server is Redshift.
             this.AppendStorageParameters(model.Properties.GetProperty<IDictionary<string, string>>(MaterializedViewStorageParametersProperty), () => sb.AppendLine());
             sb.AppendLine().Append("as " + model.DefinitionText);
+            // Its indexes follow, as a table's do.
+            foreach (PgSqlIndexModel index in ((IDbObjectModel) model).Members.GetMembersOfType(DbObjectType.Index).OfType<PgSqlIndexModel>())
+                sb.AppendLine().AppendLine().Append(this.GetCreateIndexText(index));
             return sb.ToString();
         }
 
@@ -803,6 +806,13 @@ namespace PostgreSqlScripting
 
         private void AppendCheckConstraint(StringBuilder sb, PgSqlCheckConstraintModel check)
         {
+            // A check read by the data comparison holds only its pg_get_constraintdef text ("CHECK (...)"), the clause whole.
+            string definition = check.Properties.GetProperty<string>(DbObjectModel.DefinitionTextProperty);
+            if (string.IsNullOrEmpty(check.LogicalExpression) && !string.IsNullOrEmpty(definition))
+            {
+                sb.Append(definition);
+                return;
+            }
             sb.Append("check (" + check.LogicalExpression + ")");
             if (!check.Properties.GetProperty<bool>(CheckNoInheritProperty))
                 return;

@@ -19,6 +19,8 @@ namespace Devart.DbForge
 
         void ProcessCustomStatement(string statement, int recordsAffected);
 
+        void ProcessComment(string comment);
+
         void BuildNewLine();
     }
 }

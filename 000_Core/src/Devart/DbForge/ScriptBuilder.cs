@@ -54,6 +54,14 @@ namespace Devart.DbForge
             RecordsProcessed += recordsAffected;
         }
 
+        /// <summary>Writes a comment block ("--", "-- comment", "--") after a blank line, unless comments are excluded.</summary>
+        public virtual void ProcessComment(string comment)
+        {
+            if (OptionExcludeComments)
+                return;
+            text.AppendLine().AppendLine("--").AppendLine("-- " + comment).AppendLine("--");
+        }
+
         public virtual void BuildNewLine()
         {
             text.AppendLine();

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Devart.DbForge.DbObjects;
 
 namespace Devart.DbForge.Compare
@@ -16,6 +17,9 @@ namespace Devart.DbForge.Compare
             this.objectType = objectType;
             ObjectId = objectId;
         }
+
+        /// <summary>The ids of the objects on the same side that this one needs (from pg_depend).</summary>
+        public HashSet<long> DependsOn { get; } = new HashSet<long>();
 
         public override string ObjectType => objectType;
 

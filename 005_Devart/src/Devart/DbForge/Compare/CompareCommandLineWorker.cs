@@ -139,6 +139,7 @@ namespace Devart.DbForge.Compare
             if (!string.IsNullOrEmpty(reportOptions.FileName))
             {
                 ReportBuilder.FileName = reportOptions.FileName;
+                ReportBuilder.ReportType = reportOptions.ReportType;
                 GenerateComparisonReport(reportOptions, comparison);
                 Write(string.Format(CultureInfo.CurrentCulture, CompareSR.CmdLineReportWritten, reportOptions.FileName));
             }
@@ -155,7 +156,9 @@ namespace Devart.DbForge.Compare
             }
             source.Close();
             target.Close();
-            return different ? CompareCommandLineProvider.ExitCodeDifferent : CompareCommandLineProvider.ExitCodeIdentical;
+            // A direct synchronization that succeeded leaves the sides identical; a script leaves the target as it was.
+            bool synchronized = different && syncSwitch != null && string.IsNullOrEmpty(syncSwitch.Value);
+            return different && !synchronized ? CompareCommandLineProvider.ExitCodeDifferent : CompareCommandLineProvider.ExitCodeIdentical;
         }
 
         /// <summary>/sourcetype and /targettype name the kind of a side; only a live database is served.</summary>

@@ -151,7 +151,7 @@ namespace Devart.DbForge.Compare
         private void ReportWithDialog()
         {
             ComparisonReportOptionGroup options = CraeteComaprisonReportOptions();
-            using (var dialog = new SaveFileDialog { Filter = "HTML (*.html)|*.html|Excel (*.xls)|*.xls|CSV (*.csv)|*.csv", FileName = "DataComparisonReport" })
+            using (var dialog = new SaveFileDialog { Filter = "HTML (*.html)|*.html|Excel (*.xlsx)|*.xlsx|CSV (*.csv)|*.csv", FileName = "DataComparisonReport" })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;

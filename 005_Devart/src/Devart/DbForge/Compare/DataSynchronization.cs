@@ -115,8 +115,12 @@ namespace Devart.DbForge.Compare
             {
                 if (NeedDisableOrDropObject)
                     DisableObjects(tables);
-                foreach (DataComparisonObject item in ObjectsToSynchronize)
-                    WriteObjectStatements(item, dmlGenerator);
+                // Deletes go children first, updates and inserts parents first, so foreign keys in place hold.
+                List<DataComparisonObject> objects = ParentsFirst(ObjectsToSynchronize.ToList());
+                for (int i = objects.Count - 1; i >= 0; i--)
+                    WriteObjectStatements(objects[i], dmlGenerator, true);
+                foreach (DataComparisonObject item in objects)
+                    WriteObjectStatements(item, dmlGenerator, false);
                 if (NeedDisableOrDropObject)
                     EnableObjects(tables);
                 success = true;
@@ -127,15 +131,44 @@ namespace Devart.DbForge.Compare
             }
         }
 
-        private void WriteObjectStatements(DataComparisonObject item, IDmlGenerator dmlGenerator)
+        /// <summary>The objects with the tables their foreign keys reference before them (a cycle keeps its order).</summary>
+        private static List<DataComparisonObject> ParentsFirst(IList<DataComparisonObject> objects)
+        {
+            var result = new List<DataComparisonObject>();
+            var visited = new HashSet<DataComparisonObject>();
+            void Visit(DataComparisonObject item)
+            {
+                if (!visited.Add(item))
+                    return;
+                foreach (DataComparisonObject parent in objects.Where(o => o != item && References(item.Target.Model, o.Target.Model)))
+                    Visit(parent);
+                result.Add(item);
+            }
+            foreach (DataComparisonObject item in objects)
+                Visit(item);
+            return result;
+        }
+
+        private static bool References(IDbObjectModel child, IDbObjectModel parent)
+        {
+            IList<IDbObjectModel> constraints = (child as ITableModel)?.Constraints;
+            return constraints != null && constraints.OfType<DbObjectModels.Common.ForeignKeyModel>().Select(fk => fk.TargetTable).Any(t => t != null
+                && (t.Object == parent || t.Name == parent.Name && t.Parent?.Name == parent.Parent?.Name));
+        }
+
+        private void WriteObjectStatements(DataComparisonObject item, IDmlGenerator dmlGenerator, bool deletes)
         {
             var parameters = new DmlParameters { TableName = item.Target.Model.ModelName.ValidFullName, ServerInformation = item.Target.ServerInformation };
             string name = item.Target.FullName;
             string comment = string.Format(CultureInfo.CurrentCulture, CompareSR.ScriptDeleting, name);
-            foreach (Record record in item.OnlyInTarget)
+            if (deletes)
             {
-                SynchronizationStrategy.WriteStatement(comment, Generate(dmlGenerator.GenerateDelete, parameters, CreateColumns(item, record, true, true)));
-                comment = null;
+                foreach (Record record in item.OnlyInTarget)
+                {
+                    SynchronizationStrategy.WriteStatement(comment, Generate(dmlGenerator.GenerateDelete, parameters, CreateColumns(item, record, true, true)));
+                    comment = null;
+                }
+                return;
             }
             comment = string.Format(CultureInfo.CurrentCulture, CompareSR.ScriptUpdating, name);
             foreach (ComparingRecords pair in item.Different)

@@ -104,10 +104,14 @@ namespace Devart.DbForge.Compare
         }
     }
 
-    /// <summary>Writes the synchronization script to a file.</summary>
+    /// <summary>
+    /// Writes the synchronization script to a file through the provider's script builder ("ScriptBuilder"), between its
+    /// transaction statements when ExecuteAsSingleTransaction is set.
+    /// </summary>
     public class DataFileSynchronizationStrategy : DataSynchronizationStrategy
     {
-        private System.IO.TextWriter writer;
+        private IScriptBuilder builder;
+        private bool transaction;
 
         public DataFileSynchronizationStrategy(IIocContainer container)
             : base(container)
@@ -121,7 +125,10 @@ namespace Devart.DbForge.Compare
 
         public override void Begin()
         {
-            writer = new System.IO.StreamWriter(FileName, false, new System.Text.UTF8Encoding(false));
+            builder = Container.Resolve<IScriptBuilder>("ScriptBuilder");
+            transaction = Options == null || !Options.IsOptionSupported("ExecuteAsSingleTransaction") || Options.GetValue<bool>("ExecuteAsSingleTransaction");
+            if (transaction)
+                builder.StartTransaction();
         }
 
         public override void WriteStatement(string comment, string statement)
@@ -129,20 +136,21 @@ namespace Devart.DbForge.Compare
             if (string.IsNullOrEmpty(statement))
                 return;
             if (!string.IsNullOrEmpty(comment))
-            {
-                writer.WriteLine();
-                writer.WriteLine("--");
-                writer.WriteLine("-- " + comment);
-                writer.WriteLine("--");
-            }
-            string text = statement.TrimEnd();
-            writer.WriteLine(text.EndsWith(";") ? text : text + ";");
+                builder.ProcessComment(comment);
+            builder.ProcessStatement(statement);
         }
 
         public override void End(bool success)
         {
-            writer?.Dispose();
-            writer = null;
+            if (transaction)
+            {
+                if (success)
+                    builder.Commit();
+                else
+                    builder.Rollback();
+            }
+            System.IO.File.WriteAllText(FileName, builder.Text, new System.Text.UTF8Encoding(false));
+            builder = null;
         }
     }
 

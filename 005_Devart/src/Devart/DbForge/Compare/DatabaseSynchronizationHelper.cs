@@ -52,7 +52,7 @@ namespace Devart.DbForge.Compare
 
         private static IEnumerable<IDbForeignKey> GetForeignKeys(IDbTable table)
         {
-            foreach (object item in table.Indexes)
+            foreach (object item in table.Constraints)
                 if (item is IDbForeignKey foreignKey)
                     yield return foreignKey;
         }

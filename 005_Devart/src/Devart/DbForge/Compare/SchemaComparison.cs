@@ -17,26 +17,43 @@ namespace Devart.DbForge.Compare
     /// </summary>
     public abstract class SchemaComparison : DatabaseComparison<SchemaComparisonObject>, ISchemaComparison, IComparisonSummary
     {
-        /// <summary>Creation order of the object types; drops go the other way.</summary>
+        /// <summary>Creation order of the object types where no dependency decides; drops go the other way.</summary>
         internal static readonly string[] TypeOrder = { "Sequence", "Table", "Function", "Procedure", "View", "MaterializedView", "Trigger" };
 
         private const string ObjectsSql = @"SELECT c.oid, n.nspname, c.relname,
   CASE c.relkind WHEN 'v' THEN 'View' WHEN 'm' THEN 'MaterializedView' WHEN 'S' THEN 'Sequence' ELSE 'Table' END
 FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
-WHERE c.relkind IN ('r', 'p', 'v', 'm', 'S') AND NOT c.relispartition
-  AND NOT EXISTS (SELECT 1 FROM pg_depend d WHERE d.classid = 'pg_class'::regclass AND d.objid = c.oid AND d.deptype IN ('i', 'e'))
+WHERE c.relkind IN ('r', 'p', 'v', 'm', 'S')
+  AND NOT EXISTS (SELECT 1 FROM pg_depend d WHERE d.classid = 'pg_class'::regclass AND d.objid = c.oid AND d.objsubid = 0 AND d.deptype IN ('i', 'e'))
   AND n.nspname NOT IN ('pg_catalog', 'information_schema') AND n.nspname NOT LIKE 'pg\_toast%' AND n.nspname NOT LIKE 'pg\_temp%'
 UNION ALL
 SELECT p.oid, n.nspname, p.proname || '(' || pg_get_function_identity_arguments(p.oid) || ')',
   CASE p.prokind WHEN 'p' THEN 'Procedure' ELSE 'Function' END
 FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace
 WHERE p.prokind IN ('f', 'p')
-  AND NOT EXISTS (SELECT 1 FROM pg_depend d WHERE d.classid = 'pg_proc'::regclass AND d.objid = p.oid AND d.deptype = 'e')
+  AND NOT EXISTS (SELECT 1 FROM pg_depend d WHERE d.classid = 'pg_proc'::regclass AND d.objid = p.oid AND d.deptype IN ('i', 'e'))
   AND n.nspname NOT IN ('pg_catalog', 'information_schema')
 UNION ALL
 SELECT t.oid, n.nspname, c.relname || '.' || t.tgname, 'Trigger'
 FROM pg_trigger t JOIN pg_class c ON c.oid = t.tgrelid JOIN pg_namespace n ON n.oid = c.relnamespace
 WHERE NOT t.tgisinternal AND n.nspname NOT IN ('pg_catalog', 'information_schema')";
+
+        /// <summary>
+        /// Which listed object needs which: a default, constraint or view rule counts for its relation, an index for its
+        /// table, a row type for its relation; a serial sequence's link to the column that owns it is left out (the
+        /// table's default needs the sequence).
+        /// </summary>
+        private const string DependenciesSql = @"SELECT DISTINCT
+  CASE d.classid WHEN 'pg_attrdef'::regclass THEN (SELECT a.adrelid FROM pg_attrdef a WHERE a.oid = d.objid)
+    WHEN 'pg_constraint'::regclass THEN (SELECT k.conrelid FROM pg_constraint k WHERE k.oid = d.objid)
+    WHEN 'pg_rewrite'::regclass THEN (SELECT r.ev_class FROM pg_rewrite r WHERE r.oid = d.objid)
+    ELSE d.objid END,
+  CASE d.refclassid WHEN 'pg_class'::regclass THEN COALESCE((SELECT i.indrelid FROM pg_index i WHERE i.indexrelid = d.refobjid), d.refobjid)
+    WHEN 'pg_type'::regclass THEN (SELECT t.typrelid FROM pg_type t WHERE t.oid = d.refobjid)
+    ELSE d.refobjid END
+FROM pg_depend d
+WHERE d.objid >= 16384 AND d.refobjid >= 16384
+  AND (d.deptype = 'n' OR d.deptype = 'a' AND NOT (d.classid = 'pg_class'::regclass AND d.refobjsubid <> 0))";
 
         protected SchemaComparison(IIocContainer container)
             : base(container)
@@ -73,6 +90,15 @@ WHERE NOT t.tgisinternal AND n.nspname NOT IN ('pg_catalog', 'information_schema
                     if (filter == null || filter.Contains(type))
                         result.Add(new CatalogObject(provider.ConnectionSupport, provider.SchemaName, type, reader.GetString(1), reader.GetString(2), Convert.ToInt64(reader.GetValue(0), CultureInfo.InvariantCulture)));
                 }
+            }, provider.SchemaName);
+            var byId = new Dictionary<long, CatalogObject>();
+            foreach (CatalogObject item in result)
+                byId[item.ObjectId] = item;
+            QueryHelper.ExecuteReader(provider.ConnectionSupport, DependenciesSql, reader =>
+            {
+                while (reader.Read())
+                    if (!reader.IsDBNull(0) && !reader.IsDBNull(1) && byId.TryGetValue(Convert.ToInt64(reader.GetValue(0), CultureInfo.InvariantCulture), out CatalogObject dependent))
+                        dependent.DependsOn.Add(Convert.ToInt64(reader.GetValue(1), CultureInfo.InvariantCulture));
             }, provider.SchemaName);
             return result;
         }

@@ -1,17 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
-using Devart.DbForge.Utils;
+using Devart.DbForge.Data;
 using Devart.Shell;
 
 namespace Devart.DbForge.Compare
 {
     /// <summary>
     /// Makes the target's schema match the source's: drops the objects only in the target and the different ones
-    /// (dependents first), then creates the objects only in the source and the different ones again (in creation
-    /// order); the script goes to the SynchronizationFileName or runs on the target.
+    /// (dependents first), then creates the objects only in the source and the different ones again (each after what
+    /// it depends on); the script goes to the SynchronizationFileName or runs on the target.
     /// </summary>
     public class SchemaSynchronization : IStorageSynchronization
     {
@@ -33,13 +34,33 @@ namespace Devart.DbForge.Compare
 
         private static int Order(SchemaComparisonObject item) => Array.IndexOf(SchemaComparison.TypeOrder, item.ObjectType);
 
+        /// <summary>
+        /// The items in creation order on one side: each after the items it depends on there, else by type; a cycle is
+        /// broken by type.
+        /// </summary>
+        private static List<SchemaComparisonObject> CreationOrder(IEnumerable<SchemaComparisonObject> items, Func<SchemaComparisonObject, IDbObject> side)
+        {
+            List<SchemaComparisonObject> left = items.OrderBy(Order).ToList();
+            var result = new List<SchemaComparisonObject>();
+            while (left.Count > 0)
+            {
+                var waiting = new HashSet<long>(left.Select(o => side(o).ObjectId));
+                SchemaComparisonObject next = left.FirstOrDefault(o => !((CatalogObject)side(o)).DependsOn.Any(id => id != side(o).ObjectId && waiting.Contains(id))) ?? left[0];
+                left.Remove(next);
+                result.Add(next);
+            }
+            return result;
+        }
+
         public string GenerateScript()
         {
             List<SchemaComparisonObject> items = Comparison.Objects.Where(o => o.Included && o.Status != ComparisonStatus.Equal).ToList();
             var script = new StringBuilder();
-            foreach (SchemaComparisonObject item in items.Where(o => o.Target != null).OrderByDescending(Order))
+            List<SchemaComparisonObject> drops = CreationOrder(items.Where(o => o.Target != null), o => o.Target);
+            drops.Reverse();
+            foreach (SchemaComparisonObject item in drops)
                 script.AppendLine(Comparison.GetDropScript(item).Trim()).AppendLine();
-            foreach (SchemaComparisonObject item in items.Where(o => o.Source != null).OrderBy(Order))
+            foreach (SchemaComparisonObject item in CreationOrder(items.Where(o => o.Source != null), o => o.Source))
                 script.AppendLine(item.SourceDdl.Trim()).AppendLine();
             return script.ToString();
         }
@@ -50,8 +71,28 @@ namespace Devart.DbForge.Compare
             SynchronizeType type = Options.IsOptionSupported("SynchronizeType") ? Options.GetValue<SynchronizeType>("SynchronizeType") : SynchronizeType.File;
             if (type == SynchronizeType.Execute)
             {
+                // In one transaction unless ExecuteAsSingleTransaction (/tran) is off: a failing statement then leaves the target as it was.
                 var target = (DatabaseMetadataProvider)TargetProvider;
-                QueryHelper.ExecuteScript(target.ConnectionSupport, script, target.SchemaName);
+                IDataConnectionSupport support = target.ConnectionSupport;
+                support.Open();
+                IDbConnectionExtension connection = support.LockIDbConnection(target.SchemaName);
+                IDbTransaction transaction = !Options.IsOptionSupported("ExecuteAsSingleTransaction") || Options.GetValue<bool>("ExecuteAsSingleTransaction") ? connection.BeginTransaction() : null;
+                try
+                {
+                    IDbScript dbScript = support.CreateScript(script);
+                    dbScript.Connection = connection;
+                    dbScript.Execute();
+                    transaction?.Commit();
+                }
+                catch
+                {
+                    transaction?.Rollback();
+                    throw;
+                }
+                finally
+                {
+                    support.UnlockIDbConnection(connection, true, false);
+                }
             }
             else
                 File.WriteAllText(Options.GetValue<string>("SynchronizationFileName"), script, new UTF8Encoding(false));

@@ -233,6 +233,15 @@ namespace Devart.DbForge.Compare.PostgreSql
             dataType.Dimension = reader.GetInt32(reader.GetOrdinal("dimensions_number"));
             dataType.IsSerial = reader.GetBoolean(reader.GetOrdinal("isSerial"));
             dataType.IsSystem = reader.GetBoolean(reader.GetOrdinal("is_system_type"));
+            // The column resolver builds the column's own type object from the reference's data (length, precision,
+            // scale, one Dimension entry per array dimension), so "character(3)" and "text[]" keep what the text says.
+            var typeData = new List<Tuple<DataTypeModelProperty, string>>();
+            AddTypeData(typeData, DataTypeModelProperty.Length, dataType.Length);
+            AddTypeData(typeData, DataTypeModelProperty.Precision, dataType.Precision);
+            AddTypeData(typeData, DataTypeModelProperty.Scale, dataType.Scale);
+            for (int i = 0; i < dataType.Dimension; i++)
+                typeData.Add(Tuple.Create(DataTypeModelProperty.Dimension, string.Empty));
+            dataTypeRef.Data = typeData;
             DbObjectType objectType;
             switch (ParseType(reader.GetChar(reader.GetOrdinal("type_type"))))
             {
@@ -728,6 +737,12 @@ namespace Devart.DbForge.Compare.PostgreSql
         /// Parses a type name as script text through a virtual location with a fixed identifier. It
         /// returns null when nothing is parsed or when the first model is not a data type.
         /// </summary>
+        private static void AddTypeData(IList<Tuple<DataTypeModelProperty, string>> data, DataTypeModelProperty property, int? value)
+        {
+            if (value != null)
+                data.Add(Tuple.Create(property, value.Value.ToString(CultureInfo.InvariantCulture)));
+        }
+
         private static IDataTypeModel CreateDataTypeFromFormattedTypeName(string type)
         {
             var container = ServiceManager.GetContainer(Constants.PgSqlProviderId);

@@ -102,7 +102,9 @@ namespace Devart.DbForge.Compare.PostgreSql
             foreach (IDbTable dbTable in (IEnumerable<IDbTable>) processingObjects)
             {
                 ITableModel ITableModel = dbTable.Model as ITableModel;
-                if (ITableModel != null && ITableModel.Triggers != null && ITableModel.Triggers.Count > 0)
+                // The data comparison's triggers name the table as their target, so they are its dependencies, not members.
+                IList<IDbObjectModel> triggers = ITableModel?.Triggers.Concat(ITableModel.GetDependencies(DbObjectType.Trigger)).ToList();
+                if (triggers != null && triggers.Count > 0)
                 {
                     if (keyValuePairList == null)
                         keyValuePairList = (IList<KeyValuePair<IDbTable, IList<string>>>) new List<KeyValuePair<IDbTable, IList<string>>>();
@@ -114,13 +116,13 @@ namespace Devart.DbForge.Compare.PostgreSql
                     // enabling, or all triggers are already disabled when disabling. Otherwise a
                     // single table-level enable or disable statement is issued.
                     bool triggerActions = flag
-                        || (enable && ITableModel.Triggers.Any<IDbObjectModel>((Func<IDbObjectModel, bool>) (t => !((TriggerModel) (PgSqlTriggerModel) t).Enabled)))
-                        || (!enable && ITableModel.Triggers.All<IDbObjectModel>((Func<IDbObjectModel, bool>) (t => !((TriggerModel) (PgSqlTriggerModel) t).Enabled)));
+                        || (enable && triggers.Any<IDbObjectModel>((Func<IDbObjectModel, bool>) (t => !((TriggerModel) (PgSqlTriggerModel) t).Enabled)))
+                        || (!enable && triggers.All<IDbObjectModel>((Func<IDbObjectModel, bool>) (t => !((TriggerModel) (PgSqlTriggerModel) t).Enabled)));
                     IList<IScriptAction> objectActions = (IList<IScriptAction>) new List<IScriptAction>();
                     IServerInformation serverInformation = dbTable.ServerInformation;
                     if (triggerActions)
                     {
-                        foreach (IDbObjectModel IDbObjectModel in ITableModel.Triggers)
+                        foreach (IDbObjectModel IDbObjectModel in triggers)
                         {
                             // Only triggers marked Enabled are scripted, so triggers that were
                             // disabled beforehand stay untouched.
@@ -225,6 +227,15 @@ namespace Devart.DbForge.Compare.PostgreSql
 
         protected override void GetFKText(IList<string> statements, IDbForeignKey foreignKey,  bool enabled, IOptionGroup options, IServerInformation serverInfo)
         {
+            // The describe names the referenced columns by their numbers in the referenced table (confkey).
+            var key = (PgSqlForeignKeyModel)foreignKey.Model;
+            foreach (IDbObjectReference column in key.GetReferencedColumns())
+            {
+                PgSqlColumnModel named = key.TargetTable?.Object?.Members.GetMembersOfType(DbObjectType.Column).OfType<PgSqlColumnModel>()
+                    .FirstOrDefault(c => column.Object == null && c.ColumnId.ToString(System.Globalization.CultureInfo.InvariantCulture) == column.Name);
+                if (named != null)
+                    column.Name = named.Name;
+            }
             foreach (IScriptAction action in GenerateScriptActionsInternal(foreignKey.Model, enabled, options, serverInfo))
             {
                 statements.Add(activeDdlProvider.GenerateDdl(action, options, serverInfo));

@@ -1,13 +1,14 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Security;
-using System.Text;
+using System.Linq;
 using Devart.DbForge.Compare.Cache;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace Devart.DbForge.Compare.Report
 {
     /// <summary>
-    /// The spreadsheet data comparison report, as an Excel XML workbook: a summary sheet (the sides' details and one
+    /// The spreadsheet data comparison report, as an Office Open XML workbook (.xlsx): a summary sheet (the sides' details and one
     /// row per object) and one sheet per object with differing rows.
     /// </summary>
     public class DataComparisonXlsReportRenderer : DataComparisonReportRenderer
@@ -26,60 +27,71 @@ namespace Devart.DbForge.Compare.Report
 
         protected virtual IDatabaseProvider GetProvider(IDatabaseProviderService service) => null;
 
-        private static string Cell(object value)
+        private static Cell ToCell(object value)
         {
-            bool number = value is int || value is long;
-            return "<Cell><Data ss:Type=\"" + (number ? "Number" : "String") + "\">" + SecurityElement.Escape(System.Convert.ToString(value, cultureInfo) ?? string.Empty) + "</Data></Cell>";
+            if (value is int || value is long)
+                return new Cell { DataType = CellValues.Number, CellValue = new CellValue(System.Convert.ToString(value, cultureInfo)) };
+            return new Cell { DataType = CellValues.InlineString, InlineString = new InlineString(new Text(System.Convert.ToString(value, cultureInfo) ?? string.Empty) { Space = SpaceProcessingModeValues.Preserve }) };
         }
 
-        private static void Row(StringBuilder xml, params object[] values)
+        private static void Row(SheetData sheet, params object[] values)
         {
-            xml.Append("<Row>");
+            var row = new Row();
             foreach (object value in values)
-                xml.Append(Cell(value));
-            xml.AppendLine("</Row>");
+                row.Append(ToCell(value));
+            sheet.Append(row);
+        }
+
+        private static void AddSheet(WorkbookPart workbook, SheetData data, string name)
+        {
+            var part = workbook.AddNewPart<WorksheetPart>();
+            part.Worksheet = new Worksheet(data);
+            Sheets sheets = workbook.Workbook.Sheets;
+            // A sheet name has at most 31 characters and none of []:*?/\.
+            name = new string(name.Select(c => "[]:*?/\\".IndexOf(c) >= 0 ? '_' : c).Take(31).ToArray());
+            sheets.Append(new Sheet { Id = workbook.GetIdOfPart(part), SheetId = (uint)sheets.ChildElements.Count + 1, Name = name });
         }
 
         public override void Render(string fileName)
         {
-            var xml = new StringBuilder();
-            xml.AppendLine("<?xml version=\"1.0\"?>");
-            xml.AppendLine("<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">");
-            xml.AppendLine("<Worksheet ss:Name=\"Summary\"><Table>");
-            Row(xml, CompareSR.ReportSource);
-            foreach (KeyValuePair<string, object> item in GetProviderInfo(Comparison.SourceProvider))
-                Row(xml, item.Key, item.Value);
-            Row(xml, CompareSR.ReportTarget);
-            foreach (KeyValuePair<string, object> item in GetProviderInfo(Comparison.TargetProvider))
-                Row(xml, item.Key, item.Value);
-            Row(xml, CompareSR.ReportObject, CompareSR.ReportStatus, CompareSR.ReportDifferent, CompareSR.ReportOnlyInSource, CompareSR.ReportOnlyInTarget, CompareSR.ReportIdentical);
-            foreach (DataComparisonObject item in ReportedObjects)
-                Row(xml, item.Name, StatusText(item), item.Different.Count, item.OnlyInSource.Count, item.OnlyInTarget.Count, item.Identical.Count);
-            xml.AppendLine("</Table></Worksheet>");
-            int sheet = 0;
-            if (Options.IncludeRows)
+            using (SpreadsheetDocument document = SpreadsheetDocument.Create(fileName, SpreadsheetDocumentType.Workbook))
+            {
+                WorkbookPart workbook = document.AddWorkbookPart();
+                workbook.Workbook = new Workbook(new Sheets());
+                var xml = new SheetData();
+                Row(xml, CompareSR.ReportSource);
+                foreach (KeyValuePair<string, object> item in GetProviderInfo(Comparison.SourceProvider))
+                    Row(xml, item.Key, item.Value);
+                Row(xml, CompareSR.ReportTarget);
+                foreach (KeyValuePair<string, object> item in GetProviderInfo(Comparison.TargetProvider))
+                    Row(xml, item.Key, item.Value);
+                Row(xml, CompareSR.ReportObject, CompareSR.ReportStatus, CompareSR.ReportDifferent, CompareSR.ReportOnlyInSource, CompareSR.ReportOnlyInTarget, CompareSR.ReportIdentical);
                 foreach (DataComparisonObject item in ReportedObjects)
-                {
-                    if (item.Different.Count + item.OnlyInSource.Count + item.OnlyInTarget.Count == 0)
-                        continue;
-                    xml.AppendLine("<Worksheet ss:Name=\"" + SecurityElement.Escape((++sheet).ToString(cultureInfo) + " " + item.Target?.Name) + "\"><Table>");
-                    var header = new List<object> { string.Empty };
-                    foreach (ColumnComparisonObject column in item.CompareColumns)
-                        header.Add(column.Name);
-                    Row(xml, header.ToArray());
-                    foreach (ComparingRecords pair in item.Different)
+                    Row(xml, item.Name, StatusText(item), item.Different.Count, item.OnlyInSource.Count, item.OnlyInTarget.Count, item.Identical.Count);
+                AddSheet(workbook, xml, "Summary");
+                int sheet = 0;
+                if (Options.IncludeRows)
+                    foreach (DataComparisonObject item in ReportedObjects)
                     {
-                        Row(xml, Values(item, CompareSR.ReportSource, pair.Source));
-                        Row(xml, Values(item, CompareSR.ReportTarget, pair.Target));
+                        if (item.Different.Count + item.OnlyInSource.Count + item.OnlyInTarget.Count == 0)
+                            continue;
+                        xml = new SheetData();
+                        var header = new List<object> { string.Empty };
+                        foreach (ColumnComparisonObject column in item.CompareColumns)
+                            header.Add(column.Name);
+                        Row(xml, header.ToArray());
+                        foreach (ComparingRecords pair in item.Different)
+                        {
+                            Row(xml, Values(item, CompareSR.ReportSource, pair.Source));
+                            Row(xml, Values(item, CompareSR.ReportTarget, pair.Target));
+                        }
+                        foreach (Record record in item.OnlyInSource)
+                            Row(xml, Values(item, CompareSR.ReportOnlyInSource, record));
+                        foreach (Record record in item.OnlyInTarget)
+                            Row(xml, Values(item, CompareSR.ReportOnlyInTarget, record));
+                        AddSheet(workbook, xml, (++sheet).ToString(cultureInfo) + " " + item.Target?.Name);
                     }
-                    foreach (Record record in item.OnlyInSource)
-                        Row(xml, Values(item, CompareSR.ReportOnlyInSource, record));
-                    foreach (Record record in item.OnlyInTarget)
-                        Row(xml, Values(item, CompareSR.ReportOnlyInTarget, record));
-                    xml.AppendLine("</Table></Worksheet>");
-                }
-            xml.AppendLine("</Workbook>");
-            File.WriteAllText(fileName, xml.ToString(), new UTF8Encoding(false));
+            }
         }
 
         private object[] Values(DataComparisonObject item, string caption, Record record)

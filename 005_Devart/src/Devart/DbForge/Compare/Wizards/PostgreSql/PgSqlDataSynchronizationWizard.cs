@@ -116,9 +116,10 @@ namespace Devart.DbForge.Compare.Wizards.PostgreSql
 	
 	protected override bool IsWizardValid()
 	{
-	  // Options may be another group type, in which case the cast gives null and no confirmation
-	  // is asked.
-	  DataSynchronizationOptionGroup options = Options as DataSynchronizationOptionGroup;
+	  // The wizard's options are the comparison's combined options: the synchronization group is
+	  // the one read here.
+	  DataSynchronizationOptionGroup options = (Options as DataSynchronizationOptionGroup)
+		?? ((Options as CombinedComparisonOptions)?.SynchronizationOptions as DataSynchronizationOptionGroup);
 	  if (options != null &&
 		  options.SynchronizeType == Devart.DbForge.SynchronizeType.Execute)
 	  {

@@ -167,6 +167,7 @@ namespace Devart.DbForge.DbObjectModels.Controllers.PostgreSql
                     break;
                 case "character":
                 case "varchar":
+                case "character varying":
                 case "\"char\"":
                 case "text":
                 case "name":
@@ -473,6 +474,7 @@ namespace Devart.DbForge.DbObjectModels.Controllers.PostgreSql
             switch (columnType)
             {
                 case "varchar":
+                case "character varying":
                 case "character":
                 case "\"char\"":
                 case "text":
