@@ -58,6 +58,14 @@ namespace Devart.Tests
         }
 
         [Fact]
+        public void ActivateWithNoServerToConnectToExits40()
+        {
+            // Nothing listens at the activation server's address.
+            Assert.Equal(40, Program.Run(Program.NewHome(), out string output, "activate", "/key:TEST-KEY"));
+            Assert.DoesNotContain("Error code: Unknown", output);
+        }
+
+        [Fact]
         public void AGrantedStartLetsTheProviderConnect()
         {
             string a = "h001_a" + Guid.NewGuid().ToString("N"), b = "h001_b" + Guid.NewGuid().ToString("N");

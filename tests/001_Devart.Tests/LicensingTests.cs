@@ -55,6 +55,15 @@ namespace Devart.Tests
         }
 
         [Fact]
+        public void AnExpressLicenceInForceGivesTheExpressFeaturesAtStart()
+        {
+            Assert.Equal(0, Program.RunWith("001_Devart.Tests.exe", Program.NewHome(), out string output, "express"));
+            Assert.Contains("Advertisement: True", output);
+            Assert.Contains("DataExportLimitedRows: True", output);
+            Assert.Contains("SchemaComparer: False", output);
+        }
+
+        [Fact]
         public void StatusCheckRefusedByTheServerReadsValid()
         {
             Studio studio = Studio.Get();
@@ -98,6 +107,31 @@ namespace Devart.Tests
             Assert.False(licence.Licensed);
             Assert.True(licence.IsPendingActivation());
             File.Delete(file.GetFilePath());
+        }
+
+        [Fact]
+        public void ALicenceFileLoadedAfterARefusedActivationIsStoredWithItsKeyAndDoesNotLicense()
+        {
+            Studio studio = Studio.Get();
+            App.Licensing.LicenseManager2 manager = Devart.DbForge.Trial.ProductLicense.GetLicenseController();
+            string source = Path.Combine(Program.NewHome(), "loaded.lic");
+            File.WriteAllText(source, "not signed");
+            using (new RefusingServer())
+                Assert.Equal(bv.ActivationErrorCode.Unknown, manager.ActivateLicenseWatched(studio.Product, "ONLINE-KEY", CancellationToken.None).ErrorCode);
+            var store = new Licensing.Registry2.RegistryLicenseStore();
+            try
+            {
+                // As the activation dialog loads a licence file: the key of the online try is stored with it.
+                Assert.Equal(bv.ActivationErrorCode.None, manager.ActivateLicense(source, studio.Product).ErrorCode);
+                Assert.Equal("ONLINE-KEY", store.GetLicenseKey(studio.Product));
+                Assert.False(LicenseState.LicenseManager2.IsLicensed());
+            }
+            finally
+            {
+                foreach (string file in Directory.GetFiles(studio.Settings.GetLicenseFolder(), "*.lic"))
+                    File.Delete(file);
+                store.ClearLicense(studio.Product);
+            }
         }
     }
 }

@@ -16,6 +16,8 @@ namespace Devart.Tests
     {
         public static int Main(string[] args)
         {
+            if (args.Length == 1 && args[0] == "express")
+                return StartWithAnExpressLicence();
             Assembly program = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dbforgepostgresql.exe"));
             var closer = new Thread(() =>
             {
@@ -34,6 +36,30 @@ namespace Devart.Tests
             closer.Start();
             program.EntryPoint.Invoke(null, new object[] { new string[0] });
             return Environment.ExitCode;
+        }
+
+        /// <summary>
+        /// `001_Devart.Tests.exe express`: the Express licence state set behind the check (the licence store marks Express
+        /// in use and a licence file is in place), then the shell started as the launcher starts it, with a verb so that it
+        /// runs headless; prints the features the shell applied.
+        /// </summary>
+        private static int StartWithAnExpressLicence()
+        {
+            var product = new global::Product.StudioProductInfo();
+            using (var shell = new global::Shell.StudioShell(new Devart.Shell.Studio.StudioInitParameters(product)))
+            {
+                Devart.Shell.ServiceManager.RegisterService<Devart.Shell.IShell>(shell);
+                Devart.Shell.ServiceManager.RegisterParts(new[] { typeof(global::Shell.StudioShell).Assembly });
+                Devart.DbForge.Trial.ProductLicense.InitializeLicensing(product);
+                new global::Licensing.Registry2.RegistryLicenseStore().SetRegistered(product, true);
+                var file = new global::Licensing.Storage.LicenseFile(product, Devart.DbForge.Trial.ProductLicense.GetProductContext(), global::LicenseState.LicenseManager2.HardwareID);
+                Directory.CreateDirectory(file.Location);
+                File.WriteAllText(file.GetFilePath(), "licence");
+                shell.Start(new[] { "activate" });
+            }
+            foreach (string feature in new[] { "Advertisement", "DataExportLimitedRows", "SchemaComparer" })
+                Console.WriteLine(feature + ": " + Devart.Shell.ServiceManager.Features.IsAvailable(feature));
+            return 0;
         }
     }
 }

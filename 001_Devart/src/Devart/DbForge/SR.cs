@@ -8,6 +8,8 @@ namespace Devart.DbForge
     {
         internal static string ActivationActiveLicenseRequired => nameof(ActivationActiveLicenseRequired);
 
+        internal static string EditionChangedMessageBoxText => nameof(EditionChangedMessageBoxText);
+
         internal static string LicenseFilesFilter => "License files (*.lic)|*.lic|All files (*.*)|*.*";
 
         internal static string NewQueryBuilderCmdText => nameof(NewQueryBuilderCmdText);

@@ -34,6 +34,12 @@ namespace Devart.DbForge
 
         internal static string DeactivationForm_this_Text => nameof(DeactivationForm_this_Text);
 
+        internal static string EditionChangedForm_btnRestartLater_Text => nameof(EditionChangedForm_btnRestartLater_Text);
+
+        internal static string EditionChangedForm_btnRestartNow_Text => nameof(EditionChangedForm_btnRestartNow_Text);
+
+        internal static string EditionChangedForm_lbTitle_Text => nameof(EditionChangedForm_lbTitle_Text);
+
         internal static string LicenseInformation_lbInfoLine1_Text => nameof(LicenseInformation_lbInfoLine1_Text);
 
         internal static string ProductDeactivationSuccess => nameof(ProductDeactivationSuccess);

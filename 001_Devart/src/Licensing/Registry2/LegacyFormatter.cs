@@ -4,7 +4,8 @@ using System.Security.Cryptography;
 namespace Licensing.Registry2
 {
     /// <summary>
-    /// The DES cipher (8-byte key and IV) of the values the licence store keeps in the registry.
+    /// The cipher (64-bit block, 8-byte key and IV) of the values the licence store keeps in the registry. RC2, as it
+    /// takes any key: the store gives an all-zero key, which DES refuses as weak.
     /// </summary>
     internal class LegacyFormatter
     {
@@ -23,8 +24,8 @@ namespace Licensing.Registry2
 
         private byte[] Transform(byte[] data, bool encrypt)
         {
-            using (DES des = DES.Create())
-            using (ICryptoTransform transform = encrypt ? des.CreateEncryptor(key, iv) : des.CreateDecryptor(key, iv))
+            using (RC2 cipher = RC2.Create())
+            using (ICryptoTransform transform = encrypt ? cipher.CreateEncryptor(key, iv) : cipher.CreateDecryptor(key, iv))
             using (var output = new MemoryStream())
             {
                 using (var stream = new CryptoStream(output, transform, CryptoStreamMode.Write))

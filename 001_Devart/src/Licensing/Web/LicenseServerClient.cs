@@ -60,6 +60,9 @@ namespace Licensing.Web
                 catch (Exception ex)
                 {
                     var httpException = ex as HttpRequestException ?? ex.InnerException as HttpRequestException;
+                    // No connection to the server at all (refused, no such host): the server cannot be found.
+                    if (httpException?.InnerException is System.Net.Sockets.SocketException)
+                        throw ProductActivationException.Create(ActivationErrorCode.CannotFindActivationServer, httpException, productInfo);
                     if (httpException != null)
                         throw ProductActivationException.FromHttpException(httpException, productInfo);
                     throw ProductActivationException.Create(ActivationErrorCode.NetworkError, ex, productInfo);

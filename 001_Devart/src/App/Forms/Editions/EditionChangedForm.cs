@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using aj;
 using av;
 using App.Forms.Base;
 using Devart.DbForge;
@@ -11,6 +10,11 @@ namespace App.Forms.Editions
 {
     internal partial class EditionChangedForm : WaitableForm
     {
+        public EditionChangedForm()
+            : base(null)
+        {
+        }
+
         protected override void InitializeComponent(DTableLayoutPanel mainTableLayoutPanel, DTableLayoutPanel buttonsTableLayoutPanel)
         {
             base.InitializeComponent(mainTableLayoutPanel, buttonsTableLayoutPanel);

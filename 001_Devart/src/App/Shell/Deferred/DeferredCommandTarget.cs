@@ -31,7 +31,7 @@ namespace App.Shell.Deferred
 			return CommandStatus.Default;
 		}
 
-		public void RegisterCommandHandler(string commandName, string shortcutContext, CommandHandler execHandler, CommandHandler updateHandler)
+		public void RegisterCommandHandlers(string commandName, string shortcutContext, CommandHandler execHandler, CommandHandler updateHandler)
 		{
 			throw new System.NotSupportedException();
 		}
