@@ -15,7 +15,7 @@ namespace Devart.Tests
         private static readonly string Key = new string('K', 60);
 
         /// <summary>Runs the step on every tick of a WinForms timer (inside the modal loop of a dialog) until it returns true.</summary>
-        private static Timer Poll(Func<bool> step)
+        internal static Timer Poll(Func<bool> step)
         {
             var timer = new Timer { Interval = 200 };
             int ticks = 0;

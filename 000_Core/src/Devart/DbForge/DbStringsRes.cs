@@ -5,6 +5,7 @@ namespace Devart.DbForge
     {
         public static string ConnectionNotFoundCreate => "The connection '{0}' ({1}) was not found. Create it?";
         public static string SqlFileFilter => "SQL Files (*.sql)|*.sql";
+        public static string SqlPlanFilter => "Query Plan Files (*.sqlplan)|*.sqlplan";
         public static string SchemaImportFileFilter => "SQL Files and Archives (*.sql;*.zip)|*.sql;*.zip|SQL Files (*.sql)|*.sql|Zip Archives (*.zip)|*.zip";
         public static string FinishPage_Description => "The wizard has finished.";
         public static string DcompFileFilter => "Data Comparison Files (*.dcomp)|*.dcomp";

@@ -1,9 +1,12 @@
 // Stand-in for the host IDE framework (Devart.Shell): keeps the open documents; creates them through the registered
-// document creators (by factory id, else the first that serves the moniker).
+// document creators (by factory id, else the first that names the moniker's extension, else the first that serves
+// it); the file dialog filter of the creators' [DocumentFactoryFilter] texts.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 
 namespace Devart.Shell
 {
@@ -22,11 +25,29 @@ namespace Devart.Shell
                 creators.Add(creator);
         }
 
+        private static bool NamesExtension(IDocumentCreator creator, string moniker) =>
+            creator.GetType().GetCustomAttributes<DocumentFactoryExtensionAttribute>().Any(a =>
+                string.Equals(a.Extension, Path.GetExtension(moniker ?? string.Empty).TrimStart('.'), StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>The open dialog's filter: the creators' filters for opening files (by Order), then any file.</summary>
+        public string OpenFilter
+        {
+            get
+            {
+                List<DocumentFactoryFilterAttribute> filters;
+                lock (creators)
+                    filters = creators.SelectMany(c => c.GetType().GetCustomAttributes<DocumentFactoryFilterAttribute>())
+                        .Where(f => (f.Usage & FilterUsages.Open) != 0).OrderBy(f => f.Order).ToList();
+                return string.Join("|", filters.Select(f => f.Resource?.GetProperty(f.Name, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(null) as string)
+                    .Where(t => !string.IsNullOrEmpty(t)).Concat(new[] { GlossaryRes.AnyFileFilter }));
+            }
+        }
+
         public IDocument CreateDocument(string moniker, string caption, Guid factoryId, bool isNew, object data, object owner, object hierarchy)
         {
             IDocumentCreator creator;
             lock (creators)
-                creator = factoryId != Guid.Empty ? creators.FirstOrDefault(c => c.Id == factoryId) : creators.FirstOrDefault(c => c.Serves(moniker));
+                creator = factoryId != Guid.Empty ? creators.FirstOrDefault(c => c.Id == factoryId) : creators.OrderBy(c => NamesExtension(c, moniker) ? 0 : 1).FirstOrDefault(c => c.Serves(moniker));
             IDocument document = creator?.Create(moniker, caption, isNew);
             if (document != null)
                 Add(document);

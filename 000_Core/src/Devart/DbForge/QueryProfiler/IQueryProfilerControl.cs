@@ -18,5 +18,8 @@ namespace Devart.DbForge.QueryProfiler
 		void AddItem(IQueryProfilerElement element);
 
 		void EndUpdate();
+
+		/// <summary>Registers the view's commands (Print, Select All) on the document's command target.</summary>
+		void RegisterCommandHandlers(Devart.Shell.ICommandHandler target);
 	}
 }

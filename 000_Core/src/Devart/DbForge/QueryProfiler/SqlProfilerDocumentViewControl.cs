@@ -5,7 +5,7 @@ namespace Devart.DbForge.QueryProfiler
 {
 	/// <summary>
 	/// The profiler page of a SQL document: hosts the profiler control that the provider
-	/// container resolves for IQueryProfilerControl.
+	/// container resolves for IQueryProfilerControl, whose commands the document handles.
 	/// </summary>
 	public class SqlProfilerDocumentViewControl : UserControl
 	{
@@ -15,6 +15,9 @@ namespace Devart.DbForge.QueryProfiler
 		{
 			this.profilerControl = container.Resolve<IQueryProfilerControl>(container);
 			this.profilerControl.Profilable = profilable;
+			// The profiled document runs the view's Print and Select All.
+			if (profilable is ICommandHandler target)
+				this.profilerControl.RegisterCommandHandlers(target);
 			Control control = (Control)this.profilerControl;
 			control.Dock = DockStyle.Fill;
 			this.Controls.Add(control);

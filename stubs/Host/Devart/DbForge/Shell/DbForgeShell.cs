@@ -1,8 +1,9 @@
-// Stand-in for the host IDE framework (Devart.DbForge.Shell.DbForgeShell): the standalone shell. Start sets the
-// features (InitializeFeatures), loads the part assemblies beside the program and runs their registrations; a
-// command-line verb named in argv runs headless and gives the exit code; otherwise it builds the main window (menus
-// and toolbars from the registered bars and commands, tool windows, document tabs), starts the [Module] classes and,
-// on the first idle once the main window has a handle, asks the product to validate its licence.
+// Stand-in for the host IDE framework (Devart.DbForge.Shell.DbForgeShell): the standalone shell. Start has the
+// product apply its licence state (no dialog), sets the features (InitializeFeatures), loads the part assemblies
+// beside the program and runs their registrations; a command-line verb named in argv runs headless and gives the exit
+// code; otherwise it builds the main window (menus and toolbars from the registered bars and commands, tool windows,
+// document tabs), starts the [Module] classes and, on the first idle once the main window has a handle, asks the
+// product to validate its licence.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -96,12 +97,34 @@ namespace Devart.DbForge.Shell
 
         protected virtual IActivationCommands CreateActivationCommands() => null;
 
-        /// <summary>The host's own command that adds a connection (the start page invokes it): the connection service's prompt.</summary>
-        private static void RegisterHostCommands()
+        /// <summary>The host's own commands: New Connection (the start page invokes it): the connection service's prompt;
+        /// Print and Select All, which the active document handles; Export Data (feature DataExport): the provider's
+        /// export wizard.</summary>
+        private void RegisterHostCommands()
         {
             ServiceManager.Commands.AddCommand("Connection_AddConnection", "Connection", "Database", "New Connection...", null, -1);
             (ServiceManager.Commands as CommandsService)?.Target.RegisterCommandHandlers("Connection_AddConnection", "Connection",
                 (ICommand command, ref CommandStatus status, object param) => ServiceManager.GetService<IDataConnectionService>().PromptAndAddConnection(Guid.Empty, true), null);
+            ServiceManager.Commands.AddCommand("Print", "Standard", "File", "&Print...", null, -1);
+            ServiceManager.Commands.AddCommand("SelectAll", "Edit", "Edit", "Select &All", null, -1);
+            if (ServiceManager.Features.IsAvailable("DataExport"))
+            {
+                ServiceManager.Commands.AddCommand("DataExport", "Database", "Database", "Export Data...", null, -1);
+                (ServiceManager.Commands as CommandsService)?.Target.RegisterCommandHandlers("DataExport", "Database",
+                    (ICommand command, ref CommandStatus status, object param) => ExportData(), null);
+            }
+        }
+
+        /// <summary>Runs the data export wizard of the registered provider (PostgreSQL) on the connection selected in the
+        /// Database Explorer.</summary>
+        private void ExportData()
+        {
+            var wizard = ServiceManager.GetContainer(ServiceManager.Container.Resolve<IDatabaseProvider>().Id).Resolve<IWizard>("DataExportWizard");
+            IDataConnection connection = ServiceManager.TryGetService<IExplorerService>()?.CurrentConnection;
+            if (wizard is Wizards.DbForgeWizard dbWizard && connection != null)
+                dbWizard.ConnectionSupport = connection.ConnectionSupport;
+            using (var form = (Form)wizard)
+                form.ShowDialog(mainForm);
         }
 
         public void Start() => Start(Environment.GetCommandLineArgs().Skip(1).ToArray());
@@ -109,11 +132,15 @@ namespace Devart.DbForge.Shell
         public void Start(string[] args)
         {
             ServiceManager.RegisterService<IShell>(this);
+            if (ServiceManager.TryGetService<IEventsService>() == null)
+                ServiceManager.RegisterService<IEventsService>(ServiceManager.Events);
+            // The product applies its licence state first, with no dialog: the licence in force gives the edition and
+            // so the features. The product info it reads comes from the program's own registration.
+            ServiceManager.RegisterParts(new[] { GetType().Assembly });
+            (ProductInfo as ILicenseInfo)?.ValidateLicense(false);
             InitializeFeatures(ServiceManager.Features);
             IList<Assembly> assemblies = ServiceManager.LoadPartAssemblies(GetType().Assembly);
             ServiceManager.RegisterParts(assemblies);
-            if (ServiceManager.TryGetService<IEventsService>() == null)
-                ServiceManager.RegisterService<IEventsService>(ServiceManager.Events);
             // The providers and the saved connections (the registered provider is the default one).
             if (ServiceManager.TryGetService<IDatabaseProviderService>() == null)
                 ServiceManager.RegisterService<IDatabaseProviderService>(new DatabaseProviderService());
@@ -121,9 +148,7 @@ namespace Devart.DbForge.Shell
                 ServiceManager.RegisterService<IDataConnectionService>(new DataConnectionService(
                     ServiceManager.Container.IsRegistered<IDatabaseProvider>() ? ServiceManager.Container.Resolve<IDatabaseProvider>().Id : Guid.Empty));
 
-            // A verb runs headless: the product applies its licence state first, with no dialog.
-            if (CommandLineHost.FindProvider(CommandLineHost.Parse(args).Argument, assemblies) != null)
-                (ProductInfo as ILicenseInfo)?.ValidateLicense(false);
+            // A verb runs headless.
             int? exitCode = CommandLineHost.TryRun(args, assemblies);
             if (exitCode != null)
             {
@@ -198,7 +223,7 @@ namespace Devart.DbForge.Shell
         }
 
         /// <summary>The [DocumentFactory] classes (feature available) make the documents of the document service.</summary>
-        private static void AddDocumentFactories(IEnumerable<Assembly> assemblies)
+        public static void AddDocumentFactories(IEnumerable<Assembly> assemblies)
         {
             if (!(ServiceManager.Documents is DocumentService documents))
                 return;

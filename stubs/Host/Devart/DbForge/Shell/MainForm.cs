@@ -2,8 +2,9 @@
 // toolbars are built from the registered command bars and commands (update handlers run when a menu opens, invoke
 // handlers on click; the active document's command target answers first); the host's standard menus (Database, SQL)
 // take the controls the parts place on them and the handled commands of that category placed on no bar; tool windows
-// ([ToolWindow] classes, Database Explorer, Output) sit in side panes, documents in tabs; Tools > Options edits the
-// registered option groups; Help holds the product's Activate/Deactivate commands.
+// ([ToolWindow] classes, Database Explorer, Output) sit in side panes, documents in tabs; File > Open opens a file
+// through the document factories; Tools > Options shows the registered option pages and groups; Help holds the
+// product's Activate/Deactivate commands.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -137,7 +138,7 @@ namespace Devart.DbForge.Shell
             }
         }
 
-        private static string ResourceText(Type resource, string key)
+        internal static string ResourceText(Type resource, string key)
         {
             if (resource == null || string.IsNullOrEmpty(key))
                 return null;
@@ -342,9 +343,14 @@ namespace Devart.DbForge.Shell
             }
         }
 
-        /// <summary>The host's own entries: View (tool windows), Tools > Options, Help > Activate/Deactivate.</summary>
+        /// <summary>The host's own entries: File > Open and Print, Edit > Select All (Print and Select All run on the active
+        /// document), View (tool windows), Tools > Options, Help > Activate/Deactivate.</summary>
         private void AddHostItems()
         {
+            ToolStripMenuItem file = FindOrAddMenu("file", "File");
+            file.DropDownItems.Insert(0, new ToolStripMenuItem("Open...", null, (sender, e) => OpenFile()) { Name = "file.open" });
+            file.DropDownItems.Add(CommandItem(new ToolStripMenuItem(), new CommandBarControlInfo { Type = CommandBarControlType.Button, Name = "Print", Group = "Standard", Bar = file.Name }));
+            FindOrAddMenu("edit", "Edit").DropDownItems.Add(CommandItem(new ToolStripMenuItem(), new CommandBarControlInfo { Type = CommandBarControlType.Button, Name = "SelectAll", Group = "Edit", Bar = "edit" }));
             ToolStripMenuItem view = FindOrAddMenu("view", "View");
             foreach (ToolWindow window in toolWindows)
             {
@@ -366,6 +372,13 @@ namespace Devart.DbForge.Shell
             if (!menus.TryGetValue(name, out ToolStripMenuItem item))
                 menus[name] = item = AddMenu(menu.Items, name, text);
             return item;
+        }
+
+        /// <summary>File > Open: a file of the registered document factories' extensions, in a document tab.</summary>
+        public IDocumentWindow OpenFile()
+        {
+            using (var dialog = new OpenFileDialog { Filter = ((DocumentService)ServiceManager.Documents).OpenFilter })
+                return dialog.ShowDialog(this) == DialogResult.OK ? ServiceManager.UIShell.OpenEditor(dialog.FileName, null, Guid.Empty) : null;
         }
 
         /// <summary>Shows the options dialog (modal).</summary>
