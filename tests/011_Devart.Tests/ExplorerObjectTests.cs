@@ -51,4 +51,14 @@ public class ExplorerObjectTests : IClassFixture<PgFixture>
         Assert.Contains("orders_mixed_idx", Names(orders.Indexes));
         Assert.Equal(new[] { "orders_touch" }, Names(orders.Triggers));
     }
+
+    [Fact]
+    public void RoutineParametersHaveTheirNamesTypesAndModes()
+    {
+        string db = fixture.CreateDatabase("CREATE FUNCTION add(a int, INOUT b int) LANGUAGE sql AS 'SELECT a + b';");
+        var function = (PgSqlFunction)PgFixture.SchemaObjects(fixture.Connect(db), db, "public", "Function").Single();
+        var parameters = new ArrayList();
+        function.Parameters.CreateChildren(parameters, null, false, SchemaType.DataSource, null);
+        Assert.Equal(new[] { "a integer Input", "b integer InputOutput" }, parameters.OfType<PgSqlParameter>().Select(p => p.Name + " " + p.DataType + " " + p.Direction));
+    }
 }

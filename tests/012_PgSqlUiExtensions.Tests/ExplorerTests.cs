@@ -43,7 +43,8 @@ public sealed class ExplorerFixture : IDisposable
             "CREATE SEQUENCE s.seq;" +
             "CREATE DOMAIN s.dom AS int CHECK (VALUE > 0);" +
             "CREATE TYPE s.ty AS (x int, y text);" +
-            "CREATE TYPE s.en AS ENUM ('a', 'b');");
+            "CREATE TYPE s.en AS ENUM ('a', 'b');" +
+            "CREATE TABLE s.old_name (id int);");
 
         ServiceManager.Reset();
         ServiceManager.RegisterService<IMessageService>(Messages);
@@ -184,6 +185,9 @@ public class ExplorerTests : IClassFixture<ExplorerFixture>
     [Fact]
     public void CopyNameGivesTheSchemaNameAndRetrieveDataOpensTheRows()
     {
+        // The main window's tabs, as the shell registers them.
+        var mainForm = new Devart.DbForge.Shell.MainForm(new Devart.DbForge.Shell.DbForgeShell(new Devart.Shell.Studio.StudioInitParameters(null)));
+        ServiceManager.RegisterService<IWindowService>(mainForm);
         foreach (string name in new[] { "t", "v", "mv" })
         {
             var node = (IExplorerNode)fixture.Objects[name].Tag;
@@ -192,11 +196,48 @@ public class ExplorerTests : IClassFixture<ExplorerFixture>
             Assert.Equal(fullName, node.GetClipboardText());
             var document = (Devart.DbForge.SqlDocument)fixture.Explorer.RetrieveData(fixture.Objects[name]);
             Assert.Equal("SELECT * FROM " + fullName, document.Sql);
+            Assert.Same(document, document.Window.Document);
             Assert.True(SpinWait.Until(() => !document.IsExecuting && document.LastResult != null));
             Assert.Equal(2, document.LastResult.Rows.Count);
         }
         // A sequence has no data to retrieve.
         Assert.Null(fixture.Explorer.RetrieveData(fixture.Objects["seq"]));
+        mainForm.Dispose();
+    }
+
+    [Fact]
+    public void EditingAnObjectsLabelRenamesTheObject()
+    {
+        TreeNode node = fixture.Objects["old_name"];
+        fixture.Explorer.Tree.SelectedNode = node;
+        node.BeginEdit();
+        // The user types the new name into the tree's edit box and ends the edit.
+        fixture.Explorer.Tree.Controls.OfType<TextBox>().Single().Text = "new_name";
+        node.EndEdit(false);
+        Assert.Empty(fixture.Messages.Errors);
+        Assert.Equal("new_name", node.Text);
+        Assert.Equal("new_name", ((IDbObject)Node(node).NodeObject).Name);
+        Assert.Contains(fixture.Messages.Shown, q => q.Contains("old_name") && q.Contains("new_name"));
+        IDataConnectionSupport connection = ((IDbObject)Node(node).NodeObject).ConnectionSupport;
+        Assert.NotNull(connection.DescribeDatabaseObject("s.new_name", false, "Table"));
+    }
+
+    [Fact]
+    public void TheConnectionListsOnlyItsDatabaseUnlessShowAllDatabasesIsChecked()
+    {
+        IDataConnection connection = ServiceManager.GetService<IDataConnectionService>().Connections.Single();
+        using (var form = new Form())
+        {
+            var explorer = new DatabaseExplorer();
+            form.Controls.Add(explorer);
+            form.Show();
+            TreeNode connectionNode = explorer.Tree.Nodes[0];
+            Assert.Equal(new[] { fixture.Database }, ExplorerFixture.Expand(connectionNode).Cast<TreeNode>().Select(n => n.Text));
+            connection.ShowAllObjects = true;
+            explorer.Refresh(connectionNode);
+            Assert.Contains(ExplorerFixture.Env("PGDATABASE", "postgres"), ExplorerFixture.Expand(connectionNode).Cast<TreeNode>().Select(n => n.Text));
+            connection.ShowAllObjects = false;
+        }
     }
 
     [Fact]

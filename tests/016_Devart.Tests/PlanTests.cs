@@ -21,6 +21,12 @@ public class PlanTests
             var profiler = (SqlProfilerControl)document.ProfilerControl.ProfilerControl;
             Assert.Single(profiler.History);
             Assert.Empty(host.Messages.Errors);
+
+            // A statement the server refuses gives no plan; the server's message shows in the document's messages.
+            document.Sql = "SELECT * FROM no_such_table";
+            document.InvokeCommand(new Command("ExecPlanFast", "Document"), null);
+            Assert.Single(profiler.History);
+            Assert.Contains(document.Messages, m => m.Contains("\"no_such_table\" does not exist"));
         }
     }
 

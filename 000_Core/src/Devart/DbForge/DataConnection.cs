@@ -52,13 +52,18 @@ namespace Devart.DbForge
 
         public bool IsOpen => ConnectionSupport.IsOpen;
 
-        /// <summary>Opens the connection, first asking the user for what the connection string lacks.</summary>
+        /// <summary>
+        /// Opens the connection, first asking the user for what the connection string lacks; when the open fails, the
+        /// answers are dropped so that the next open asks again.
+        /// </summary>
         public void Open()
         {
             if (ConnectionSupport.IsOpen)
                 return;
+            string unprompted = null;
             if (ConnectionSupport.PromptForPassword)
             {
+                unprompted = ConnectionSupport.ConnectionString;
                 var factory = ServiceManager.GetContainer(Provider).Resolve<IDatabaseProviderObjectFactory>();
                 var dialog = factory.CreateObject("DataConnectionPromptDialog") as IDataConnectionPromptDialog;
                 if (dialog != null)
@@ -74,7 +79,15 @@ namespace Devart.DbForge
                     }
                 }
             }
-            ConnectionSupport.Open();
+            try
+            {
+                ConnectionSupport.Open();
+            }
+            catch when (unprompted != null)
+            {
+                ConnectionSupport.ConnectionString = unprompted;
+                throw;
+            }
         }
 
         public void Close()

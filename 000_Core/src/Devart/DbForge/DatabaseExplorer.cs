@@ -18,7 +18,7 @@ namespace Devart.DbForge
     /// </summary>
     public class DatabaseExplorer : UserControl, IExplorerService, IHierarchyWindow
     {
-        private readonly TreeView tree = new TreeView { Dock = DockStyle.Fill, Name = "tree", HideSelection = false, DrawMode = TreeViewDrawMode.OwnerDrawText };
+        private readonly TreeView tree = new TreeView { Dock = DockStyle.Fill, Name = "tree", HideSelection = false, LabelEdit = true, DrawMode = TreeViewDrawMode.OwnerDrawText };
         private readonly ContextMenuStrip menu = new ContextMenuStrip();
         private readonly ToolStripMenuItem copyItem = new ToolStripMenuItem("&Copy", null, null, Keys.Control | Keys.C);
         private readonly ToolStripMenuItem retrieveDataItem = new ToolStripMenuItem("&Retrieve Data");
@@ -34,6 +34,18 @@ namespace Devart.DbForge
             Controls.Add(tree);
             tree.BeforeExpand += (sender, e) => Fill(e.Node);
             tree.DrawNode += OnDrawNode;
+            // An object node's label is edited in place (F2 or a second click) to rename the object.
+            tree.BeforeLabelEdit += (sender, e) => e.CancelEdit = !((e.Node.Tag as INode)?.NodeObject is IDbObject);
+            tree.AfterLabelEdit += (sender, e) =>
+            {
+                e.CancelEdit = true;
+                RenameObject(e.Node, e.Label);
+            };
+            tree.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode == Keys.F2 && tree.SelectedNode != null)
+                    tree.SelectedNode.BeginEdit();
+            };
             tree.NodeMouseClick += (sender, e) =>
             {
                 if (e.Button == MouseButtons.Right)
@@ -183,6 +195,10 @@ namespace Devart.DbForge
                     case ConnectionNode connectionNode:
                         connection.Open();
                         connection.ConnectionSupport.CreateChildren(list, null, false, SchemaType.Server, null);
+                        // "Show all databases" unchecked: the connection's database only.
+                        string database = connection.ConnectionSupport.Database;
+                        if (!connection.ShowAllObjects && !string.IsNullOrEmpty(database))
+                            list = new ArrayList(list.OfType<IDbObject>().Where(d => d.Name == database).ToList());
                         break;
                     case FolderNode folder when folder.NodeObject is DbObjectCollection collection:
                         collection.CreateChildren(list, null, false, SchemaType.DataSource, null);
@@ -237,6 +253,27 @@ namespace Devart.DbForge
             treeNode.Nodes.Add(new TreeNode("..."));
         }
 
+        /// <summary>
+        /// Renames the node's object to the new name through the provider's <see cref="IDbObjectEditHelper"/> (it asks
+        /// first) and shows the name the object then has.
+        /// </summary>
+        public void RenameObject(TreeNode treeNode, string newName)
+        {
+            var node = treeNode?.Tag as INode;
+            IIocContainer container = (node?.NodeObject as IDbObject)?.ConnectionSupport?.Container;
+            if (container == null || string.IsNullOrEmpty(newName) || newName == node.Text || !container.IsRegistered<IDbObjectEditHelper>())
+                return;
+            try
+            {
+                container.Resolve<IDbObjectEditHelper>().RenameObject((IDbObject)node.NodeObject, newName, true, false);
+            }
+            catch (Exception e)
+            {
+                ServiceManager.Messages.ShowError(FindForm(), e.Message);
+            }
+            treeNode.Text = node.DisplayText;
+        }
+
         /// <summary>Puts the node's name on the clipboard.</summary>
         public void CopyName(TreeNode treeNode)
         {
@@ -245,7 +282,7 @@ namespace Devart.DbForge
                 Clipboard.SetText(text);
         }
 
-        /// <summary>Opens a SQL document on the node's connection and database with the node's data query, and runs it.</summary>
+        /// <summary>Opens a SQL document on the node's connection and database with the node's data query, shows it, and runs it.</summary>
         public ISqlDocument RetrieveData(TreeNode treeNode)
         {
             var node = treeNode?.Tag as IExplorerNode;
@@ -259,6 +296,7 @@ namespace Devart.DbForge
             document.ConnectionSupport = connection.ConnectionSupport;
             document.DatabaseName = dbObject?.GetDatabaseName();
             document.Sql = query;
+            (document.Window ?? ServiceManager.Windows.CreateDocumentWindow(document))?.Show();
             (document as ICommandTarget)?.InvokeCommand(ServiceManager.Commands.FindCommand("Execute", "Document") ?? new Command("Execute", "Document"), null);
             return document;
         }

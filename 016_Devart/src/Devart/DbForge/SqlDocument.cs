@@ -221,10 +221,12 @@ namespace Devart.DbForge
                     if (!string.IsNullOrEmpty(DatabaseName) && ConnectionSupport.Database != DatabaseName)
                         ConnectionSupport.ChangeDatabase(DatabaseName);
                     bool done = sqlExecutor.Execute(script);
-                    AddMessage(done ? string.Format(CultureInfo.CurrentCulture, "Query executed successfully in {0:0.000} s.", (DateTime.Now - start).TotalSeconds)
-                                    : "Query execution stopped.");
                     lock (resultSync)
-                        status = !done ? ExecutionStatus.Canceled : errors.Count > 0 ? ExecutionStatus.Error : ExecutionStatus.Success;
+                        status = errors.Count > 0 ? ExecutionStatus.Error : !done ? ExecutionStatus.Canceled : ExecutionStatus.Success;
+                    // A run that stopped on an error is an error run, not a canceled one.
+                    AddMessage(status == ExecutionStatus.Error ? "Query executed with errors."
+                               : done ? string.Format(CultureInfo.CurrentCulture, "Query executed successfully in {0:0.000} s.", (DateTime.Now - start).TotalSeconds)
+                               : "Query execution stopped.");
                 }
                 catch (Exception e)
                 {
@@ -302,7 +304,17 @@ namespace Devart.DbForge
         protected void CreateProfiler()
         {
             if (Profiler == null)
+            {
                 Profiler = Container.Resolve<IQueryProfiler>();
+                // The profiler reports the server's message and cancels: it shows in the messages as the runs' errors do.
+                Profiler.ErrorReported += (sender, e) =>
+                {
+                    AddMessage(e.Message);
+                    RefreshView();
+                    resultTabs.SelectedTab = messagesPage;
+                    viewTabs.SelectedTab = codePage;
+                };
+            }
         }
 
         /// <summary>The profiler page of the document (made on first use).</summary>

@@ -17,6 +17,15 @@ namespace Devart.DbForge.DbObjects
 
         public string DataType { get; set; }
 
+        /// <summary>Reader columns: 0 name (null or empty: unnamed), 1 formatted type, 2 mode code (null: input).</summary>
+        public override void InitializeFromReader(IDataReader reader)
+        {
+            base.InitializeFromReader(reader);
+            Name = reader.IsDBNull(0) ? string.Empty : reader.GetString(0);
+            DataType = reader.IsDBNull(1) ? null : reader.GetString(1);
+            Direction = GetDirection(reader.IsDBNull(2) ? null : System.Convert.ToString(reader.GetValue(2)));
+        }
+
         protected virtual ParameterDirection GetDirection(string direction) => ParameterDirection.Input;
     }
 }
