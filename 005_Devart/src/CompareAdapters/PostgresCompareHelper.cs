@@ -976,19 +976,12 @@ namespace CompareAdapters
 		}
 
 		/// <summary>
-		/// A NULL read as DBNull (no provider value) sorts first as the typed nulls do; the typed
+		/// A NULL (DBNull, no provider value) sorts first as the typed nulls do; the typed
 		/// comparer gets the rest.
 		/// </summary>
-		private static CompareFunction NullsFirst(CompareFunction compare)
+		private CompareFunction NullsFirst(CompareFunction compare)
 		{
-			return (row, valueIndex, dataOffset) =>
-			{
-				object source = row.Source.Values[valueIndex], target = row.Target.Values[valueIndex];
-				bool sourceNull = source == null || source is DBNull, targetNull = target == null || target is DBNull;
-				if (!sourceNull && !targetNull)
-					return compare(row, valueIndex, dataOffset);
-				return sourceNull == targetNull ? 0 : (sourceNull ? -1 : 1);
-			};
+			return (row, valueIndex, dataOffset) => CompareNulls(row.Source.Values[valueIndex], row.Target.Values[valueIndex]) ?? compare(row, valueIndex, dataOffset);
 		}
 
 		/// <summary>

@@ -71,7 +71,7 @@ namespace CryptoTransforms
           while (idle.Count > 0)
           {
             ProviderConnectionBase item = idle.Pop();
-            if (IsExpired(item) || ((key.Validate || options.ValidateConnection) && !group.GetProvider().ValidateConnection(item)) || item.State != System.Data.ConnectionState.Open)
+            if (IsExpired(item) || (key.Validate && !group.GetProvider().ValidateConnection(item)) || item.State != System.Data.ConnectionState.Open)
             {
               Drop(item);
               continue;

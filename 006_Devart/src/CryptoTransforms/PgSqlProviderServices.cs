@@ -38,7 +38,7 @@ namespace CryptoTransforms
           pgSqlConnectionStringBuilder.GetMaxPoolSize(),
           pgSqlConnectionStringBuilder.GetConnectionTimeout(),
           pgSqlConnectionStringBuilder.GetConnectionLifetime(),
-          false, true);
+          pgSqlConnectionStringBuilder.ValidateConnection, true);
       }
 
       return null;

@@ -1568,7 +1568,7 @@ namespace CryptoTransforms
         {
             // The row layout is found from the type OID (read from the catalog when not yet
             // registered); an OID that is no composite type is a conversion error.
-            PgSqlRowType rowType = PgSqlRowType.CreateRowType(TypeOid, PgSqlUtils.GetCloneIfConnectionIsBusy(Connection));
+            PgSqlRowType rowType = PgSqlRowType.J2fcXJQ4Ki(TypeOid) ?? PgSqlRowType.CreateRowType(TypeOid, PgSqlUtils.GetCloneIfConnectionIsBusy(Connection));
             if (rowType == null)
             {
                 throw new PgSqlException(ErrorMessages.GetString("CannotConvert"));

@@ -61,7 +61,7 @@ namespace Licensing.Web
                 {
                     var httpException = ex as HttpRequestException ?? ex.InnerException as HttpRequestException;
                     // No connection to the server at all (refused, no such host): the server cannot be found.
-                    if (httpException?.InnerException is System.Net.Sockets.SocketException)
+                    if (httpException?.GetBaseException() is System.Net.Sockets.SocketException)
                         throw ProductActivationException.Create(ActivationErrorCode.CannotFindActivationServer, httpException, productInfo);
                     if (httpException != null)
                         throw ProductActivationException.FromHttpException(httpException, productInfo);

@@ -38,7 +38,7 @@ namespace Devart.Shell
                 lock (creators)
                     filters = creators.SelectMany(c => c.GetType().GetCustomAttributes<DocumentFactoryFilterAttribute>())
                         .Where(f => (f.Usage & FilterUsages.Open) != 0).OrderBy(f => f.Order).ToList();
-                return string.Join("|", filters.Select(f => f.Resource?.GetProperty(f.Name, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(null) as string)
+                return string.Join("|", filters.Select(f => Devart.DbForge.Shell.MainForm.ResourceText(f.Resource, f.Name))
                     .Where(t => !string.IsNullOrEmpty(t)).Concat(new[] { GlossaryRes.AnyFileFilter }));
             }
         }

@@ -48,8 +48,9 @@ namespace Devart.Shell
             };
             var panel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.LeftToRight, Padding = new Padding(6) };
             toast.Controls.Add(panel);
+            // Mono's libgdiplus draws no 24bpp image (a PNG without alpha) on screen: the toast shows a 32bpp copy.
             if (info.Image != null)
-                panel.Controls.Add(NewItem(new PictureBox { Image = info.Image, SizeMode = PictureBoxSizeMode.AutoSize }, info));
+                panel.Controls.Add(NewItem(new PictureBox { Image = new Bitmap(info.Image), SizeMode = PictureBoxSizeMode.AutoSize }, info));
             if (info.Layout == null && !string.IsNullOrEmpty(info.Text))
                 panel.Controls.Add(NewItem(new Label { Text = info.Text, AutoSize = true, MaximumSize = new Size(320, 0) }, info));
 

@@ -41,16 +41,24 @@ namespace Devart.DbForge.Utils
             return result;
         }
 
-        /// <summary>Runs a script of several statements on a locked connection.</summary>
-        public static void ExecuteScript(IDataConnectionSupport connectionSupport, string script, string database)
+        /// <summary>Runs a script of several statements on a locked connection; in one transaction when asked, rolled back
+        /// when a statement fails.</summary>
+        public static void ExecuteScript(IDataConnectionSupport connectionSupport, string script, string database, bool inTransaction = false)
         {
             connectionSupport.Open();
             IDbConnectionExtension connection = connectionSupport.LockIDbConnection(database);
+            IDbTransaction transaction = inTransaction ? connection.BeginTransaction() : null;
             try
             {
                 IDbScript dbScript = connectionSupport.CreateScript(script);
                 dbScript.Connection = connection;
                 dbScript.Execute();
+                transaction?.Commit();
+            }
+            catch
+            {
+                transaction?.Rollback();
+                throw;
             }
             finally
             {

@@ -5,6 +5,7 @@ using System.Net;
 using System.Text;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
+using Devart.DbForge.Compare.Report;
 using Xlsx = DocumentFormat.OpenXml.Spreadsheet;
 
 namespace Devart.DbForge.Compare
@@ -42,17 +43,12 @@ namespace Devart.DbForge.Compare
             }
             List<string[]> rows = Records.Select(r => r.Value.Select(v => v?.ToString() ?? string.Empty).ToArray()).ToList();
             if (ReportType == ReportType.Csv)
-                File.WriteAllLines(FileName, rows.Select(r => string.Join(",", r.Select(CsvField))), new UTF8Encoding(false));
+                File.WriteAllLines(FileName, rows.Select(DataComparisonCsvReportRenderer<IComparisonObject>.Line), new UTF8Encoding(false));
             else if (ReportType == ReportType.Xlsx)
                 WriteWorkbook(rows);
             else
                 File.WriteAllText(FileName, "<!DOCTYPE html>\n<html>\n<head><meta charset=\"utf-8\"><title>" + WebUtility.HtmlEncode(Path.GetFileNameWithoutExtension(FileName)) + "</title></head>\n<body>\n<table>\n"
                     + string.Concat(rows.Select(r => "<tr>" + string.Concat(r.Select(v => "<td>" + WebUtility.HtmlEncode(v) + "</td>")) + "</tr>\n")) + "</table>\n</body>\n</html>\n", new UTF8Encoding(false));
-        }
-
-        private static string CsvField(string value)
-        {
-            return value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 && value.Trim() == value ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>An Office Open XML workbook with one sheet of the rows.</summary>
@@ -61,12 +57,11 @@ namespace Devart.DbForge.Compare
             using (SpreadsheetDocument document = SpreadsheetDocument.Create(FileName, SpreadsheetDocumentType.Workbook))
             {
                 WorkbookPart workbook = document.AddWorkbookPart();
+                workbook.Workbook = new Xlsx.Workbook(new Xlsx.Sheets());
                 var data = new Xlsx.SheetData();
                 foreach (string[] row in rows)
-                    data.Append(new Xlsx.Row(row.Select(v => new Xlsx.Cell { DataType = Xlsx.CellValues.InlineString, InlineString = new Xlsx.InlineString(new Xlsx.Text(v) { Space = SpaceProcessingModeValues.Preserve }) })));
-                var sheet = workbook.AddNewPart<WorksheetPart>();
-                sheet.Worksheet = new Xlsx.Worksheet(data);
-                workbook.Workbook = new Xlsx.Workbook(new Xlsx.Sheets(new Xlsx.Sheet { Id = workbook.GetIdOfPart(sheet), SheetId = 1, Name = "Summary" }));
+                    DataComparisonXlsReportRenderer.Row(data, row);
+                DataComparisonXlsReportRenderer.AddSheet(workbook, data, "Summary");
             }
         }
     }

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
-using Devart.DbForge.Data;
+using Devart.DbForge.Utils;
 using Devart.Shell;
 
 namespace Devart.DbForge.Compare
@@ -73,26 +72,8 @@ namespace Devart.DbForge.Compare
             {
                 // In one transaction unless ExecuteAsSingleTransaction (/tran) is off: a failing statement then leaves the target as it was.
                 var target = (DatabaseMetadataProvider)TargetProvider;
-                IDataConnectionSupport support = target.ConnectionSupport;
-                support.Open();
-                IDbConnectionExtension connection = support.LockIDbConnection(target.SchemaName);
-                IDbTransaction transaction = !Options.IsOptionSupported("ExecuteAsSingleTransaction") || Options.GetValue<bool>("ExecuteAsSingleTransaction") ? connection.BeginTransaction() : null;
-                try
-                {
-                    IDbScript dbScript = support.CreateScript(script);
-                    dbScript.Connection = connection;
-                    dbScript.Execute();
-                    transaction?.Commit();
-                }
-                catch
-                {
-                    transaction?.Rollback();
-                    throw;
-                }
-                finally
-                {
-                    support.UnlockIDbConnection(connection, true, false);
-                }
+                QueryHelper.ExecuteScript(target.ConnectionSupport, script, target.SchemaName,
+                    !Options.IsOptionSupported("ExecuteAsSingleTransaction") || Options.GetValue<bool>("ExecuteAsSingleTransaction"));
             }
             else
                 File.WriteAllText(Options.GetValue<string>("SynchronizationFileName"), script, new UTF8Encoding(false));

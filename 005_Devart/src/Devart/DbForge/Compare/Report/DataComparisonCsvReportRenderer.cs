@@ -29,7 +29,7 @@ namespace Devart.DbForge.Compare.Report
             return value.IndexOfAny(new[] { ',', '"', '\n', '\r' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value;
         }
 
-        private static string Line(IEnumerable<string> values) => string.Join(",", values.Select(Quote));
+        internal static string Line(IEnumerable<string> values) => string.Join(",", values.Select(Quote));
 
         public override void Render(string fileName)
         {

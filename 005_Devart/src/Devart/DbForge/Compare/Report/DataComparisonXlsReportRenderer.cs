@@ -34,7 +34,7 @@ namespace Devart.DbForge.Compare.Report
             return new Cell { DataType = CellValues.InlineString, InlineString = new InlineString(new Text(System.Convert.ToString(value, cultureInfo) ?? string.Empty) { Space = SpaceProcessingModeValues.Preserve }) };
         }
 
-        private static void Row(SheetData sheet, params object[] values)
+        internal static void Row(SheetData sheet, params object[] values)
         {
             var row = new Row();
             foreach (object value in values)
@@ -42,7 +42,7 @@ namespace Devart.DbForge.Compare.Report
             sheet.Append(row);
         }
 
-        private static void AddSheet(WorkbookPart workbook, SheetData data, string name)
+        internal static void AddSheet(WorkbookPart workbook, SheetData data, string name)
         {
             var part = workbook.AddNewPart<WorksheetPart>();
             part.Worksheet = new Worksheet(data);
