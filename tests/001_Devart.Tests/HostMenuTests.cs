@@ -128,25 +128,51 @@ namespace Devart.Tests
             return file;
         }
 
+        private static void RunScript(SqlDocument document)
+        {
+            AllControls(document).OfType<ToolStrip>().First().Items["btExecute"].PerformClick();
+            while (document.IsExecuting)
+                Application.DoEvents();
+        }
+
         [Fact]
-        public void FileOpenShowsAScriptThatRunsAndASavedPlan()
+        public void FileOpenShowsAScriptThatRunsOnTheExplorersConnectionAndASavedPlan()
         {
             string script = Path.Combine(Program.NewHome(), "a.sql");
             File.WriteAllText(script, "SELECT 42 AS answer");
             string plan = WritePlan();
             RunMainWindow(form =>
             {
+                var connections = ServiceManager.GetService<IDataConnectionService>();
+                foreach (IDataConnection connection in connections.Connections.ToList())
+                    connections.RemoveConnection(connection);
+                // With no connection, Execute asks for one (the message is closed: declined) and runs nothing.
                 var document = (SqlDocument)OpenFile(form, script);
                 Assert.Same(document, ServiceManager.Documents.ActiveDocument);
                 Assert.Equal("SELECT 42 AS answer", document.Sql);
+                bool asked = false;
+                using (ShellTests.Poll(() => asked |= Application.OpenForms.Cast<Form>().Any(IsMessage)))
                 using (ClosingMessages())
+                    RunScript(document);
+                Assert.True(asked);
+                Assert.Null(document.LastResult);
+                ServiceManager.Documents.CloseDocuments(new[] { document }, SaveOptions.DoNotSaveChanges);
+
+                Click(MenuItem(form, "CRDatabaseMenu", "Connection_AddConnection"), dialog =>
                 {
-                    document.ConnectionSupport = ServiceManager.GetService<IDataConnectionService>().CreateConnection(Guid.Empty, ConnectionString(Env("PGDATABASE", "postgres")), "h001", false, true).ConnectionSupport;
-                    Task run = document.ExecuteAsync();
-                    while (!run.IsCompleted)
-                        Application.DoEvents();
-                }
+                    Find<Control>(dialog, "cbHost").Text = Env("PGHOST", "127.0.0.1");
+                    Find<DevExpress.XtraEditors.SpinEdit>(dialog, "edPort").EditValue = int.Parse(Env("PGPORT", "5432"));
+                    Find<Control>(dialog, "cbUser").Text = Env("PGUSER", "postgres");
+                    Find<Control>(dialog, "edPassword").Text = Env("PGPASSWORD", "");
+                    Find<Control>(dialog, "cbDatabase").Text = Env("PGDATABASE", "postgres");
+                    Find<Button>(dialog, "btOk").PerformClick();
+                    return true;
+                });
+                document = (SqlDocument)OpenFile(form, script);
+                using (ClosingMessages())
+                    RunScript(document);
                 Assert.Equal(42, Convert.ToInt32(document.LastResult.Rows[0][0]));
+                connections.RemoveConnection(connections.Connections.Single());
 
                 var planDocument = (SqlDocument)OpenFile(form, plan);
                 Assert.Equal("SELECT 1", planDocument.Sql);

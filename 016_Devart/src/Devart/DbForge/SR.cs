@@ -10,5 +10,7 @@ namespace Devart.DbForge
         public static string DatabaseIsEmpty => "No database is set. The database the server connects to by default will be used.";
 
         public static string ContinueAnyWay => "Continue anyway?";
+
+        public static string ConnectionRequired => "The document has no connection. Do you want to create one?";
     }
 }

@@ -183,9 +183,16 @@ namespace Devart.DbForge
             }
         }
 
-        /// <summary>Puts the SQL text read from the stream into the editor.</summary>
+        /// <summary>Puts the SQL text read from the stream into the editor. A document without a connection takes the
+        /// active SQL document's (and its database), else the Database Explorer's current one.</summary>
         protected void LoadSqlCode(string moniker, Stream stream, int length)
         {
+            if (ConnectionSupport == null)
+            {
+                var active = ServiceManager.Documents.ActiveDocument as ISqlDocument;
+                ConnectionSupport = active?.ConnectionSupport ?? ServiceManager.TryGetService<IExplorerService>()?.CurrentConnection?.ConnectionSupport;
+                DatabaseName = active?.ConnectionSupport != null ? active.DatabaseName : null;
+            }
             Moniker = moniker;
             Name = Path.GetFileName(moniker);
             using (var reader = new StreamReader(stream, Encoding ?? FileUtils.GetFileEncoding(moniker), true))
@@ -197,6 +204,11 @@ namespace Devart.DbForge
         {
             if (IsExecuting)
                 return running;
+            // With no connection the user is asked for one first; declining runs nothing.
+            if (ConnectionSupport == null && ServiceManager.Messages.AskQuestion(this, SR.ConnectionRequired))
+                ConnectionSupport = ServiceManager.GetService<IDataConnectionService>().PromptAndAddConnection(Guid.Empty, true)?.ConnectionSupport;
+            if (ConnectionSupport == null)
+                return Task.CompletedTask;
             string script = editor.SelectionLength > 0 ? editor.SelectedText : editor.Text;
             lock (resultSync)
             {
