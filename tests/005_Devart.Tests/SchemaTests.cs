@@ -47,6 +47,8 @@ namespace Tests005
                 Db.Execute(source, Range + @"CREATE TABLE public.orders (id integer PRIMARY KEY, customer_id integer, total numeric(10,2), ticket bigint, span public.floatrange, code integer);
 CREATE TABLE public.customer (id integer PRIMARY KEY, name varchar(50) NOT NULL, city text, CONSTRAINT customer_name_check CHECK (name <> ''));
 CREATE INDEX customer_city_idx ON public.customer (city);
+CREATE VIEW public.customer_names AS SELECT id, name FROM public.customer;
+CREATE TABLE public.vip (level integer) INHERITS (public.customer);
 ALTER TABLE public.orders ADD FOREIGN KEY (customer_id) REFERENCES public.customer (id);
 CREATE SEQUENCE public.ticket_seq;
 ALTER TABLE public.orders ALTER ticket SET DEFAULT nextval('public.ticket_seq');
@@ -61,6 +63,9 @@ CREATE VIEW public.big_orders AS SELECT id, total FROM public.orders WHERE total
 CREATE FUNCTION public.order_count() RETURNS bigint LANGUAGE sql AS 'SELECT count(*) FROM public.orders';");
                 Db.Execute(target, Range + @"CREATE TABLE public.customer (id integer PRIMARY KEY, name varchar(20));
 CREATE INDEX customer_name_idx ON public.customer (name);
+CREATE VIEW public.customer_names AS SELECT id, name FROM public.customer;
+CREATE TABLE public.vip (level integer) INHERITS (public.customer);
+INSERT INTO public.customer VALUES (1, 'a'); INSERT INTO public.vip VALUES (2, 'b', 1);
 CREATE TABLE public.obsolete (id integer);
 CREATE TABLE public.old_child (id integer, parent_id integer);
 CREATE TABLE public.old_parent (id integer PRIMARY KEY);
@@ -81,6 +86,8 @@ CREATE FUNCTION public.order_count() RETURNS bigint LANGUAGE sql AS 'SELECT 0::b
                 Assert.DoesNotContain("floatrange(", output);
                 Db.RunScript(target, script);
                 Assert.Equal(1L, Db.Scalar(target, "SELECT count(*) FROM pg_indexes WHERE indexname = 'order_totals_idx'"));
+                // The table was altered in place (its rows and its child stay); the view on it was dropped and created again.
+                Assert.Equal(2L, Db.Scalar(target, "SELECT count(*) FROM public.customer_names"));
                 foreach (string format in new[] { "html", "csv", "xlsx" })
                 {
                     string report = Path.ChangeExtension(script, format);

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
+using Devart.DbForge.DbObjectModels.Controllers;
 using Devart.DbForge.Utils;
 using Devart.Shell;
 
@@ -144,10 +146,109 @@ WHERE d.objid >= 16384 AND d.refobjid >= 16384
 
         private static string Normalize(string ddl) => Regex.Replace(ddl ?? string.Empty, @"\s+", " ").Trim();
 
-        /// <summary>The script that turns the target object into the source one: drop and create again.</summary>
+        /// <summary>Whether the item is a table on both sides, which is altered in place (it keeps its rows).</summary>
+        internal static bool IsAltered(SchemaComparisonObject item) => item.ObjectType == "Table" && item.Source != null && item.Target != null;
+
+        /// <summary>
+        /// The first step of turning the target object into the source one: the drop part of a table's in-place alter,
+        /// else the target's DROP.
+        /// </summary>
         public string GetDropScript(SchemaComparisonObject item)
         {
-            return item.Target == null ? string.Empty : Container.Resolve<ISqlScriptGenerator>().Generate(new[] { item.Target }, GenerateContentType.Drop);
+            if (item.Target == null)
+                return string.Empty;
+            return IsAltered(item) ? GetAlterTableScript(item.SourceDdl, item.TargetDdl, true) : Container.Resolve<ISqlScriptGenerator>().Generate(new[] { item.Target }, GenerateContentType.Drop);
+        }
+
+        /// <summary>
+        /// The second step: the rest of a table's in-place alter, else the source's CREATE (an unchanged object, dropped
+        /// with one it depends on, from its own definition).
+        /// </summary>
+        public string GetCreateScript(SchemaComparisonObject item) =>
+            IsAltered(item) ? GetAlterTableScript(item.SourceDdl, item.TargetDdl, false) : item.Status == ComparisonStatus.Equal ? item.TargetDdl : item.SourceDdl;
+
+        private const string Identifier = @"(?:""(?:[^""]|"""")*""|[^\s"".(),;]+)";
+
+        private static readonly Regex TableHead = new Regex(@"^create (?:\w+ )?table (?:if not exists )?(?<name>(?<schema>" + Identifier + @"\.)?" + Identifier + ")", RegexOptions.IgnoreCase);
+
+        private static readonly Regex IndexHead = new Regex(@"^create (?:unique )?index (?:if not exists )?(" + Identifier + ")", RegexOptions.IgnoreCase);
+
+        /// <summary>A line of the column list: name, type, collation, NOT NULL, then the default (or a generated clause).</summary>
+        private static readonly Regex ColumnLine = new Regex(@"^(?<name>" + Identifier + @") (?<type>.+?)(?<collate> collate \S+)?(?<notnull> not null)?(?: default (?<default>.+)| generated .+)?$", RegexOptions.IgnoreCase);
+
+        private const string DropColumn = "ALTER TABLE {0}\r\n  DROP COLUMN {1}";
+
+        private const string AlterColumn = "ALTER TABLE {0}\r\n  ALTER COLUMN {1} {2}";
+
+        /// <summary>
+        /// A table's CREATE script in parts, in script order: "Column name" and "Constraint name" for the lines of its
+        /// column list, "Index name" for its indexes, and each other statement (sequences, comments) under its own text.
+        /// </summary>
+        private static List<KeyValuePair<string, string>> SplitTableScript(string ddl, out string table, out string schema)
+        {
+            var parts = new List<KeyValuePair<string, string>>();
+            table = schema = null;
+            foreach (string statement in Regex.Split((ddl ?? string.Empty).Trim(), @"(?<=;)\r?\n\s*\n"))
+            {
+                Match head = TableHead.Match(statement), index = IndexHead.Match(statement);
+                if (!head.Success)
+                {
+                    parts.Add(new KeyValuePair<string, string>(index.Success ? "Index " + index.Groups[1].Value : statement, statement));
+                    continue;
+                }
+                table = head.Groups["name"].Value;
+                schema = head.Groups["schema"].Value;
+                string[] lines = statement.Split('\n');
+                foreach (string line in lines.Skip(1).TakeWhile(l => lines[0].TrimEnd().EndsWith("(") && l.StartsWith("  ")))
+                {
+                    string part = line.Trim().TrimEnd(',');
+                    Match constraint = Regex.Match(part, "^constraint (" + Identifier + ")", RegexOptions.IgnoreCase);
+                    parts.Add(new KeyValuePair<string, string>(constraint.Success ? "Constraint " + constraint.Groups[1].Value : "Column " + ColumnLine.Match(part).Groups["name"].Value, part));
+                }
+            }
+            return parts;
+        }
+
+        /// <summary>
+        /// The in-place script that turns the target table into the source one, from the CREATE scripts of both. The
+        /// drop part drops the constraints and indexes that the source lacks or has otherwise, then the columns it lacks;
+        /// the other part adds the columns the target lacks, alters those that differ (type, NOT NULL, default), adds
+        /// the constraints and indexes dropped or missing, and runs the source's other statements that the target lacks.
+        /// </summary>
+        internal static string GetAlterTableScript(string sourceDdl, string targetDdl, bool dropPart)
+        {
+            List<KeyValuePair<string, string>> source = SplitTableScript(sourceDdl, out string table, out string schema), target = SplitTableScript(targetDdl, out _, out _);
+            var script = new StringBuilder();
+            Action<string> add = statement => script.Append(statement.TrimEnd().TrimEnd(';')).AppendLine(";").AppendLine();
+            foreach (KeyValuePair<string, string> part in dropPart ? Enumerable.Reverse(target) : source)
+            {
+                string other = (dropPart ? source : target).FirstOrDefault(p => p.Key == part.Key).Value;
+                if (Normalize(other) == Normalize(part.Value))
+                    continue;
+                string name = part.Key.Substring(part.Key.IndexOf(' ') + 1);
+                if (part.Key.StartsWith("Constraint "))
+                    add(dropPart ? string.Format(DdlScriptConstants.DropConstraint, table, name) : string.Format(DdlScriptConstants.AlterTableAdd, table, part.Value));
+                else if (part.Key.StartsWith("Index "))
+                    add(dropPart ? string.Format(DdlScriptConstants.DropIndex, schema + name) : part.Value);
+                else if (part.Key.StartsWith("Column ") && other == null)
+                    add(dropPart ? string.Format(DropColumn, table, name) : string.Format(DdlScriptConstants.AlterTableAdd, table, part.Value));
+                else if (part.Key.StartsWith("Column ") && !dropPart)
+                {
+                    Match to = ColumnLine.Match(part.Value), from = ColumnLine.Match(other);
+                    string type = to.Groups["type"].Value + to.Groups["collate"].Value, fromDefault = from.Groups["default"].Value, toDefault = to.Groups["default"].Value;
+                    if (fromDefault != toDefault && fromDefault.Length > 0)
+                        add(string.Format(AlterColumn, table, name, "DROP DEFAULT"));
+                    if (type != from.Groups["type"].Value + from.Groups["collate"].Value)
+                        add(string.Format(AlterColumn, table, name, "TYPE " + type + " USING " + name + "::" + to.Groups["type"].Value));
+                    if (to.Groups["notnull"].Success != from.Groups["notnull"].Success)
+                        add(string.Format(AlterColumn, table, name, to.Groups["notnull"].Success ? "SET NOT NULL" : "DROP NOT NULL"));
+                    if (fromDefault != toDefault && toDefault.Length > 0)
+                        add(string.Format(AlterColumn, table, name, "SET DEFAULT " + toDefault));
+                }
+                else if (!dropPart && !part.Key.StartsWith("Column "))
+                    add(part.Value);
+            }
+            return script.ToString();
         }
 
         public IEnumerable<string> ObjectLines

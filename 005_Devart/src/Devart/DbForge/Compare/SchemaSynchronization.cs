@@ -11,7 +11,9 @@ namespace Devart.DbForge.Compare
     /// <summary>
     /// Makes the target's schema match the source's: drops the objects only in the target and the different ones
     /// (dependents first), then creates the objects only in the source and the different ones again (each after what
-    /// it depends on); the script goes to the SynchronizationFileName or runs on the target.
+    /// it depends on); a table in both is altered in place instead, in two parts at those two places. The unchanged
+    /// objects that depend on a dropped one are dropped before it and created again after it. The script goes to the
+    /// SynchronizationFileName or runs on the target.
     /// </summary>
     public class SchemaSynchronization : IStorageSynchronization
     {
@@ -54,13 +56,23 @@ namespace Devart.DbForge.Compare
         public string GenerateScript()
         {
             List<SchemaComparisonObject> items = Comparison.Objects.Where(o => o.Included && o.Status != ComparisonStatus.Equal).ToList();
+            // An unchanged object (not a table) that depends in the target on one dropped or altered (a view or trigger on a
+            // column whose type changes) goes and comes back with it.
+            var dropped = new HashSet<long>(items.Where(o => o.Target != null).Select(o => o.Target.ObjectId));
+            List<SchemaComparisonObject> unchanged = Comparison.Objects.Where(o => o.Status == ComparisonStatus.Equal && o.ObjectType != "Table").ToList();
+            SchemaComparisonObject next;
+            while ((next = unchanged.FirstOrDefault(o => ((CatalogObject)o.Target).DependsOn.Any(dropped.Contains))) != null)
+            {
+                unchanged.Remove(next);
+                items.Add(next);
+                dropped.Add(next.Target.ObjectId);
+            }
             var script = new StringBuilder();
             List<SchemaComparisonObject> drops = CreationOrder(items.Where(o => o.Target != null), o => o.Target);
             drops.Reverse();
-            foreach (SchemaComparisonObject item in drops)
-                script.AppendLine(Comparison.GetDropScript(item).Trim()).AppendLine();
-            foreach (SchemaComparisonObject item in CreationOrder(items.Where(o => o.Source != null), o => o.Source))
-                script.AppendLine(item.SourceDdl.Trim()).AppendLine();
+            foreach (string text in drops.Select(Comparison.GetDropScript).Concat(CreationOrder(items.Where(o => o.Source != null), o => o.Source).Select(Comparison.GetCreateScript)))
+                if (text.Trim().Length > 0)
+                    script.AppendLine(text.Trim()).AppendLine();
             return script.ToString();
         }
 
