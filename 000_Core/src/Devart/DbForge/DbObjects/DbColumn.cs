@@ -69,7 +69,7 @@ namespace Devart.DbForge.DbObjects
         {
             string text = ValidName + " " + DataType?.GetTypeString(serverInformation);
             if (!string.IsNullOrEmpty(Collation))
-                text += " COLLATE " + Collation;
+                text += " COLLATE " + (NameConverter?.Validate(Collation, ValidateOptions.QuoteIfNeeded) ?? Collation);
             if (!Nullable)
                 text += " NOT NULL";
             if (!string.IsNullOrEmpty(DefaultValue))
