@@ -187,12 +187,14 @@ namespace Devart.DbForge
         /// active SQL document's (and its database), else the Database Explorer's current one.</summary>
         protected void LoadSqlCode(string moniker, Stream stream, int length)
         {
-            if (ConnectionSupport == null)
+            var active = ServiceManager.Documents.ActiveDocument as ISqlDocument;
+            if (ConnectionSupport == null && active?.ConnectionSupport != null)
             {
-                var active = ServiceManager.Documents.ActiveDocument as ISqlDocument;
-                ConnectionSupport = active?.ConnectionSupport ?? ServiceManager.TryGetService<IExplorerService>()?.CurrentConnection?.ConnectionSupport;
-                DatabaseName = active?.ConnectionSupport != null ? active.DatabaseName : null;
+                ConnectionSupport = active.ConnectionSupport;
+                DatabaseName = active.DatabaseName;
             }
+            else if (ConnectionSupport == null)
+                ConnectionSupport = ServiceManager.TryGetService<IExplorerService>()?.CurrentConnection?.ConnectionSupport;
             Moniker = moniker;
             Name = Path.GetFileName(moniker);
             using (var reader = new StreamReader(stream, Encoding ?? FileUtils.GetFileEncoding(moniker), true))
