@@ -44,7 +44,10 @@ namespace Tests005
             try
             {
                 const string Range = "CREATE TYPE public.floatrange AS RANGE (subtype = float8);";
-                Db.Execute(source, Range + @"CREATE TABLE public.orders (id integer PRIMARY KEY, customer_id integer, total numeric(10,2), ticket bigint, span public.floatrange, code integer);
+                // A sequence and a function that an unchanged table uses, changed in the source: altered in place.
+                const string Ledger = @"CREATE SEQUENCE public.ledger_seq{0}; CREATE FUNCTION public.bonus() RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT {1}';
+CREATE TABLE public.ledger (id integer PRIMARY KEY DEFAULT nextval('public.ledger_seq'), x integer DEFAULT public.bonus() CHECK (x < 100 + public.bonus()));";
+                Db.Execute(source, string.Format(Ledger, " INCREMENT 3", 2) + Range + @"CREATE TABLE public.orders (id integer PRIMARY KEY, customer_id integer, total numeric(10,2), ticket bigint, span public.floatrange, code integer);
 CREATE TABLE public.customer (id integer PRIMARY KEY, name varchar(50) NOT NULL, city text, CONSTRAINT customer_name_check CHECK (name <> ''));
 CREATE INDEX customer_city_idx ON public.customer (city);
 CREATE VIEW public.customer_names AS SELECT id, name FROM public.customer;
@@ -61,7 +64,8 @@ CREATE MATERIALIZED VIEW public.order_totals AS SELECT customer_id, sum(total) A
 CREATE INDEX order_totals_idx ON public.order_totals (customer_id);
 CREATE VIEW public.big_orders AS SELECT id, total FROM public.orders WHERE total > 100;
 CREATE FUNCTION public.order_count() RETURNS bigint LANGUAGE sql AS 'SELECT count(*) FROM public.orders';");
-                Db.Execute(target, Range + @"CREATE TABLE public.customer (id integer PRIMARY KEY, name varchar(20));
+                Db.Execute(target, string.Format(Ledger, "", 1) + Range + @"INSERT INTO public.ledger (x) VALUES (5);
+CREATE TABLE public.customer (id integer PRIMARY KEY, name varchar(20));
 CREATE INDEX customer_name_idx ON public.customer (name);
 CREATE VIEW public.customer_names AS SELECT id, name FROM public.customer;
 CREATE TABLE public.vip (level integer) INHERITS (public.customer);
@@ -88,6 +92,7 @@ CREATE FUNCTION public.order_count() RETURNS bigint LANGUAGE sql AS 'SELECT 0::b
                 Assert.Equal(1L, Db.Scalar(target, "SELECT count(*) FROM pg_indexes WHERE indexname = 'order_totals_idx'"));
                 // The table was altered in place (its rows and its child stay); the view on it was dropped and created again.
                 Assert.Equal(2L, Db.Scalar(target, "SELECT count(*) FROM public.customer_names"));
+                Assert.Equal(42, Db.Scalar(target, "INSERT INTO public.ledger DEFAULT VALUES RETURNING id * 10 + x"));
                 foreach (string format in new[] { "html", "csv", "xlsx" })
                 {
                     string report = Path.ChangeExtension(script, format);

@@ -146,26 +146,32 @@ WHERE d.objid >= 16384 AND d.refobjid >= 16384
 
         private static string Normalize(string ddl) => Regex.Replace(ddl ?? string.Empty, @"\s+", " ").Trim();
 
-        /// <summary>Whether the item is a table on both sides, which is altered in place (it keeps its rows).</summary>
-        internal static bool IsAltered(SchemaComparisonObject item) => item.ObjectType == "Table" && item.Source != null && item.Target != null;
+        /// <summary>
+        /// Whether the different item is altered in place: a table (it keeps its rows), a sequence (its value stays), or
+        /// a function whose parameters and result stay (replaced).
+        /// </summary>
+        internal static bool IsAltered(SchemaComparisonObject item) => item.Status == ComparisonStatus.Different
+            && (item.ObjectType == "Table" || item.ObjectType == "Sequence" || item.ObjectType == "Function" && FunctionHead.Match(item.SourceDdl).Value == FunctionHead.Match(item.TargetDdl).Value);
 
         /// <summary>
         /// The first step of turning the target object into the source one: the drop part of a table's in-place alter,
-        /// else the target's DROP.
+        /// nothing for another object altered in place, else the target's DROP.
         /// </summary>
         public string GetDropScript(SchemaComparisonObject item)
         {
-            if (item.Target == null)
+            if (item.Target == null || IsAltered(item) && item.ObjectType != "Table")
                 return string.Empty;
             return IsAltered(item) ? GetAlterTableScript(item.SourceDdl, item.TargetDdl, true) : Container.Resolve<ISqlScriptGenerator>().Generate(new[] { item.Target }, GenerateContentType.Drop);
         }
 
         /// <summary>
-        /// The second step: the rest of a table's in-place alter, else the source's CREATE (an unchanged object, dropped
-        /// with one it depends on, from its own definition).
+        /// The second step: the rest of a table's in-place alter, a sequence's ALTER, else the source's CREATE (a
+        /// function's replaces it; an unchanged object, dropped with one it depends on, from its own definition).
         /// </summary>
         public string GetCreateScript(SchemaComparisonObject item) =>
-            IsAltered(item) ? GetAlterTableScript(item.SourceDdl, item.TargetDdl, false) : item.Status == ComparisonStatus.Equal ? item.TargetDdl : item.SourceDdl;
+            !IsAltered(item) ? (item.Status == ComparisonStatus.Equal ? item.TargetDdl : item.SourceDdl)
+            : item.ObjectType == "Table" ? GetAlterTableScript(item.SourceDdl, item.TargetDdl, false)
+            : item.ObjectType == "Sequence" ? GetAlterSequenceScript(item.SourceDdl, item.TargetDdl) : item.SourceDdl;
 
         private const string Identifier = @"(?:""(?:[^""]|"""")*""|[^\s"".(),;]+)";
 
@@ -175,6 +181,11 @@ WHERE d.objid >= 16384 AND d.refobjid >= 16384
 
         /// <summary>A line of the column list: name, type, collation, NOT NULL, then the default (or a generated clause).</summary>
         private static readonly Regex ColumnLine = new Regex(@"^(?<name>" + Identifier + @") (?<type>.+?)(?<collate> collate \S+)?(?<notnull> not null)?(?: default (?<default>.+)| generated .+)?$", RegexOptions.IgnoreCase);
+
+        private static readonly Regex SequenceHead = new Regex(@"^create sequence (?:if not exists )?(?<name>(?:" + Identifier + @"\.)?" + Identifier + ")(?<options>[^;]*)", RegexOptions.IgnoreCase);
+
+        /// <summary>A function's script up to its result: CREATE OR REPLACE keeps neither other parameters nor another result.</summary>
+        private static readonly Regex FunctionHead = new Regex(@"^.*?\) returns (?:table \(.*?\n\)|[^\r\n]*)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         private const string DropColumn = "ALTER TABLE {0}\r\n  DROP COLUMN {1}";
 
@@ -249,6 +260,30 @@ WHERE d.objid >= 16384 AND d.refobjid >= 16384
                     add(part.Value);
             }
             return script.ToString();
+        }
+
+        /// <summary>
+        /// The ALTER SEQUENCE that gives the target sequence the options of the source one, from the CREATE scripts of
+        /// both: each option that differs, set to the source's value, or back to its default where the source's script
+        /// leaves it out (START's is the minimum of an ascending sequence, else the maximum). Its current value stays.
+        /// </summary>
+        internal static string GetAlterSequenceScript(string sourceDdl, string targetDdl)
+        {
+            Func<string, Dictionary<string, string>> options = ddl => Regex.Matches(SequenceHead.Match((ddl ?? string.Empty).Trim()).Groups["options"].Value, @"\b(?:(as|increment|minvalue|maxvalue|start|cache) \S+|cycle)\b", RegexOptions.IgnoreCase)
+                .Cast<Match>().ToDictionary(m => m.Value.Split(' ')[0].ToLowerInvariant(), m => m.Value);
+            Dictionary<string, string> source = options(sourceDdl), target = options(targetDdl);
+            Func<Dictionary<string, string>, string, string> option = (side, key) => side.TryGetValue(key, out string text) ? text : null;
+            bool descending = option(source, "increment")?.Contains("-") == true;
+            string bound = option(source, descending ? "maxvalue" : "minvalue");
+            var defaults = new Dictionary<string, string>
+            {
+                ["as"] = "as bigint", ["increment"] = "increment 1", ["minvalue"] = "no minvalue", ["maxvalue"] = "no maxvalue",
+                ["start"] = "start " + (bound != null ? bound.Split(' ')[1] : descending ? "-1" : "1"), ["cache"] = "cache 1", ["cycle"] = "no cycle"
+            };
+            // A bound or start left out is the default of the sequence's direction, so it is set again where the direction changes.
+            bool turned = descending != (option(target, "increment")?.Contains("-") == true);
+            List<string> changes = defaults.Keys.Where(k => option(source, k) != option(target, k) || turned && (k.EndsWith("value") || k == "start")).Select(k => option(source, k) ?? defaults[k]).ToList();
+            return changes.Count == 0 ? string.Empty : "ALTER SEQUENCE " + SequenceHead.Match(sourceDdl.Trim()).Groups["name"].Value + " " + string.Join(" ", changes) + ";";
         }
 
         public IEnumerable<string> ObjectLines

@@ -11,9 +11,10 @@ namespace Devart.DbForge.Compare
     /// <summary>
     /// Makes the target's schema match the source's: drops the objects only in the target and the different ones
     /// (dependents first), then creates the objects only in the source and the different ones again (each after what
-    /// it depends on); a table in both is altered in place instead, in two parts at those two places. The unchanged
-    /// objects that depend on a dropped one are dropped before it and created again after it. The script goes to the
-    /// SynchronizationFileName or runs on the target.
+    /// it depends on); a table in both is altered in place instead, in two parts at those two places (a sequence, and a
+    /// function whose parameters and result stay, at the second). The unchanged objects that depend on a dropped one
+    /// are dropped before it and created again after it. The script goes to the SynchronizationFileName or runs on the
+    /// target.
     /// </summary>
     public class SchemaSynchronization : IStorageSynchronization
     {
