@@ -159,9 +159,11 @@ WHERE d.objid >= 16384 AND d.refobjid >= 16384
         /// </summary>
         public string GetDropScript(SchemaComparisonObject item)
         {
-            if (item.Target == null || IsAltered(item) && item.ObjectType != "Table")
+            if (item.Target == null)
                 return string.Empty;
-            return IsAltered(item) ? GetAlterTableScript(item.SourceDdl, item.TargetDdl, true) : Container.Resolve<ISqlScriptGenerator>().Generate(new[] { item.Target }, GenerateContentType.Drop);
+            if (!IsAltered(item))
+                return Container.Resolve<ISqlScriptGenerator>().Generate(new[] { item.Target }, GenerateContentType.Drop);
+            return item.ObjectType == "Table" ? GetAlterTableScript(item.SourceDdl, item.TargetDdl, true) : string.Empty;
         }
 
         /// <summary>
@@ -269,9 +271,11 @@ WHERE d.objid >= 16384 AND d.refobjid >= 16384
         /// </summary>
         internal static string GetAlterSequenceScript(string sourceDdl, string targetDdl)
         {
-            Func<string, Dictionary<string, string>> options = ddl => Regex.Matches(SequenceHead.Match((ddl ?? string.Empty).Trim()).Groups["options"].Value, @"\b(?:(as|increment|minvalue|maxvalue|start|cache) \S+|cycle)\b", RegexOptions.IgnoreCase)
+            Func<string, Match> head = ddl => SequenceHead.Match((ddl ?? string.Empty).Trim());
+            Func<Match, Dictionary<string, string>> options = match => Regex.Matches(match.Groups["options"].Value, @"\b(?:(as|increment|minvalue|maxvalue|start|cache) \S+|cycle)\b", RegexOptions.IgnoreCase)
                 .Cast<Match>().ToDictionary(m => m.Value.Split(' ')[0].ToLowerInvariant(), m => m.Value);
-            Dictionary<string, string> source = options(sourceDdl), target = options(targetDdl);
+            Match sourceHead = head(sourceDdl);
+            Dictionary<string, string> source = options(sourceHead), target = options(head(targetDdl));
             Func<Dictionary<string, string>, string, string> option = (side, key) => side.TryGetValue(key, out string text) ? text : null;
             bool descending = option(source, "increment")?.Contains("-") == true;
             string bound = option(source, descending ? "maxvalue" : "minvalue");
@@ -283,7 +287,7 @@ WHERE d.objid >= 16384 AND d.refobjid >= 16384
             // A bound or start left out is the default of the sequence's direction, so it is set again where the direction changes.
             bool turned = descending != (option(target, "increment")?.Contains("-") == true);
             List<string> changes = defaults.Keys.Where(k => option(source, k) != option(target, k) || turned && (k.EndsWith("value") || k == "start")).Select(k => option(source, k) ?? defaults[k]).ToList();
-            return changes.Count == 0 ? string.Empty : "ALTER SEQUENCE " + SequenceHead.Match(sourceDdl.Trim()).Groups["name"].Value + " " + string.Join(" ", changes) + ";";
+            return changes.Count == 0 ? string.Empty : "ALTER SEQUENCE " + sourceHead.Groups["name"].Value + " " + string.Join(" ", changes) + ";";
         }
 
         public IEnumerable<string> ObjectLines
