@@ -156,6 +156,15 @@ namespace Devart.Tests
                     RunScript(document);
                 Assert.True(asked);
                 Assert.Null(document.LastResult);
+                // SQL > Explain Plan > Display Estimated Execution Plan asks the same, and declined shows no plan.
+                var explain = (ToolStripMenuItem)MenuItem(form, "CRSqlMenu", "ExecPlanMenu");
+                MainForm.UpdateItems(explain.DropDownItems);
+                asked = false;
+                using (ShellTests.Poll(() => asked |= Application.OpenForms.Cast<Form>().Any(IsMessage)))
+                using (ClosingMessages())
+                    explain.DropDownItems["ExecPlanFast"].PerformClick();
+                Assert.True(asked);
+                Assert.Null(document.ProfilerControl);
                 ServiceManager.Documents.CloseDocuments(new[] { document }, SaveOptions.DoNotSaveChanges);
 
                 Click(MenuItem(form, "CRDatabaseMenu", "Connection_AddConnection"), dialog =>

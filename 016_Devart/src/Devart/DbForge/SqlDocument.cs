@@ -201,15 +201,20 @@ namespace Devart.DbForge
                 editor.Text = reader.ReadToEnd();
         }
 
+        /// <summary>With no connection the user is asked for one first; false when declined (nothing is to run).</summary>
+        private bool EnsureConnection()
+        {
+            if (ConnectionSupport == null && ServiceManager.Messages.AskQuestion(this, SR.ConnectionRequired))
+                ConnectionSupport = ServiceManager.GetService<IDataConnectionService>().PromptAndAddConnection(Guid.Empty, true)?.ConnectionSupport;
+            return ConnectionSupport != null;
+        }
+
         /// <summary>Runs the document's text (the selection when there is one) on a worker thread.</summary>
         public Task ExecuteAsync()
         {
             if (IsExecuting)
                 return running;
-            // With no connection the user is asked for one first; declining runs nothing.
-            if (ConnectionSupport == null && ServiceManager.Messages.AskQuestion(this, SR.ConnectionRequired))
-                ConnectionSupport = ServiceManager.GetService<IDataConnectionService>().PromptAndAddConnection(Guid.Empty, true)?.ConnectionSupport;
-            if (ConnectionSupport == null)
+            if (!EnsureConnection())
                 return Task.CompletedTask;
             string script = editor.SelectionLength > 0 ? editor.SelectedText : editor.Text;
             lock (resultSync)
@@ -357,6 +362,8 @@ namespace Devart.DbForge
         /// <summary>Profiles the document's statement (the selection when there is one) and shows the run in the profiler page.</summary>
         protected void InvokeProfiling(IQueryProfilingParameters parameters)
         {
+            if (!EnsureConnection())
+                return;
             CreateProfiler();
             string statement = editor.SelectionLength > 0 ? editor.SelectedText : editor.Text;
             ConnectionSupport.Open();
