@@ -135,6 +135,16 @@ namespace Devart.Tests
                 Application.DoEvents();
         }
 
+        /// <summary>Whether a message showed while the action ran (each is closed: declined).</summary>
+        private static bool AsksWhile(Action action)
+        {
+            bool asked = false;
+            using (ShellTests.Poll(() => asked |= Application.OpenForms.Cast<Form>().Any(IsMessage)))
+            using (ClosingMessages())
+                action();
+            return asked;
+        }
+
         [Fact]
         public void FileOpenShowsAScriptThatRunsOnTheExplorersConnectionAndASavedPlan()
         {
@@ -150,20 +160,12 @@ namespace Devart.Tests
                 var document = (SqlDocument)OpenFile(form, script);
                 Assert.Same(document, ServiceManager.Documents.ActiveDocument);
                 Assert.Equal("SELECT 42 AS answer", document.Sql);
-                bool asked = false;
-                using (ShellTests.Poll(() => asked |= Application.OpenForms.Cast<Form>().Any(IsMessage)))
-                using (ClosingMessages())
-                    RunScript(document);
-                Assert.True(asked);
+                Assert.True(AsksWhile(() => RunScript(document)));
                 Assert.Null(document.LastResult);
                 // SQL > Explain Plan > Display Estimated Execution Plan asks the same, and declined shows no plan.
                 var explain = (ToolStripMenuItem)MenuItem(form, "CRSqlMenu", "ExecPlanMenu");
                 MainForm.UpdateItems(explain.DropDownItems);
-                asked = false;
-                using (ShellTests.Poll(() => asked |= Application.OpenForms.Cast<Form>().Any(IsMessage)))
-                using (ClosingMessages())
-                    explain.DropDownItems["ExecPlanFast"].PerformClick();
-                Assert.True(asked);
+                Assert.True(AsksWhile(explain.DropDownItems["ExecPlanFast"].PerformClick));
                 Assert.Null(document.ProfilerControl);
                 ServiceManager.Documents.CloseDocuments(new[] { document }, SaveOptions.DoNotSaveChanges);
 
