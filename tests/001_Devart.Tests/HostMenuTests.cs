@@ -81,11 +81,14 @@ namespace Devart.Tests
         /// <summary>A message box, or the message service's plain form of text and buttons.</summary>
         private static bool IsMessage(Form form) => form.GetType().Name == "MessageBoxForm" || form.GetType() == typeof(Form);
 
-        /// <summary>Closes the messages the action shows (the server version warning, the export's result) while it runs.</summary>
-        private static Timer ClosingMessages() => ShellTests.Poll(() =>
+        /// <summary>Closes the messages the action shows (the server version warning, the export's result) while it runs; each is noted as it is closed.</summary>
+        private static Timer ClosingMessages(Action noted = null) => ShellTests.Poll(() =>
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(IsMessage).ToList())
+            {
+                noted?.Invoke();
                 box.Close();
+            }
             return false;
         });
 
@@ -139,8 +142,7 @@ namespace Devart.Tests
         private static bool AsksWhile(Action action)
         {
             bool asked = false;
-            using (ShellTests.Poll(() => asked |= Application.OpenForms.Cast<Form>().Any(IsMessage)))
-            using (ClosingMessages())
+            using (ClosingMessages(() => asked = true))
                 action();
             return asked;
         }
