@@ -48,7 +48,7 @@ namespace Devart.DbForge.Splash
             // assembly changes where Logo.xaml is looked up.
             dict.Source = new Uri(string.Format(
               "/{0};component/Startup/Logo.xaml",
-              Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location)));
+              Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location)), UriKind.Relative);
 
             Resources.MergedDictionaries.Add(dict);
             // The view model's dictionary is added after Logo.xaml, so its keys win when both
