@@ -37,7 +37,7 @@ namespace Devart.DbForge.StartPage {
 			}
 		}
 
-		public static readonly DependencyProperty ImageStretchProperty = DependencyProperty.Register("ImageStretch", typeof(Stretch), typeof(ImageButton), new UIPropertyMetadata(null));
+		public static readonly DependencyProperty ImageStretchProperty = DependencyProperty.Register("ImageStretch", typeof(Stretch), typeof(ImageButton), new UIPropertyMetadata(Stretch.Uniform));
 
 		public Stretch ImageStretch {
 			get {
