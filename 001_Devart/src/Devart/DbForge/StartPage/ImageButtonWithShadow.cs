@@ -18,7 +18,7 @@ namespace Devart.DbForge.StartPage {
 			}
 		}
 
-		public static readonly DependencyProperty ImageStretchProperty = DependencyProperty.Register("ImageStretch", typeof(Stretch), typeof(ImageButtonWithShadow), new UIPropertyMetadata(null));
+		public static readonly DependencyProperty ImageStretchProperty = DependencyProperty.Register("ImageStretch", typeof(Stretch), typeof(ImageButtonWithShadow), new UIPropertyMetadata(default(Stretch)));
 
 		public Stretch ImageStretch {
 			get {
@@ -32,7 +32,7 @@ namespace Devart.DbForge.StartPage {
 		/// <summary>
 		/// The colour of the shadow around the image.
 		/// </summary>
-		public static readonly DependencyProperty ShadowColorProperty = DependencyProperty.Register("ShadowColor", typeof(Color), typeof(ImageButtonWithShadow), new UIPropertyMetadata(null));
+		public static readonly DependencyProperty ShadowColorProperty = DependencyProperty.Register("ShadowColor", typeof(Color), typeof(ImageButtonWithShadow), new UIPropertyMetadata(default(Color)));
 
 		public Color ShadowColor {
 			get {
@@ -43,7 +43,7 @@ namespace Devart.DbForge.StartPage {
 			}
 		}
 
-		public static readonly DependencyProperty ShadowBlurRadiusProperty = DependencyProperty.Register("ShadowBlurRadius", typeof(int), typeof(ImageButtonWithShadow), new UIPropertyMetadata(null));
+		public static readonly DependencyProperty ShadowBlurRadiusProperty = DependencyProperty.Register("ShadowBlurRadius", typeof(int), typeof(ImageButtonWithShadow), new UIPropertyMetadata(default(int)));
 
 		public int ShadowBlurRadius {
 			get {
