@@ -43,7 +43,7 @@ namespace Devart.DbForge.StartPage {
 			}
 		}
 
-		public static readonly DependencyProperty CheckedProperty = DependencyProperty.Register("Checked", typeof(bool), typeof(TabHeaderButton), new UIPropertyMetadata(null));
+		public static readonly DependencyProperty CheckedProperty = DependencyProperty.Register("Checked", typeof(bool), typeof(TabHeaderButton), new UIPropertyMetadata(false));
 
 		/// <summary>
 		/// Set by the owning control so that exactly one tab shows as selected. It does not select
