@@ -95,6 +95,13 @@ namespace StartPage
                 _recentFilesService = null;
             }
 
+            if (_dataConnectionService != null)
+            {
+                _dataConnectionService.ConnectionAdded -= Connections_Updated;
+                _dataConnectionService.ConnectionRemoved -= Connections_Updated;
+                _dataConnectionService.ConnectionRenamed -= Connections_Renamed;
+            }
+
             // Unsubscribes only under the same feature check used when subscribing in the
             // constructor.
             if (ServiceManager.Features.IsAvailable(StringTable.GetString(902)))
