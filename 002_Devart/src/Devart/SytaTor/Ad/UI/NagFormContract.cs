@@ -70,7 +70,8 @@ namespace Devart.SytaTor.Ad.UI
 
                 using (Stream dataStream = response.GetResponseStream())
                 {
-                    image = Image.FromStream(dataStream);
+                    using (Image downloaded = Image.FromStream(dataStream))
+                        image = new Bitmap(downloaded);
                 }
             }
             catch
