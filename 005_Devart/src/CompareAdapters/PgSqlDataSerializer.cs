@@ -53,7 +53,7 @@ namespace CompareAdapters
             data[20] = 24;
             data[21] = 48;
             data[22] = -1;
-            data[23] = 16;
+            data[23] = -1;
             data[24] = -1;
             data[25] = -1;
             data[27] = 9;
@@ -253,20 +253,17 @@ namespace CompareAdapters
         
         private unsafe static int SerializeArray(object value, byte* b, int skip, bool nullable)
         {
-            DataSerializer.SerializeString(value.ToString(), b, skip, nullable);
-            return Marshal.SizeOf(value);
+            return DataSerializer.SerializeString(value.ToString(), b, skip, nullable);
         }
         
         private unsafe static int SerializeInet(object value, byte* b, int skip, bool nullable)
         {
-            DataSerializer.SerializeString(value.ToString(), b, skip, nullable);
-            return Marshal.SizeOf(value);
+            return DataSerializer.SerializeString(value.ToString(), b, skip, nullable);
         }
         
         private unsafe static int SerializeMacAddr(object value, byte* b, int skip, bool nullable)
         {
-            DataSerializer.SerializeString(value.ToString(), b, skip, nullable);
-            return Marshal.SizeOf(value);
+            return DataSerializer.SerializeString(value.ToString(), b, skip, nullable);
         }
         
         private unsafe static int SerializeTime(object value, byte* b, int skip, bool nullable)
