@@ -439,11 +439,10 @@ namespace CompareAdapters
 			}
 			else
 			{
-				// The same range rule is used for every range type. If either bound of the source
-				// is greater, the source sorts after, even when its other bound is smaller; for
-				// example [1,10] against [2,5] gives 1. Only when both bounds are equal does
-				// inclusivity decide.
-				bool flag2 = pgSqlIntRange.LowerBound > pgSqlIntRange2.LowerBound || pgSqlIntRange.UpperBound > pgSqlIntRange2.UpperBound;
+				// The same range rule is used for every range type. Ranges are ordered by lower
+				// bound first and then by upper bound; for example [1,10] against [2,5] gives -1.
+				// Only when both bounds are equal does inclusivity decide.
+				bool flag2 = pgSqlIntRange.LowerBound > pgSqlIntRange2.LowerBound || (!(pgSqlIntRange.LowerBound < pgSqlIntRange2.LowerBound) && pgSqlIntRange.UpperBound > pgSqlIntRange2.UpperBound);
 				if (flag2)
 				{
 					result = 1;
@@ -457,9 +456,10 @@ namespace CompareAdapters
 					}
 					else
 					{
-						// With equal bounds, an inclusive lower bound or an exclusive upper bound
-						// sorts first; for example [1,5) comes before (1,5].
-						bool flag4 = (pgSqlIntRange.IsLowerBoundInclusive && !pgSqlIntRange2.IsLowerBoundInclusive) || (!pgSqlIntRange.IsUpperBoundInclusive && pgSqlIntRange2.IsUpperBoundInclusive);
+						// With equal bounds, an inclusive lower bound sorts first, and with equal
+						// lower inclusivity an exclusive upper bound sorts first; for example [1,5)
+						// comes before (1,5].
+						bool flag4 = (pgSqlIntRange.IsLowerBoundInclusive && !pgSqlIntRange2.IsLowerBoundInclusive) || (pgSqlIntRange.IsLowerBoundInclusive == pgSqlIntRange2.IsLowerBoundInclusive && !pgSqlIntRange.IsUpperBoundInclusive && pgSqlIntRange2.IsUpperBoundInclusive);
 						if (flag4)
 						{
 							result = -1;
@@ -494,7 +494,7 @@ namespace CompareAdapters
 			}
 			else
 			{
-				bool flag2 = pgSqlBigIntRange.LowerBound > pgSqlBigIntRange2.LowerBound || pgSqlBigIntRange.UpperBound > pgSqlBigIntRange2.UpperBound;
+				bool flag2 = pgSqlBigIntRange.LowerBound > pgSqlBigIntRange2.LowerBound || (!(pgSqlBigIntRange.LowerBound < pgSqlBigIntRange2.LowerBound) && pgSqlBigIntRange.UpperBound > pgSqlBigIntRange2.UpperBound);
 				if (flag2)
 				{
 					result = 1;
@@ -508,7 +508,7 @@ namespace CompareAdapters
 					}
 					else
 					{
-						bool flag4 = (pgSqlBigIntRange.IsLowerBoundInclusive && !pgSqlBigIntRange2.IsLowerBoundInclusive) || (!pgSqlBigIntRange.IsUpperBoundInclusive && pgSqlBigIntRange2.IsUpperBoundInclusive);
+						bool flag4 = (pgSqlBigIntRange.IsLowerBoundInclusive && !pgSqlBigIntRange2.IsLowerBoundInclusive) || (pgSqlBigIntRange.IsLowerBoundInclusive == pgSqlBigIntRange2.IsLowerBoundInclusive && !pgSqlBigIntRange.IsUpperBoundInclusive && pgSqlBigIntRange2.IsUpperBoundInclusive);
 						if (flag4)
 						{
 							result = -1;
@@ -543,7 +543,7 @@ namespace CompareAdapters
 			}
 			else
 			{
-				bool flag2 = pgSqlNumericRange.LowerBound > pgSqlNumericRange2.LowerBound || pgSqlNumericRange.UpperBound > pgSqlNumericRange2.UpperBound;
+				bool flag2 = pgSqlNumericRange.LowerBound > pgSqlNumericRange2.LowerBound || (!(pgSqlNumericRange.LowerBound < pgSqlNumericRange2.LowerBound) && pgSqlNumericRange.UpperBound > pgSqlNumericRange2.UpperBound);
 				if (flag2)
 				{
 					result = 1;
@@ -557,7 +557,7 @@ namespace CompareAdapters
 					}
 					else
 					{
-						bool flag4 = (pgSqlNumericRange.IsLowerBoundInclusive && !pgSqlNumericRange2.IsLowerBoundInclusive) || (!pgSqlNumericRange.IsUpperBoundInclusive && pgSqlNumericRange2.IsUpperBoundInclusive);
+						bool flag4 = (pgSqlNumericRange.IsLowerBoundInclusive && !pgSqlNumericRange2.IsLowerBoundInclusive) || (pgSqlNumericRange.IsLowerBoundInclusive == pgSqlNumericRange2.IsLowerBoundInclusive && !pgSqlNumericRange.IsUpperBoundInclusive && pgSqlNumericRange2.IsUpperBoundInclusive);
 						if (flag4)
 						{
 							result = -1;
@@ -592,7 +592,7 @@ namespace CompareAdapters
 			}
 			else
 			{
-				bool flag2 = pgSqlTimeStampRange.LowerBound > pgSqlTimeStampRange2.LowerBound || pgSqlTimeStampRange.UpperBound > pgSqlTimeStampRange2.UpperBound;
+				bool flag2 = pgSqlTimeStampRange.LowerBound > pgSqlTimeStampRange2.LowerBound || (!(pgSqlTimeStampRange.LowerBound < pgSqlTimeStampRange2.LowerBound) && pgSqlTimeStampRange.UpperBound > pgSqlTimeStampRange2.UpperBound);
 				if (flag2)
 				{
 					result = 1;
@@ -606,7 +606,7 @@ namespace CompareAdapters
 					}
 					else
 					{
-						bool flag4 = (pgSqlTimeStampRange.IsLowerBoundInclusive && !pgSqlTimeStampRange2.IsLowerBoundInclusive) || (!pgSqlTimeStampRange.IsUpperBoundInclusive && pgSqlTimeStampRange2.IsUpperBoundInclusive);
+						bool flag4 = (pgSqlTimeStampRange.IsLowerBoundInclusive && !pgSqlTimeStampRange2.IsLowerBoundInclusive) || (pgSqlTimeStampRange.IsLowerBoundInclusive == pgSqlTimeStampRange2.IsLowerBoundInclusive && !pgSqlTimeStampRange.IsUpperBoundInclusive && pgSqlTimeStampRange2.IsUpperBoundInclusive);
 						if (flag4)
 						{
 							result = -1;
@@ -641,7 +641,7 @@ namespace CompareAdapters
 			}
 			else
 			{
-				bool flag2 = pgSqlTimeStampTZRange.LowerBound > pgSqlTimeStampTZRange2.LowerBound || pgSqlTimeStampTZRange.UpperBound > pgSqlTimeStampTZRange2.UpperBound;
+				bool flag2 = pgSqlTimeStampTZRange.LowerBound > pgSqlTimeStampTZRange2.LowerBound || (!(pgSqlTimeStampTZRange.LowerBound < pgSqlTimeStampTZRange2.LowerBound) && pgSqlTimeStampTZRange.UpperBound > pgSqlTimeStampTZRange2.UpperBound);
 				if (flag2)
 				{
 					result = 1;
@@ -655,7 +655,7 @@ namespace CompareAdapters
 					}
 					else
 					{
-						bool flag4 = (pgSqlTimeStampTZRange.IsLowerBoundInclusive && !pgSqlTimeStampTZRange2.IsLowerBoundInclusive) || (!pgSqlTimeStampTZRange.IsUpperBoundInclusive && pgSqlTimeStampTZRange2.IsUpperBoundInclusive);
+						bool flag4 = (pgSqlTimeStampTZRange.IsLowerBoundInclusive && !pgSqlTimeStampTZRange2.IsLowerBoundInclusive) || (pgSqlTimeStampTZRange.IsLowerBoundInclusive == pgSqlTimeStampTZRange2.IsLowerBoundInclusive && !pgSqlTimeStampTZRange.IsUpperBoundInclusive && pgSqlTimeStampTZRange2.IsUpperBoundInclusive);
 						if (flag4)
 						{
 							result = -1;
@@ -690,7 +690,7 @@ namespace CompareAdapters
 			}
 			else
 			{
-				bool flag2 = pgSqlDateRange.LowerBound > pgSqlDateRange2.LowerBound || pgSqlDateRange.UpperBound > pgSqlDateRange2.UpperBound;
+				bool flag2 = pgSqlDateRange.LowerBound > pgSqlDateRange2.LowerBound || (!(pgSqlDateRange.LowerBound < pgSqlDateRange2.LowerBound) && pgSqlDateRange.UpperBound > pgSqlDateRange2.UpperBound);
 				if (flag2)
 				{
 					result = 1;
@@ -704,7 +704,7 @@ namespace CompareAdapters
 					}
 					else
 					{
-						bool flag4 = (pgSqlDateRange.IsLowerBoundInclusive && !pgSqlDateRange2.IsLowerBoundInclusive) || (!pgSqlDateRange.IsUpperBoundInclusive && pgSqlDateRange2.IsUpperBoundInclusive);
+						bool flag4 = (pgSqlDateRange.IsLowerBoundInclusive && !pgSqlDateRange2.IsLowerBoundInclusive) || (pgSqlDateRange.IsLowerBoundInclusive == pgSqlDateRange2.IsLowerBoundInclusive && !pgSqlDateRange.IsUpperBoundInclusive && pgSqlDateRange2.IsUpperBoundInclusive);
 						if (flag4)
 						{
 							result = -1;
