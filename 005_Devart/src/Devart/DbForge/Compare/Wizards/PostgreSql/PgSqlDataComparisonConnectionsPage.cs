@@ -58,7 +58,7 @@ namespace Devart.DbForge.Compare.Wizards.PostgreSql
       {
         // A missing connection gives a null connection support instead of an exception.
         IDataConnection conn = (IDataConnection)destination.GetProperty(DestinationProperty.DataConnection);
-        return new PgSqlDatabaseMetadataProvider((string)destination.GetProperty(DestinationProperty.Databasename),
+        return new PgSqlDatabaseMetadataProvider((string)destination.GetProperty(DestinationProperty.DatabaseName),
           (conn != null) ? conn.ConnectionSupport : null);
       }
 			return base.CreateMetadataProvider(destination);
