@@ -62,9 +62,9 @@ namespace CryptoTransforms
     {
       get
       {
-        // Created lazily and unsignaled, so no event is allocated unless a caller asks for one.
+        // Created lazily, signaled if already completed, so no event is allocated unless a caller asks for one.
         if (this.waitHandle == null)
-          this.waitHandle = new System.Threading.ManualResetEvent(false);
+          this.waitHandle = new System.Threading.ManualResetEvent(this.isCompleted);
         return (System.Threading.WaitHandle) this.waitHandle;
       }
     }
