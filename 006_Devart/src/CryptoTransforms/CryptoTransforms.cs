@@ -43,8 +43,14 @@ namespace CryptoTransforms {
         AlertSubscription subscription = new AlertSubscription(channels[i], alertHandler, errorHandler);
         // The key matches on channel name and alert handler, not the error handler, so two
         // subscriptions that differ only in error handler count as one.
-        if (!subscriptions.ContainsKey(subscription)) {
-          subscriptions.Add(subscription, null);
+        bool added = false;
+        lock (subscriptions) {
+          if (!subscriptions.ContainsKey(subscription)) {
+            subscriptions.Add(subscription, null);
+            added = true;
+          }
+        }
+        if (added) {
           Listen(subscription.GetChannelName());
         }
       }
@@ -104,6 +110,10 @@ namespace CryptoTransforms {
       // While the event is reset, the notification loop cannot start a new wait on the protocol,
       // so the LISTEN command can take the protocol lock.
       this.listenEvent.Reset();
+
+      if (this.notificationThread != null && this.connection.ProtocolVersion == ProtocolVersion.Ver30)
+        this.protocol.CanContinueFetch(false);
+
       Monitor.Enter(this.protocol);
       try {
         using (PgSqlDataReader2 reader = new PgSqlDataReader2(this.protocol, string.Format("LISTEN \"{0}\"", QuoteIdentifier(channel)), true, true)) {
