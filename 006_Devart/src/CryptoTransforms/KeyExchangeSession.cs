@@ -240,7 +240,9 @@ namespace CryptoTransforms {
                 this.generator = new MpInteger(2L);
                 this.prime = this.GetGroupPrime(this.negotiation.KeyExchange);
             }
-            byte[] array = new byte[16];
+            SshPacketWriter primeWriter = new SshPacketWriter();
+            primeWriter.Write(this.prime);
+            byte[] array = new byte[primeWriter.ToArray().Length - 6];
             this.options.GetRandom().NextBytes(array);
             this.privateExponent = new MpInteger(array);
             this.clientPublic = this.generator.ModPow(this.privateExponent, this.prime);
