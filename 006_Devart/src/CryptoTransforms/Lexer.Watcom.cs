@@ -778,7 +778,7 @@ namespace CryptoTransforms
 				if(!needRaw)
 				{
 					value = GetString();
-					if((flags & LexerOptions.DubleQuotesLexString) != 0)
+					if(value != null && (flags & LexerOptions.DubleQuotesLexString) != 0)
 						value = value.Replace(new String(quote, 2), quote.ToString());
 				}
 				else
@@ -871,10 +871,10 @@ namespace CryptoTransforms
 				}
 
 				string value = GetString();
-                if ((flags & LexerOptions.Uppercased) != 0)
+                if (value != null && (flags & LexerOptions.Uppercased) != 0)
                     value = value.ToUpper(currentCulture);
 				else
-                    if ((flags & LexerOptions.Lowercased) != 0)
+                    if (value != null && (flags & LexerOptions.Lowercased) != 0)
                     value = value.ToLower(currentCulture);
 
 				return new Token(SqlTokenKind.Identifier,
@@ -993,14 +993,14 @@ namespace CryptoTransforms
 				object val;
                 if ((flags & LexerOptions.Uppercased) != 0)
                 {
-                    word = word.ToUpper(currentCulture);
                     // Keywords are looked up by the uppercase form, so the keyword table must hold
                     // uppercase keys.
-                    val = hashLiterals[word];
+                    val = hashLiterals[word.ToUpper(CultureInfo.InvariantCulture)];
+                    word = word.ToUpper(currentCulture);
 				}
 				else
 				{
-					val = hashLiterals[word.ToUpper(currentCulture)];
+					val = hashLiterals[word.ToUpper(CultureInfo.InvariantCulture)];
 	                if ((flags & LexerOptions.Lowercased) != 0)
 	                    word = word.ToLower(currentCulture);
 				}
@@ -1047,14 +1047,17 @@ namespace CryptoTransforms
             if (ch == '\n')
                 return true;
 
-            // CR, LF and CRLF each count as one line break; for CRLF the LF is consumed and ch
-            // moves to the following char.
+            // CR, LF and CRLF each count as one line break; for CRLF the LF is consumed, the CR is
+            // kept in sb when one exists, and ch becomes the LF.
             if (ch == '\r')
             {
+                bool kept = sb != null;
                 if (Curc() == '\n')
                 {
+                    if (kept)
+                        sb.Append(ch);
                     MovePos(1);
-					ch = Curc();
+					ch = '\n';
                 }
                 return true;
             }
