@@ -31,6 +31,10 @@ namespace CryptoTransforms
             // The output is exactly inputCount bytes and no padding is added, so a final block
             // that is not a whole number of blocks throws in the override.
             byte[] outputBuffer = new byte[inputCount];
+            if (inputCount == 0)
+            {
+                return outputBuffer;
+            }
             this.TransformBlock(inputBuffer, inputOffset, inputCount, outputBuffer, 0);
             return outputBuffer;
         }
