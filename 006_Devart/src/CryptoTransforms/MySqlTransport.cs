@@ -43,8 +43,7 @@ namespace CryptoTransforms
 			CipherAlgorithm[] cipherAlgorithms = this.CreateCipherAlgorithms(this.cipherList);
 			CertificateSourceKind privateKeySourceType;
 			string privateKeyPath;
-			// Both key URLs must be non-null here, because ParseKeyUri calls StartsWith on them
-			// directly.
+			// A null key URL is passed on as a null path with the File source kind.
 			this.ParseKeyUri(this.privateKeyUrl, out privateKeySourceType, out privateKeyPath);
 			CertificateSourceKind keySourceType;
 			string keyFilePath;
@@ -162,6 +161,8 @@ namespace CryptoTransforms
 					}
 					catch
 					{
+						if (i == attempts - 1)
+							throw;
 						System.Threading.Thread.Sleep(delay);
 						continue;
 					}
@@ -231,7 +232,12 @@ namespace CryptoTransforms
 		
 		private void ParseKeyUri(string uri, out CertificateSourceKind keytype, out string keyvalue)
 		{
-			if (uri.StartsWith("file://"))
+			if (uri == null)
+			{
+				keytype = CertificateSourceKind.File;
+				keyvalue = null;
+			}
+			else if (uri.StartsWith("file://"))
 			{
 				keytype = CertificateSourceKind.File;
 				keyvalue = uri.Substring(7, uri.Length - 7);
