@@ -1039,8 +1039,8 @@ namespace CryptoTransforms
 				for (; num4 < num; num4++)
 				{
 					num5 = BitConverter.ToUInt16(reversedBytes, num4 * 2);
-					// Each group is prepended without zero-padding to 4 digits.
-					text = num5.ToString() + text;
+					// Each group is prepended, zero-padded to 4 digits except the most significant.
+					text = ((num4 == num - 1) ? num5.ToString() : num5.ToString("D4")) + text;
 				}
 				text = text.TrimEnd('0');
 				if (num3 >= text.Length)
@@ -1350,7 +1350,7 @@ namespace CryptoTransforms
 		{
 			// A 12-byte body is a timetz with a trailing zone offset. A shorter body is read as a
 			// plain time from the epoch.
-			DateTime dateTime = ((length == 12) ? LocalEpoch : Epoch);
+			DateTime dateTime = Epoch;
 			byte[] array = new byte[8];
 			Buffer.BlockCopy(buffer, offset, array, 0, 8);
 			PgSqlUtils.GetReversedBytes(array, 0, array.Length, false);
@@ -1429,8 +1429,8 @@ namespace CryptoTransforms
 
 		protected override uint ToUInt32(byte[] buffer, int offset, int length)
 		{
-			// Read in host order with no byte swap.
-			return BitConverter.ToUInt32(buffer, offset);
+			// Converted from network order to host order.
+			return (uint)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(buffer, offset));
 		}
 
 		protected override int ToInt32(byte[] buffer, int offset, int length)
