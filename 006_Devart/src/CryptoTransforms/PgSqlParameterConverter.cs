@@ -92,9 +92,8 @@ namespace CryptoTransforms
 						array[2] = pgSqlParameter.Size;
 						array[3] = pgSqlParameter.Direction;
 						array[4] = pgSqlParameter.IsNullable;
-						// Scale and precision are always saved as 0 here.
-						array[5] = (byte)0;
-						array[6] = (byte)0;
+						array[5] = (byte)pgSqlParameter.Precision;
+						array[6] = (byte)pgSqlParameter.Scale;
 						array[7] = pgSqlParameter.SourceColumn;
 						array[8] = pgSqlParameter.SourceVersion;
 						array[9] = pgSqlParameter.SourceColumnNullMapping;
@@ -130,8 +129,8 @@ namespace CryptoTransforms
 						array[2] = pgSqlParameter.Size;
 						array[3] = pgSqlParameter.Direction;
 						array[4] = pgSqlParameter.IsNullable;
-						array[5] = (byte)0;
-						array[6] = (byte)0;
+						array[5] = (byte)pgSqlParameter.Precision;
+						array[6] = (byte)pgSqlParameter.Scale;
 						array[7] = pgSqlParameter.SourceColumn;
 						array[8] = pgSqlParameter.SourceVersion;
 						array[9] = (pgSqlParameter.Direction == ParameterDirection.Output || pgSqlParameter.Direction == ParameterDirection.ReturnValue) ? null : pgSqlParameter.Value;
