@@ -142,7 +142,7 @@ namespace CryptoTransforms
 
 		public override bool IsReadOnly
 		{
-			get { return column.ReadOnly;}
+			get { return column != null && column.ReadOnly;}
 		}
 		
 		public override Type PropertyType
@@ -171,7 +171,10 @@ namespace CryptoTransforms
 				// A row from another table is handled by looking the column up again by name in
 				// that table. The result replaces the cached column, so later calls use it.
 				if (column != null && drv.Row != null && drv.Row.Table != column.Table) {
-					column = drv.Row.Table.Columns[column.ColumnName];
+					DataColumn other = drv.Row.Table.Columns[column.ColumnName];
+					if (other == null)
+						return DBNull.Value;
+					column = other;
 				}
 				return drv.GetValue(column, this);
 			}
@@ -200,6 +203,8 @@ namespace CryptoTransforms
 		{
 			get
 			{
+				if (column == null)
+					return base.Converter;
 				object[] attrs = column.DataType.GetCustomAttributes(typeof(System.ComponentModel.TypeConverterAttribute), true);
 				// The data type's own TypeConverterAttribute, including an inherited one, takes
 				// precedence over the default converter.
