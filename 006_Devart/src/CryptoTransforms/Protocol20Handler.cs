@@ -226,10 +226,10 @@ namespace CryptoTransforms
 		{
 			switch (messageType)
 			{
-				// 'I' is an empty query. The two bytes read after it are skipped, and reading goes
+				// 'I' is an empty query. The empty string sent after it is skipped, and reading goes
 				// on.
 				case 'I':
-					GetSocketConnection().ReadInt16();
+					GetSocketConnection().ReadString();
 					return false;													// Not finished
 
 				case 'P':
@@ -301,7 +301,10 @@ namespace CryptoTransforms
 				}
 
 				if (isNull)
-					GetCommand().GetRows().Add(null);
+				{
+					if (!copyOut)
+						GetCommand().GetRows().Add(null);
+				}
 				else
 				{
 					// Each value length counts its own 4 bytes. A value below 4 is treated as
