@@ -154,7 +154,10 @@ namespace CryptoTransforms
           try
           {
             if (!command.IsExtendedProtocol())
-              this.CloseStatement(command);
+            {
+              this.WriteClose(this.GetStatementName(statement));
+              this.SendSync(true);
+            }
           }
           catch (Exception)
           {
@@ -544,7 +547,7 @@ namespace CryptoTransforms
       int length = this.ReadMessageLength();
       if (this.GetCommand() == null)
       {
-        this.GetSocketConnection().ReadBytes(length);
+        this.GetSocketConnection().ReadBytes(length - 4);
       }
       else
       {
@@ -750,7 +753,7 @@ namespace CryptoTransforms
       int length = this.ReadMessageLength();
       if (this.GetCommand() == null)
       {
-        this.GetSocketConnection().ReadBytes(length);
+        this.GetSocketConnection().ReadBytes(length - 4);
       }
       else
       {
