@@ -153,18 +153,22 @@ namespace CryptoTransforms
 					do
 					{
 						// When the stream returns zero bytes without being closed, this polls with
-						// a wait that doubles each round (20, 40, 80 ms...), woken early by a
-						// completed write or by shutdown; the loop ends once data arrives, the
-						// connection closes, or close_notify has been received.
-						asyncSocketBlockingEvent.WaitOne(sleep, false);
+						// a wait that doubles each round (20, 40, 80 ms...) and starts again at
+						// 20 ms after being woken early by a completed write or by shutdown; the
+						// loop ends once data arrives, the connection closes, or close_notify has
+						// been received.
+						bool signaled = asyncSocketBlockingEvent.WaitOne(sleep, false);
 						readed = workStream.Read(buffer, offset, size);
-						sleep *= 2;
+						sleep = signaled ? 20 : sleep * 2;
 					} while (readed == 0 && (!closed && !closeNotifyReceived));
 				}
 			}
 			catch (Exception ex)
 			{
-				FailConnection(ex);
+				lock (this)
+				{
+					FailConnection(ex);
+				}
 			}
 			return readed;
 		}
@@ -206,6 +210,9 @@ namespace CryptoTransforms
 					if (readed == 0)
 					{
 						endOfRemoteStream = true;
+						if (currentAsyncReceive != null && currentAsyncReceive.AsyncResult != null &&
+							!currentAsyncReceive.AsyncResult.IsCompleted)
+							currentAsyncReceive.AsyncResult.Complete(null);
 						return;
 					}
 					
