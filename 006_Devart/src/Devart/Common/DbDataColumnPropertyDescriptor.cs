@@ -45,7 +45,7 @@ namespace Devart.Common
         {
             get
             {
-                return column.ReadOnly;
+                return column != null && column.ReadOnly;
             }
         }
         // <summary>
@@ -86,7 +86,12 @@ namespace Devart.Common
                 // with the same name in the row's table is used. That column is stored and used by
                 // later calls, including SetValue.
                 if (column != null && dv.Row != null && column.Table != dv.Row.Table)
-                    column = dv.Row.Table.Columns[column.ColumnName];
+                {
+                    DataColumn other = dv.Row.Table.Columns[column.ColumnName];
+                    if (other == null)
+                        return DBNull.Value;
+                    column = other;
+                }
 
                 return dv.GetValue(column, this);
             }
@@ -132,6 +137,8 @@ namespace Devart.Common
             {
                 // Attributes inherited from base types count, and the first one found is used. A
                 // new converter instance is created on every get.
+                if (column == null)
+                    return base.Converter;
                 var attrs = column.DataType.GetCustomAttributes(typeof(TypeConverterAttribute), true);
                 if (attrs != null && attrs.Length > 0)
                 {
@@ -170,7 +177,7 @@ namespace Devart.Common
         {
             if (Relation == null)
                 return Column.GetHashCode();
-            return Relation.GetHashCode() ^ Column.GetHashCode();
+            return Relation.GetHashCode() ^ (Column == null ? 0 : Column.GetHashCode());
         }
 
         public override string DisplayName
