@@ -39,7 +39,7 @@ namespace Devart.Common
 				return name;	
 			}
 			set {
-				if (name == null)
+				if (value == null)
 					throw new ArgumentNullException("name");
 				name = value;
 			}
