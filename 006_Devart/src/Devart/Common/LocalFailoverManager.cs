@@ -44,7 +44,7 @@ namespace Devart.Common
         this.retryMode = RetryMode.RetryAndRestore;
 
       if (usersCount <= 1)
-        return connection.DoLocalFailoverEvent(sender, cause, retryMode, e, ref reconnectAttempts, fireConnErrorEvent);
+        return connection.DoLocalFailoverEvent(sender, cause, this.retryMode == RetryMode.RetryAndRestore ? this.retryMode : retryMode, e, ref reconnectAttempts, fireConnErrorEvent);
 
       return RetryMode.RetryAndRestore;
     }
