@@ -194,7 +194,8 @@ namespace Devart.Common
 
     private void cmParent_CurrentChanged(object sender, EventArgs e)
     {
-      CheckOwnersExist();
+      if (!CheckOwnersExist())
+        return;
       UpdateEventHandlers();
     }
 
@@ -213,7 +214,7 @@ namespace Devart.Common
           break;
         case ListChangedType.ItemAdded:
         case ListChangedType.ItemChanged:
-          if (e.NewIndex == cmParent.Position)
+          if (cmParent != null && e.NewIndex == cmParent.Position)
             changed = true;
           break;
         case ListChangedType.PropertyDescriptorChanged:
