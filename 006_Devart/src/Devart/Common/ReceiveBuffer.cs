@@ -67,9 +67,12 @@ namespace Devart.Common
       {
         if (receiveBuffer.Count > 1)
         {
-          receiveBuffer.Dequeue();
-          readBuffer = (byte[])receiveBuffer.Peek();
-          readPos = 0;
+          lock (lockRW)
+          {
+            receiveBuffer.Dequeue();
+            readBuffer = (byte[])receiveBuffer.Peek();
+            readPos = 0;
+          }
         }
         else
         {
