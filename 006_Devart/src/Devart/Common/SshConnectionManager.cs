@@ -18,6 +18,7 @@ namespace Devart.Common
 					if (sshClient == null || sshClient.InstanceCount == 0)
 					{
 						sshClient = new SshClientForwarder(param);
+						sshClients[sshAddress] = sshClient;
 					}
 				}
 			}
