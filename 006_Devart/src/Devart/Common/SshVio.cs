@@ -144,6 +144,8 @@ namespace Devart.Common
 					}
 					catch
 					{
+						if (i == maxRetryCount - 1)
+							throw;
 						Thread.Sleep(retryWaitTime);
 						continue;
 					}
