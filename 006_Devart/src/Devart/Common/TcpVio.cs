@@ -81,8 +81,14 @@ namespace Devart.Common
       stream.Write(command, 0, command.Length);
 
       byte[] buf = new byte[2000];
-      // Read first 2000 bytes - if HTTP/1.X 200 is in them we should be good
-      int bytes_read = stream.Read(buf, 0, buf.Length);
+      // Read the reply up to the end of its headers (at most 2000 bytes) - if HTTP/1.X 200 is in them we should be good
+      int bytes_read = 0;
+      while (bytes_read < buf.Length && stream.Read(buf, bytes_read, 1) == 1)
+      {
+        bytes_read++;
+        if (bytes_read >= 4 && buf[bytes_read - 1] == '\n' && buf[bytes_read - 2] == '\r' && buf[bytes_read - 3] == '\n' && buf[bytes_read - 4] == '\r')
+          break;
+      }
       try
       {
         if (bytes_read == 0)
