@@ -22,6 +22,9 @@ namespace Devart.Cryptography
     {
       byte[] res = new byte[inputCount];
 
+      if (inputCount == 0)
+        return res;
+
       TransformBlock(inputBuffer, inputOffset, inputCount, res, 0);
       
       return res;
