@@ -268,6 +268,8 @@ namespace Devart.Cryptography
 		public virtual byte[] TransformFinalBlock(byte[] inputBuffer, int inputOffset, int inputCount)
 		{
 			byte[] returnValue = new byte[inputCount];
+			if (inputCount == 0)
+				return returnValue;
 			TransformBlock(inputBuffer, inputOffset, inputCount, returnValue, 0);
 			return returnValue;
 		}
