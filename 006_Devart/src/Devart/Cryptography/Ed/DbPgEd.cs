@@ -143,8 +143,8 @@ namespace Devart.Common
 
 		public static ulong GetQuadWordBE(byte[] block)
 		{
-			return (ulong)((block[0] << 24) | (block[1] << 16) | (block[2] << 8) | block[3]
-					| (block[4] << 24) | (block[5] << 16) | (block[6] << 8) | block[7]);
+			return ((ulong)(uint)((block[0] << 24) | (block[1] << 16) | (block[2] << 8) | block[3]) << 32)
+					| (uint)((block[4] << 24) | (block[5] << 16) | (block[6] << 8) | block[7]);
 		}
 
 		/// <summary>
@@ -355,6 +355,8 @@ namespace Devart.Common
 				else
 					length = System.Math.Min(chunkSize - readPos, count);
 
+				if (length <= 0)
+					throw new System.ArgumentException("There is not enough data to read.");
 				System.Buffer.BlockCopy(readBuffer, readPos, data, offset, length);
 				readPos += length;
 				offset += length;
