@@ -917,7 +917,7 @@ namespace Devart.Data.PostgreSql
                 for (int k = 0; k < ndigits; k++)
                 {
                     ushort ui2 = BitConverter.ToUInt16(bytes, k * 2);
-                    stringResult = ui2.ToString() + stringResult;
+                    stringResult = (k < ndigits - 1 ? ui2.ToString("D4") : ui2.ToString()) + stringResult;
                 }
                 stringResult = stringResult.TrimEnd('0');
                 if (dscale >= stringResult.Length)
@@ -1192,7 +1192,7 @@ namespace Devart.Data.PostgreSql
 			if (length == 12)
 			{
 				int timezone = IPAddress.HostToNetworkOrder(BitConverter.ToInt32(buffer, 8 + offset));
-				return new DateTimeOffset(result, new TimeSpan(0, 0, -1 * timezone));
+				return new DateTimeOffset(DateTime.SpecifyKind(result, DateTimeKind.Unspecified), new TimeSpan(0, 0, -1 * timezone));
 			}
 			else
 				return new DateTimeOffset(result);
@@ -1220,7 +1220,7 @@ namespace Devart.Data.PostgreSql
 
         protected override UInt32 ToUInt32(byte[] buffer, int offset, int length)
         {
-            return BitConverter.ToUInt32(buffer, offset);
+            return (UInt32)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(buffer, offset));
         }
 
         protected override Int32 ToInt32(byte[] buffer, int offset, int length)
