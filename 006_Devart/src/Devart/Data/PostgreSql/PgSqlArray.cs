@@ -251,8 +251,9 @@ namespace Devart.Data.PostgreSql
 
     public override int GetHashCode()
     {
-      // XOR of the rank, the type, the bounds and the non-null elements. It reads elements without
-      // a null check, so it cannot be used on Null.
+      // XOR of the rank, the type, the bounds and the non-null elements. Null hashes to zero.
+      if (IsNull)
+        return 0;
       int res = Rank ^ PgSqlType.GetHashCode();
       for (int i = 0; i < Rank; i++)
         res = res ^ dimensions[i] ^ lowerBounds[i];
@@ -725,8 +726,22 @@ namespace Devart.Data.PostgreSql
           value = value.Substring(1, value.Length - 2);
         else if (value.Length > 3 && value[0] == '\\' && value[1] == '"' && value[value.Length - 2] == '\\' && value[value.Length - 1] == '"')
           value = value.Substring(2, value.Length - 4);
+        if (CanContainsComma(type))
+          value = Unescape(value);
       }
       return value;
+    }
+
+    private static string Unescape(string value)
+    {
+      StringBuilder sb = new StringBuilder(value.Length);
+      for (int i = 0; i < value.Length; i++)
+      {
+        if (value[i] == '\\' && i + 1 < value.Length)
+          i++;
+        sb.Append(value[i]);
+      }
+      return sb.ToString();
     }
 
     private static string EscapeIfNeed(string value, PgSqlType type)
@@ -906,7 +921,7 @@ namespace Devart.Data.PostgreSql
       {
         // The enumerator walks only the first dimension. For rank above 1, each Current value is a
         // sub-array.
-        if (position < array.GetLength(1))
+        if (array.Rank > 0 && position < array.GetLength(1))
         {
           position++;
           return true;
