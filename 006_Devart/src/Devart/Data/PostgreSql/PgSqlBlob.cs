@@ -14,7 +14,7 @@ namespace Devart.Data.PostgreSql
     
     public PgSqlBlob()
     {
-      // The buffer grows as bytes are written; Value and ToString return GetBuffer, which can hold
+      // The buffer grows as bytes are written; ToString reads GetBuffer, which can hold
       // unused capacity past Length.
       data = new MemoryStream();
     }
@@ -137,16 +137,13 @@ namespace Devart.Data.PostgreSql
     }
 
     /// <summary>
-    /// Gives the backing array directly with no copy, and an empty array for a null blob; changes
-    /// to it show up in the blob.
+    /// Gives a copy of the bytes up to Length, and an empty array for a null blob.
     /// </summary>
     internal byte[] GetRawBuffer()
     {
       if (mIsNull || (data == null))
         return new byte[0];
-      // GetBuffer can be longer than Length when the stream grew by doubling, so trailing bytes
-      // may be unused capacity.
-      return data.GetBuffer();
+      return data.ToArray();
     }
 
     public byte[] Value
@@ -155,9 +152,9 @@ namespace Devart.Data.PostgreSql
       {
         if (mIsNull || (data == null))
           return null;
-        // This is the live internal buffer, possibly longer than Length, and null for a null blob
+        // This is a copy of the bytes up to Length, and null for a null blob
         // rather than an empty array.
-        return data.GetBuffer();
+        return data.ToArray();
       }
     }
 
@@ -232,9 +229,8 @@ namespace Devart.Data.PostgreSql
       if (mIsNull || (data == null))
         return "";
       byte[] arr = data.GetBuffer();
-      // Decodes the whole buffer, including any spare capacity past Length, so the string can end
-      // in padding characters.
-      return CryptoTransforms.EncodingProvider.GetEncoding().GetString(arr, 0, arr.Length);
+      // Decodes only the bytes up to Length, not the spare capacity past it.
+      return CryptoTransforms.EncodingProvider.GetEncoding().GetString(arr, 0, (int)data.Length);
     }
 
     public override bool Equals(object obj)
@@ -242,7 +238,7 @@ namespace Devart.Data.PostgreSql
       // Uses the == operator; PgSqlBlob declares no operator here, so this compares references.
       if (obj is PgSqlBlob)
         return (obj as PgSqlBlob) == this;
-      else return obj.Equals(DBNull.Value) && this.IsNull;
+      else return obj != null && obj.Equals(DBNull.Value) && this.IsNull;
     }
 
     public override int GetHashCode()
@@ -277,7 +273,7 @@ namespace Devart.Data.PostgreSql
       if (!String.IsNullOrEmpty(s))
       {
           byte[] bytes = Convert.FromBase64String(s);
-          // publiclyVisible is true so GetBuffer, used by Value, works on this stream; without it
+          // publiclyVisible is true so GetBuffer, used by ToString, works on this stream; without it
           // GetBuffer throws.
           data = new MemoryStream(bytes, 0, bytes.Length, true, true);
         mIsNull = false;
