@@ -14,7 +14,7 @@ namespace Devart.Data.PostgreSql
 {
   /// <summary>
   /// Converts column values sent by the server in text form into .NET and provider types. Instances
-  /// are cached per type OID and protocol/encoding group and reused across connections, so per-call
+  /// are cached per type OID, protocol/encoding group and connection settings, so per-call
   /// state must not be kept in fields.
   /// </summary>
   internal class PgSqlBufferConverter : DbBufferConverter
@@ -42,32 +42,43 @@ namespace Devart.Data.PostgreSql
       if (fieldType == 0)
         throw new PgSqlException("FieldType == 0");
       bool utf8 = encoding == Encoding.UTF8;
-      // The cache key packs protocol and encoding flags above the type OID, e.g. OID 1700 over the
-      // text protocol with UTF-8 gives key 51700. Text-protocol keys ignore integerDateTimes
-      // because only the binary converter depends on it. The packing assumes OIDs stay below
-      // 10000, or keys from different groups could collide.
+      // The cache key packs protocol and encoding flags above the 32-bit type OID, together with
+      // the bytea output, date-time offset and Redshift settings. Text-protocol keys ignore
+      // integerDateTimes because only the binary converter depends on it.
       int add = isTextProtocol ? utf8 ? 50000 : 40000 : utf8 ? integerDateTimes ? 30000 : 20000 : integerDateTimes ? 10000 : 0;
+      long key = ((long)add << 32) | (uint)typeOid;
+      if (hexByteaOutput)
+        key |= 1L << 48;
+      if (allowDateTimeOffset)
+        key |= 1L << 49;
+      if (isRedshift)
+        key |= 1L << 50;
       lock (converters)
       {
         PgSqlBufferConverter converter = null;
         // The cache lookup and insert sit under one lock, so two threads asking for the same key
         // never both add it. A second Add on the same key would throw.
-        converter = (PgSqlBufferConverter)converters[typeOid + add];
+        converter = (PgSqlBufferConverter)converters[key];
         if (converter == null)
         {
           if (isTextProtocol)
             converter = new PgSqlBufferConverter(connection, fieldType, typeOid, isTextProtocol, encoding, hexByteaOutput, allowDateTimeOffset, isRedshift);
           else
             converter = new PgSqlBinaryBufferConverter(connection, fieldType, typeOid, encoding, integerDateTimes, hexByteaOutput, allowDateTimeOffset, isRedshift);
-          converters.Add(typeOid + add, converter);
+          converters.Add(key, converter);
         }
         else
         {
-          // A cached converter is shared by every caller with the same key, so only connection and
-          // isRedshift are refreshed here. fieldType, hexByteaOutput and allowDateTimeOffset stay
-          // as they were on first creation.
-          converter.connection = connection;
-          converter.isRedshift = isRedshift;
+          // A cached converter is never changed after creation. A caller on another connection
+          // gets a new converter, which then replaces the cached one.
+          if (converter.connection != connection)
+          {
+            if (isTextProtocol)
+              converter = new PgSqlBufferConverter(connection, fieldType, typeOid, isTextProtocol, encoding, hexByteaOutput, allowDateTimeOffset, isRedshift);
+            else
+              converter = new PgSqlBinaryBufferConverter(connection, fieldType, typeOid, encoding, integerDateTimes, hexByteaOutput, allowDateTimeOffset, isRedshift);
+            converters[key] = converter;
+          }
         }
         return converter;
       }
@@ -1250,14 +1261,14 @@ namespace Devart.Data.PostgreSql
     /// <summary>
     /// Money is parsed by keeping digits only and treating the last two as cents, e.g. "-$1,234.56"
     /// gives -1234.56. A value with other than two fraction digits, or with a currency symbol other
-    /// than '$', is mis-scaled or misread. The accumulator is an int, so amounts beyond about 21
-    /// million overflow.
+    /// than '$', is mis-scaled or misread. The accumulator is a long, matching the server's 64-bit
+    /// money range.
     /// </summary>
     protected virtual decimal ToMoney(byte[] bytes, int offset, int length)
     {
       string value = ToString(bytes, offset, length);
       bool isNegative = false;
-      int intValue = 0;
+      long intValue = 0;
       foreach (char c in value.ToCharArray())
       {
         if (c == '-')
