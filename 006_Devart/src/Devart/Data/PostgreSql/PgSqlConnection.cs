@@ -355,7 +355,7 @@ namespace Devart.Data.PostgreSql {
         /// <summary>Pings server.</summary>
         /// <returns>True, if connection established and alive; otherwise, false.</returns>
         public bool Ping() {
-            ConnectionContext connection = this.GetOpenSession();
+            ConnectionContext connection = (this.IEWLuXopxY() as ConnectionContext);
             return ((connection != null) && connection.T5axEmBSOt());
         }
         
@@ -717,13 +717,13 @@ namespace Devart.Data.PostgreSql {
         }
         
         internal void SetAutoCommit(bool value) {
-            // ApplyAutoCommit runs before the field changes, so it acts on the current value and
-            // not on the new one. It runs only while the connection is open. When the connection
-            // is closed, only the flag is stored.
+            // ApplyAutoCommit runs after the field changes, so it acts on the new value. It runs
+            // only while the connection is open. When the connection is closed, only the flag is
+            // stored.
             if ((this.autoCommit != value)) {
+                this.autoCommit = value;
                 if ((base.State == ConnectionState.Open))
                     this.ApplyAutoCommit();
-                this.autoCommit = value;
             }
         }
         
