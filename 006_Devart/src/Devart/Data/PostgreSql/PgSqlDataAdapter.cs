@@ -152,10 +152,10 @@ using System.Data.Common;
 
       // When the last fill found an OID column in this table, the OID reported by the command is
       // stored in the row. AcceptChanges then keeps that write from showing up as a new pending
-      // change. This step runs for every statement type except deletes, even when no event args of
+      // change. This step runs only for inserts that succeeded, even when no event args of
       // this type were raised.
       DataRow dataRow = value.Row;
-      if (dataRow != null && dataRow.RowState != DataRowState.Deleted && dataRow.Table.Columns.IndexOf(oidColumn) >= 0) {
+      if (dataRow != null && value.StatementType == StatementType.Insert && value.Errors == null && dataRow.RowState != DataRowState.Deleted && dataRow.Table.Columns.IndexOf(oidColumn) >= 0) {
         dataRow[oidColumn] = ((PgSqlCommand)value.Command).InsertOid;
         dataRow.AcceptChanges();
       }
@@ -241,7 +241,7 @@ using System.Data.Common;
       string oidColumnName = FindOidColumnName((PgSqlDataReader)dataReader, this.DefaultSourceTableName);
       int res = FillDataTableInternal(table, dataReader);
       if (oidColumnName != null) {
-        if (table.TableName == null || (this.TableMappings != null && this.TableMappings.Count != 0 && this.TableMappings.Contains(table.TableName))) { 
+        if (table.TableName == null || (this.TableMappings != null && this.TableMappings.Count != 0 && this.TableMappings.IndexOfDataSetTable(table.TableName) >= 0)) { 
           DataTableMapping tableMapping = this.TableMappings.GetByDataSetTable(table.TableName);
           if (tableMapping.ColumnMappings.Contains(oidColumnName)) {
             oidColumn = table.Columns[tableMapping.ColumnMappings[oidColumnName].DataSetColumn];
@@ -304,7 +304,7 @@ using System.Data.Common;
       try {
         for (int i = 0; i < dataTable.Columns.Count; i++) {
           DataColumn dataColumn = dataTable.Columns[i];
-          // Only the first top-level composite column is expanded, because of the break. Dotted
+          // Each top-level composite column is expanded. Dotted
           // names are sub-columns and are skipped. A PgSqlDataTable with splitting off gets no
           // expansion.
           if (rowTypeIndexTable[dataColumn.ColumnName] != null && dataColumn.ColumnName.IndexOf('.') < 0) {
@@ -313,7 +313,7 @@ using System.Data.Common;
               PgSqlRowType rowType = (PgSqlRowType)rowTypeIndexTable[columnName];
               SplitRowColumns(columnName + ".", dataColumn, dataTable, rowType.Attributes, splitObjects);
             }
-            break;
+            continue;
           }
         }
       } finally {
@@ -385,6 +385,9 @@ using System.Data.Common;
         int existingIndex = dataTable.Columns.IndexOf(columnName);
         if (existingIndex >= 0) {
           columnExists = true;
+          if (dbType == PgSqlType.Row) {
+            rowTypeIndexTable[columnName] = dataReader.GetPgSqlRowType(k);
+          }
           if (columnIndexTable != null) {
             columnIndexTable[k] = existingIndex;
           }
@@ -438,12 +441,16 @@ using System.Data.Common;
         if (attribute.RowType == null || attribute.dbType == PgSqlType.Row) {
           foreach (DataRow dataRow in dataTable.Rows) {
             if (dataRow[rowColumn] != DBNull.Value) {
+              bool wasUnchanged = dataRow.RowState == DataRowState.Unchanged;
               PgSqlRow row = (PgSqlRow)dataRow[rowColumn];
               if (!this.ReturnProviderSpecificTypes) {
                 dataRow[attributeColumn] = row[attribute];
               }
               else {
                 dataRow[attributeColumn] = row.GetPgSqlValue(attribute);
+              }
+              if (wasUnchanged) {
+                dataRow.AcceptChanges();
               }
             }
           }
@@ -455,7 +462,11 @@ using System.Data.Common;
       if (splitObjects) {
         foreach (DataRow dataRow2 in dataTable.Rows) {
           if (dataRow2[rowColumn] != DBNull.Value) {
+            bool wasUnchanged2 = dataRow2.RowState == DataRowState.Unchanged;
             dataRow2[rowColumn] = DBNull.Value;
+            if (wasUnchanged2) {
+              dataRow2.AcceptChanges();
+            }
           }
         }
       }
