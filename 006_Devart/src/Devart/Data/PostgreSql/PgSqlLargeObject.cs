@@ -215,6 +215,8 @@ namespace Devart.Data.PostgreSql {
         if (FCached) {
           CheckInitCachedStream();
           result = FStream.ReadByte();
+          if (result >= 0)
+            FPosition++;
         } else {
           byte[] b = new byte[1];
           int readed = ReadStreamData(b, 0, 1);
