@@ -622,7 +622,7 @@ namespace Devart.Data.PostgreSql
             JOIN pg_namespace n ON n.oid=tab.relnamespace
             LEFT JOIN pg_depend dep ON (dep.classid = tab.tableoid AND dep.objid = tab.oid AND dep.refobjsubid = '0')
             LEFT OUTER JOIN pg_constraint con ON (con.tableoid = dep.refclassid AND con.oid = dep.refobjid)
-            LEFT OUTER JOIN pg_description des ON des.objoid=tab.oid
+            LEFT OUTER JOIN pg_description des ON (des.objoid=cls.oid AND des.objsubid = 0)
             LEFT OUTER JOIN pg_description desp ON (desp.objoid=con.oid AND desp.objsubid = 0)
           WHERE conname IS NULL
             AND cls.oid::varchar like {3}
@@ -758,12 +758,12 @@ namespace Devart.Data.PostgreSql
         LEFT OUTER JOIN pg_operator op on op.oid=aggsortop
         LEFT OUTER JOIN pg_description des ON des.objoid=aggfnoid::oid
         WHERE
-          TYPNS.nspname like {0}
+          TYPNS.nspname like {2}
           AND NOT TYPNS.nspname LIKE " + PgSqlUtils.FormatObjectNameLikePattern("pg_temp_%%", connection) + @"
           AND NOT TYPNS.nspname like " + PgSqlUtils.FormatObjectNameLikePattern("pg_%", connection) + @"
           AND NOT TYPNS.nspname like " + PgSqlUtils.FormatObjectNameLikePattern("information_schema", connection) + @"
-          AND proname like {1} and
-          pg_get_userbyid(proowner)::varchar like {2}
+          AND proname like {0} and
+          pg_get_userbyid(proowner)::varchar like {1}
         ORDER BY Function, Definer";
 
 			string typeQuery = @"SELECT CASE WHEN (t.typlen = -1 AND t.typelem != 0) THEN 
@@ -927,7 +927,9 @@ WHERE t.oid = {0}";
           clr.relname as RefTableName, 
           conname as Name,
           conkey as ColumnIndexes,
-          confkey as ColumnRefIndexes
+          confkey as ColumnRefIndexes,
+          conrelid::int8 as TableOid,
+          confrelid::int8 as RefTableOid
         FROM pg_constraint
           INNER JOIN pg_namespace ON connamespace = pg_namespace.oid
           INNER JOIN pg_class cl ON conrelid = cl.oid
@@ -947,20 +949,20 @@ WHERE t.oid = {0}";
 					indexes = string.Format("({0})", indexes.Substring(1, indexes.Length - 2));
 					string refindexes = dataReaderFK.GetString(5);
 					refindexes = string.Format("({0})", refindexes.Substring(1, refindexes.Length - 2));
-					// Columns are matched by table name only, not by schema, so tables with the
-					// same name in other schemas also contribute rows.
+					// Columns are matched by the oid of each table, so only the key's own tables
+					// contribute rows.
 					IDataReader tableDataReader = ExecuteReader(connection, string.Format(@"SELECT DISTINCT attname AS Name, attnum
               FROM pg_attribute JOIN pg_class  ON oid = attrelid
               WHERE attnum > 0
                 AND attisdropped IS FALSE
-                AND relname like '{0}'
-                AND attnum in {1}", EscapeStringLiteral(dataReaderFK.GetString(1)), indexes));
+                AND attrelid = CAST(:relid AS oid)
+                AND attnum in {0}", indexes), Convert.ToInt64(dataReaderFK.GetValue(6)));
 					IDataReader reftableDataReader = ExecuteReader(connection, string.Format(@"SELECT DISTINCT attname AS Name, attnum
               FROM pg_attribute JOIN pg_class  ON oid = attrelid
               WHERE attnum > 0
                 AND attisdropped IS FALSE
-                AND relname like '{0}'
-                AND attnum in {1}", EscapeStringLiteral(dataReaderFK.GetString(2)), refindexes));
+                AND attrelid = CAST(:relid AS oid)
+                AND attnum in {0}", refindexes), Convert.ToInt64(dataReaderFK.GetValue(7)));
 
 					// Both readers are open at once on the same connection while the outer reader
 					// is also still open.
@@ -979,9 +981,10 @@ WHERE t.oid = {0}";
 							row["ForeignKey"] = dataReaderFK.GetString(3);
 							row["Name"] = tableDataReader.GetString(0);
 							row["RefColumn"] = reftableDataReader.GetString(0);
-							// i is never incremented, so every row gets position 0.
+							// i counts the rows read, starting at 0.
 							row["Position"] = i;
 							rowList.Add(row);
+							i++;
 						}
 						// Rows are added in reverse of the order read.
 						for (int n = rowList.Count - 1; n >= 0; n--)
@@ -1295,7 +1298,7 @@ WHERE t.oid = {0}";
                       ns.nspname like {0} and
                       pg_get_userbyid(op.opcowner)::varchar like {1} and
                       it.typname  like {2} and
-                      dt.typname  like {3} and
+                      COALESCE(dt.typname, '')  like {3} and
                       amname  like {4}
                       ORDER BY opcname;
 ", restrictions, new string[] { "current_schema()", "'%'", "'%'", "'%'", "'%'", "'%'", amid });
@@ -1800,6 +1803,17 @@ WHERE t.oid = {0}";
 		{
 			DbCommand cmd = connection.CreateCommand();
 			cmd.CommandText = query;
+			return cmd.ExecuteReader();
+		}
+
+		private static IDataReader ExecuteReader(DbConnection connection, string query, long relid)
+		{
+			DbCommand cmd = connection.CreateCommand();
+			cmd.CommandText = query;
+			DbParameter parameter = cmd.CreateParameter();
+			parameter.ParameterName = "relid";
+			parameter.Value = relid;
+			cmd.Parameters.Add(parameter);
 			return cmd.ExecuteReader();
 		}
 
