@@ -260,11 +260,18 @@ namespace Devart.Data.PostgreSql
     }
 
     /// <summary>
-    /// Issues a single Stream.Read and ignores the count it returns.
+    /// Repeats Stream.Read until count bytes have been read.
     /// </summary>
     public void ReadBytes(byte[] buf, int offset, int count)
     {
-      stream.Read(buf, offset, count);
+      while (count > 0)
+      {
+        int read = stream.Read(buf, offset, count);
+        if (read <= 0)
+          throw new PgSqlException("Stream already closed!!!", "08006", null);
+        offset += read;
+        count -= read;
+      }
     }
 
     public byte[] ReadBytes(int length)
