@@ -75,10 +75,11 @@ namespace Devart.Data.PostgreSql
 		protected override string FormatBoundValue(decimal value)
 		{
 			NumberFormatInfo format = (NumberFormatInfo)CultureInfo.CurrentCulture.NumberFormat.Clone();
-			// Only the separator is forced to "." so that ParseBoundValue, which uses the
-			// invariant culture, can read the text back; 1.5 is written "1.5" even where the
-			// culture uses ",".
+			// The separator is forced to "." and the negative sign to "-" so that ParseBoundValue,
+			// which uses the invariant culture, can read the text back; 1.5 is written "1.5" even
+			// where the culture uses ",".
 			format.NumberDecimalSeparator = ".";
+			format.NegativeSign = "-";
 			return value.ToString(format);
 		}
 
