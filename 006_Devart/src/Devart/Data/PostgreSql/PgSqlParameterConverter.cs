@@ -61,8 +61,8 @@ namespace Devart.Data.PostgreSql
           ctorInfo = typeof(PgSqlParameter).GetConstructor(types);
           if (ctorInfo != null)
           {
-            // Precision and scale are always passed as zero here, whatever the parameter holds.
-            args = new object[] { param.ParameterName, param.PgSqlType, param.Size, param.Direction, param.IsNullable, (byte)0, (byte)0,
+            // Precision and scale are passed as the parameter holds them.
+            args = new object[] { param.ParameterName, param.PgSqlType, param.Size, param.Direction, param.IsNullable, (byte)param.Precision, (byte)param.Scale,
                                   param.SourceColumn, param.SourceVersion, param.SourceColumnNullMapping, 
                                   (param.Direction == ParameterDirection.Output || param.Direction == ParameterDirection.ReturnValue ? null : param.Value) };
             return new InstanceDescriptor(ctorInfo, args);
@@ -76,7 +76,7 @@ namespace Devart.Data.PostgreSql
           ctorInfo = typeof(PgSqlParameter).GetConstructor(types);
           if (ctorInfo != null)
           {
-            args = new object[] { param.ParameterName, param.PgSqlType, param.Size, param.Direction, param.IsNullable, (byte)0, (byte)0,
+            args = new object[] { param.ParameterName, param.PgSqlType, param.Size, param.Direction, param.IsNullable, (byte)param.Precision, (byte)param.Scale,
                                   param.SourceColumn, param.SourceVersion, (param.Direction == ParameterDirection.Output || param.Direction == ParameterDirection.ReturnValue ? null : param.Value) };
 
             return new InstanceDescriptor(ctorInfo, args);
