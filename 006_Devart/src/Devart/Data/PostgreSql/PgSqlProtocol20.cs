@@ -190,8 +190,8 @@ namespace Devart.Data.PostgreSql
 		{
 			if (response == 'I')
 			{
-				// A 16-bit value follows 'I' and is skipped.
-				Net.ReadInt16();
+				// An empty string follows 'I' and is skipped.
+				Net.ReadString();
 				return false;
 			}
 			else if (response == 'P')
@@ -251,7 +251,8 @@ namespace Devart.Data.PostgreSql
 				}
 				if (isNull)
 				{
-					ActiveStmt.FetchData.Add(null);
+					if (!isIgnoreRow)
+						ActiveStmt.FetchData.Add(null);
 					continue;
 				}
 
