@@ -172,7 +172,10 @@ namespace Devart.Data.PostgreSql
           try
           {
             if (!stmt.SimpleQueryExecute)
-              ClosePreparedStmt(stmt);
+            {
+              this.CloseStatementCommand(GetPreparedStmtName(text1));
+              Sync(true);
+            }
           }
           catch
           { ;}
