@@ -676,7 +676,7 @@ namespace Devart.Data.PostgreSql
       {
         int dataIndex = row * StorageArrayCount;
         int[] offsets = (int[])this.fetchData[dataIndex];
-        return offsets[fieldIndex + this.fieldCount] == 0;
+        return offsets[fieldIndex + this.fieldCount] == -1;
       }
       else
         return fetchData[row * this.fieldCount + fieldIndex] == null;
