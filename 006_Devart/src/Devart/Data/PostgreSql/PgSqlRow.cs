@@ -43,10 +43,9 @@ namespace Devart.Data.PostgreSql {
       PgSqlRow row = (PgSqlRow)obj;
       if ((object)row.RowType != (object)RowType) 
         return false;
-      // Compares only as many positions as this row has entries and calls Equals on each value, so
-      // a null value here throws.
-      for (int i = 0; i < localhash.Count; i++) {
-        if (!(this[i].Equals(row[i])))
+      // Compares every attribute position of the row type; two null values count as equal.
+      for (int i = 0; i < FPgSqlRowType.Attributes.Count; i++) {
+        if (!object.Equals(this[i], row[i]))
           return false;
       }
       return true;
@@ -119,6 +118,7 @@ namespace Devart.Data.PostgreSql {
     }
 
     public void Clear() {
+      FUpdated = true;
       localhash.Clear();
     }
     
