@@ -454,6 +454,7 @@ namespace Devart.Data.PostgreSql
       if (!inEditMode)
       {
         inEditMode = true;
+        cachedBeginEdit = true;
       }
 
       if (cachedBeginEdit)
