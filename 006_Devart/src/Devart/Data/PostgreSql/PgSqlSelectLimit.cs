@@ -131,8 +131,11 @@ namespace Devart.Data.PostgreSql
       else
       {
         // EndPosition is inclusive, so a clause spanning 10 to 19 removes 10 characters.
-        sb.Remove(StartPosition, EndPosition - StartPosition + 1);
-        sb.Insert(StartPosition, ToString());
+        int length = EndPosition - StartPosition + 1;
+        string text = ToString();
+        sb.Remove(StartPosition + offset, length);
+        sb.Insert(StartPosition + offset, text);
+        offset += text.Length - length;
       }
     }
 
@@ -225,6 +228,7 @@ namespace Devart.Data.PostgreSql
 
         // Skips past the last token read as the first argument, so the next token decides between
         // a trailing OFFSET, the end of the text or a following clause.
+        int argumentEnd = l.NextStartPosition - 1;
         l = lexer.NextToken();
 
         if (l.Kind == SqlTokenKind.lcKeyword && l.SubLanguageId == 3014)
@@ -242,7 +246,7 @@ namespace Devart.Data.PostgreSql
         }
         else if (l.Kind == SqlTokenKind.lcEOF ||
           (l.Kind == SqlTokenKind.lcIdentifier && (l.SubLanguageId == 3003 || l.SubLanguageId == 3015 || l.SubLanguageId == 3016)))
-          endPosition = l.NextStartPosition - 1;
+          endPosition = l.Kind == SqlTokenKind.lcEOF ? l.NextStartPosition - 1 : argumentEnd;
         else
           return null;
       }
