@@ -38,8 +38,8 @@ namespace Devart.Data.PostgreSql
 
     public new static PgSqlSelectStatement Parse(string text, ParserBehavior behavior)
     {
-      // Parses with the ltMsSQL lexer options, while TryParse uses ltPgSQL.
-      return ParseCore(text, behavior, LexerOptions.ltMsSQL);
+      // Parses with the ltPgSQL lexer options, as TryParse does.
+      return ParseCore(text, behavior, LexerOptions.ltPgSQL);
     }
 
     internal static PgSqlSelectStatement ParseCore(string text, ParserBehavior behavior, LexerOptions language)
@@ -215,6 +215,9 @@ namespace Devart.Data.PostgreSql
 
         sb.Remove(sb.Length - 1, 1);
       }
+
+      if (this.Having != null && this.Having.Length != 0)
+        sb.Append(" HAVING " + this.Having);
 
       if (this.OrderBy.Count > 0)
       {
