@@ -261,7 +261,7 @@ namespace Devart.Data.PostgreSql
 
       // Stored microseconds times 10 gives ticks counted from day one of the calendar, used as the
       // offset-local clock time.
-      return new DateTimeOffset(x.timeTicks * 10, x.TimeZone);
+      return new DateTimeOffset(x.timeTicks * 10, x.WithTimeZone ? x.TimeZone : TimeSpan.Zero);
     }
 
     /// <summary>
@@ -779,9 +779,14 @@ namespace Devart.Data.PostgreSql
 	/// <returns>A hashcode.</returns>
     public override int GetHashCode()
     {
-      // Hashes the raw stored time (Value) rather than the UTC-normalized time used by Equals.
+      // Hashes the same UTC-normalized time that Equals compares.
       if (!this.IsNull)
-        return this.Value.GetHashCode();
+      {
+        long ticks = this.timeTicks;
+        if (this.WithTimeZone)
+          ticks -= this.timeZone.Ticks / 10;
+        return ticks.GetHashCode();
+      }
       return 0;
     }
 
@@ -914,9 +919,9 @@ namespace Devart.Data.PostgreSql
             start = pos;
             pos++;
             pos = str.IndexOf(str[start], pos);
-            if (pos < 0)
+            if (pos >= 0)
             {
-              pos += start + 1;
+              pos++;
               res += str.Substring(start, pos - start);
             }
             else
@@ -1878,9 +1883,11 @@ namespace Devart.Data.PostgreSql
         else
           h = 1;
       }
-      // PM adds 12 only for 12-hour input. AM leaves the hour as read, so "12 AM" stays 12.
+      // For 12-hour input hour 12 is read as 0, then PM adds 12, so "12 AM" gives 0 and "12 PM" gives 12.
       if (!isOver12)
       {
+        if (h == 12)
+          h = 0;
         if (front == "PM" || front == "pm" || front == "P.M." || front == "p.m.")
           h += 12;
       }
@@ -2130,9 +2137,18 @@ namespace Devart.Data.PostgreSql
       }
       else
       {
-        // Reads with the culture's long time pattern and without a time zone, so the reading
-        // depends on the current culture.
-        PgSqlTime t = PgSqlTime.Parse(reader.ReadElementString());
+        // Reads with the culture's long time pattern, without a time zone and then with one, so the
+        // reading depends on the current culture.
+        string text = reader.ReadElementString();
+        PgSqlTime t;
+        try
+        {
+          t = PgSqlTime.Parse(text);
+        }
+        catch (FormatException)
+        {
+          t = PgSqlTime.Parse(text, true);
+        }
         this.timeTicks = t.timeTicks;
         this.isNull = t.isNull;
         this.timeZone = t.timeZone;
