@@ -1707,8 +1707,7 @@ using System.Data.Common;
 					{
 						int num = (c1 - '0') * 64 + (str[++i] - '0') * 8;
 						a = num + (str[++i] - '0');
-						foreach (byte b in encoding.GetBytes(a.ToString()))
-							res[j++] = b;
+						res[j++] = (byte)a;
 					}
 				}
 				else
@@ -3567,7 +3566,7 @@ using System.Data.Common;
 									int val = GetInt32(bytes, beginPos, endPos - beginPos);
 									if ((toks == 0) && (val >= 24))
 									{
-										days += val / 24;
+										days = (days == int.MinValue ? 0 : days) + val / 24;
 										val = val % 24;
 									}
 									time[toks] = (sbyte)val;
