@@ -293,10 +293,10 @@ namespace Devart.Security
                     num = (ch - 'a') + 10;
                 else
                     throw new Exception("Invalid character in IV string.");                
-                // Even i fills the low nibble and odd i the high nibble of byte i/2, so the first
-                // character of each pair is the low half. For example "1A" gives 0xA1, not 0x1A,
-                // because '1' goes to bits 0-3 and 'A' to bits 4-7.
-                result[i / 2] |= (byte)(num << (((i & 1) == 1) ? 4 : 0));
+                // Even i fills the high nibble and odd i the low nibble of byte i/2, so the first
+                // character of each pair is the high half. For example "1A" gives 0x1A,
+                // because '1' goes to bits 4-7 and 'A' to bits 0-3.
+                result[i / 2] |= (byte)(num << (((i & 1) == 0) ? 4 : 0));
             }
 
             return result;
