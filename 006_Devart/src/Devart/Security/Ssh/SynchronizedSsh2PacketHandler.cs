@@ -46,7 +46,7 @@ namespace Devart.Security.Ssh
 		public Ssh2Packet PopPacket()
 		{
 			Ssh2Packet result;
-			lock (this)
+			lock (this.lckPacket)
 			{
 				if (this.packets.Count == 0)
 				{
