@@ -86,10 +86,10 @@ ORDER BY pc.conrelid, pc.oid;", args, '{', '}');
 			constraint.ParentUID = parent.UID;
 			constraint.RootUID = parent.RootUID;
 
-			if (constraint.Type != DbObjectType.CheckConstraint)
+			if (constraint.Type != DbObjectType.CheckConstraint && constraint.Type != DbObjectType.ForeignKey)
 			{
-				// Every non-check constraint gets a reference to an index of the same name, the
-				// one PostgreSQL builds behind the key.
+				// Every constraint other than check and foreign key gets a reference to an index of
+				// the same name, the one PostgreSQL builds behind the key.
 				IDbObjectReference relatedIndexReference = CreateLocalReference(constraint.Name, DbObjectType.Index, "Key_RelatedIndex");
 				relatedIndexReference.Parent = constraint.Parent;
 				constraint.AddReference(relatedIndexReference);
