@@ -123,7 +123,7 @@ ORDER BY p.oid;", args, '{', '}');
 
 		private void ReadColumnCollation(IDataReader dr, PgSqlPartitionColumnReference col)
 		{
-			string collation = dr.GetString(7);
+			string collation = dr.IsDBNull(7) ? null : dr.GetString(7);
 			if (string.IsNullOrEmpty(collation))
 				return;
 
