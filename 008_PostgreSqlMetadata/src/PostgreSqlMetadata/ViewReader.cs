@@ -45,9 +45,9 @@ namespace PostgreSqlMetadata
             ((DbObjectModel) model).Properties.SetProperty<string>((byte) 5, reader.GetString(2));
             ((DbObjectModel) model).Properties.SetProperty<bool>((byte) 20, reader.GetBoolean(3));
             ((DbObjectModel) model).Properties.SetProperty<bool>((byte) 22, reader.GetBoolean(5));
-            // reloptions is NULL before 9.2; ParseOptionPairs receives whatever GetString returns
-            // for it.
-            this.SetSortedProperty(this.ParseOptionPairs(reader.GetString(4)), (DbObjectModel) model, (byte) 21);
+            // reloptions is NULL before 9.2; ParseOptionPairs is only called when it is not NULL.
+            if (!reader.IsDBNull(4))
+                this.SetSortedProperty(this.ParseOptionPairs(reader.GetString(4)), (DbObjectModel) model, (byte) 21);
             this.AddModel(model, null);
         }
 
