@@ -72,7 +72,7 @@ namespace Devart.DbForge.DbObjectModels.Controllers {
 				// Code 2 marks a drop action in the fallback list.
 				actions.Add(new ModelScriptAction(2, model));
 			} else {
-				return actionProvider.GenerateCreateActions(model, options, serverInfo);
+				return actionProvider.GenerateDropActions(model, options, serverInfo);
 			}
 			return actions;
 		}
