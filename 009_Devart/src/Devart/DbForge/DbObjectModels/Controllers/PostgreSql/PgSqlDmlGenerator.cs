@@ -62,7 +62,7 @@ namespace Devart.DbForge.DbObjectModels.Controllers.PostgreSql
             if (value is string && ((string)value).Length != 0)
             {
                 convertType = dmlColumn.ConvertType;
-                if ((convertType == "float" || convertType == "float4" || convertType == "float8" || convertType == "real") && 
+                if ((convertType == "float" || convertType == "float4" || convertType == "float8" || convertType == "real" || convertType == "double precision") && 
                     (((string)value).Equals("Infinity", StringComparison.InvariantCultureIgnoreCase) || 
                     ((string)value).Equals("-Infinity", StringComparison.InvariantCultureIgnoreCase) ||
                      ((string)value).Equals("NaN", StringComparison.InvariantCultureIgnoreCase)))
@@ -141,8 +141,8 @@ namespace Devart.DbForge.DbObjectModels.Controllers.PostgreSql
                                 StringBuilder sb = new StringBuilder(dmlColumn.ColumnPrecision.Value);                                
                                 // The mask allows at most ColumnScale fractional digits, and extra
                                 // digits are rounded by .NET custom formatting. A precision equal
-                                // to the scale gives a count of 0 here, and Append with -1 throws.
-                                sb.Append('#', precision.Value - 1).Append('0').Append('.').Append('#', dmlColumn.ColumnScale.Value);
+                                // to the scale gives a count of 0 here, so no '#' precedes the '0'.
+                                sb.Append('#', Math.Max(precision.Value - 1, 0)).Append('0').Append('.').Append('#', dmlColumn.ColumnScale.Value);
                                 toSql = ((IFormattable) value).ToString(sb.ToString(), CultureInfo.InvariantCulture);
                             }
                             else
@@ -421,7 +421,7 @@ namespace Devart.DbForge.DbObjectModels.Controllers.PostgreSql
         {
             // The last sign-plus-two-digits match in the timestamp text is taken as the offset. An
             // earlier match could be part of the date, such as "-01". No match yields no offset.
-            MatchCollection mc = Regex.Matches(pgSqlTimeStamp.ToString(), @"[+-][0-9]{2}");
+            MatchCollection mc = Regex.Matches(pgSqlTimeStamp.ToString(), @"[+-][0-9]{2}(:?[0-9]{2})?");
             if (mc.Count == 0)
                 return string.Empty;
             return mc[mc.Count - 1].Value;
@@ -481,9 +481,9 @@ namespace Devart.DbForge.DbObjectModels.Controllers.PostgreSql
                 case "name":
                 case "xml":
                 {
-                    // Unlike the scalar path, this path does not guard against null server
-                    // information.
-                    if (!(bool) serverInformation.GetProperty("IsAmazonRedshift"))
+                    // As in the scalar path, the prefix is left off when server information is
+                    // null.
+                    if (serverInformation != null && !(bool) serverInformation.GetProperty("IsAmazonRedshift"))
                         output.Write("E");
                     WriteValue(output, value, true); 
                     break;
@@ -537,6 +537,7 @@ namespace Devart.DbForge.DbObjectModels.Controllers.PostgreSql
             // 5000-byte stream is read as 4096 and then 904.
             int bufferSize = 1024 * 4;
             byte[] buffer = new byte[bufferSize];
+            Decoder decoder = Encoding.UTF8.GetDecoder();
 
             // The stream is rewound so that the whole content is written, whatever an earlier
             // reader left behind.
@@ -550,10 +551,13 @@ namespace Devart.DbForge.DbObjectModels.Controllers.PostgreSql
                     bufferSize = (int)(value.Length - value.Position);
                     buffer = new byte[bufferSize];
                 }
-                value.Read(buffer, 0, bufferSize);
-                // Each chunk is decoded on its own, so a multi-byte character split across a 4 KB
-                // boundary is decoded in two halves.
-                string text = Encoding.UTF8.GetString(buffer);
+                int read = value.Read(buffer, 0, bufferSize);
+                if (read <= 0)
+                    break;
+                // The decoder keeps the bytes of a multi-byte character split across a 4 KB
+                // boundary until the rest of it is read.
+                char[] chars = new char[decoder.GetCharCount(buffer, 0, read)];
+                string text = new string(chars, 0, decoder.GetChars(buffer, 0, read, chars, 0));
                 if (shouldBeEscaped)
                     MiscUtils.EscapeString(text, output.TextWriter);
                 else 
