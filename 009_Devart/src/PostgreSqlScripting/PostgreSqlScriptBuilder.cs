@@ -524,12 +524,12 @@ namespace PostgreSqlScripting
         private string GetCreateMaterializedViewText(PgSqlMaterializedViewModel model)
         {
             StringBuilder sb = new StringBuilder("create materialized view if not exists " + this.GetModelName(model));
-            string property = model.Properties.GetProperty<string>(MaterializedViewTablespaceProperty);
-            if (!string.IsNullOrEmpty(property))
-                sb.AppendLine().Append("tablespace " + property);
             // The storage clause goes on its own line before "as". It is left out when the list is
             // empty or the server is Redshift.
             this.AppendStorageParameters(model.Properties.GetProperty<IDictionary<string, string>>(MaterializedViewStorageParametersProperty), () => sb.AppendLine());
+            string property = model.Properties.GetProperty<string>(MaterializedViewTablespaceProperty);
+            if (!string.IsNullOrEmpty(property))
+                sb.AppendLine().Append("tablespace " + property);
             sb.AppendLine().Append("as " + model.DefinitionText);
             // Its indexes follow, as a table's do.
             foreach (PgSqlIndexModel index in ((IDbObjectModel) model).Members.GetMembersOfType(DbObjectType.Index).OfType<PgSqlIndexModel>())
@@ -628,9 +628,9 @@ namespace PostgreSqlScripting
             // A partition with no columns or constraints of its own takes no list (PostgreSQL rejects "()" there).
             if (bound != null && !any)
                 sb1.Length = headLength;
-            // Unlike AppendStorageParameters, this cast needs the "IsAmazonRedshift" property to
-            // be a non-null bool. A missing value throws here.
-            bool isAmazonRedshift = (bool) this.IServerInformation.GetProperty("IsAmazonRedshift");
+            // Like AppendStorageParameters, a missing or non-bool "IsAmazonRedshift" property
+            // counts as false.
+            bool isAmazonRedshift = this.IServerInformation.GetProperty("IsAmazonRedshift") is bool redshift && redshift;
             if (isAmazonRedshift)
             {
                 this.AppendRedshiftTableOptions(sb1, model);
@@ -917,6 +917,9 @@ namespace PostgreSqlScripting
             sb.AppendLine().AppendLine(string.Format("{0} on {1}", (object) model.ExecutionEvents, (object) this.GetReferenceName(((IDbObjectModel) model).Parent)));
             if (property1)
             {
+                IDbObjectReference objectReference = ((DbObjectModel) model).GetReference("ReferencedTable");
+                if (objectReference != null)
+                    sb.AppendLine("from " + this.GetReferenceName(objectReference));
                 if (((IDbObjectModel) model).Properties.GetProperty<bool>(TriggerIsDeferrableProperty))
                 {
                     sb.Append("deferrable");
@@ -925,9 +928,6 @@ namespace PostgreSqlScripting
                     else
                         sb.AppendLine();
                 }
-                IDbObjectReference objectReference = ((DbObjectModel) model).GetReference("ReferencedTable");
-                if (objectReference != null)
-                    sb.AppendLine("from " + this.GetReferenceName(objectReference));
             }
             // Transition tables come before "for each row" and "when", following CREATE TRIGGER
             // clause order.
