@@ -140,7 +140,7 @@ namespace Devart.DbForge.DbObjectModels.PostgreSql
 			var sb = new StringBuilder();
 
 			string name;
-			// Serial is only spelled out for the three integer names handled by TryGetSerial; any
+			// Serial is only spelled out for the integer names handled by TryGetSerial; any
 			// other name falls through to the normal spelling.
 			if (this.IsSerial && TryGetSerial(out name))
 				sb.Append(name);
@@ -247,14 +247,15 @@ namespace Devart.DbForge.DbObjectModels.PostgreSql
 
 		private bool TryGetSerial(out string name)
 		{
-			// Matching is ordinal and case-sensitive, so "INT" or "integer" gives no serial name.
+			// Matching is ordinal and case-sensitive, so "INT" gives no serial name.
 			if (string.Equals(this.Name, "smallint", StringComparison.Ordinal))
 			{
 				name = "smallserial";
 				return true;
 			}
 
-			if (string.Equals(this.Name, "int", StringComparison.Ordinal))
+			if (string.Equals(this.Name, "int", StringComparison.Ordinal) ||
+				string.Equals(this.Name, "integer", StringComparison.Ordinal))
 			{
 				name = "serial";
 				return true;
