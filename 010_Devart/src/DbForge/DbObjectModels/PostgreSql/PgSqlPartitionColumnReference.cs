@@ -27,9 +27,9 @@ namespace Devart.DbForge.DbObjectModels.PostgreSql
         public PgSqlPartitionColumnReference(PgSqlPartitionColumnReference reference)
             : base(reference)
         {
-            // Collation is not copied here. A copy keeps IsExpression and OperatorClass, but its
-            // Collation is null.
+            // A copy keeps IsExpression, Collation and OperatorClass.
             IsExpression = reference.IsExpression;
+            Collation = reference.Collation;
             OperatorClass = reference.OperatorClass;
         }
 
