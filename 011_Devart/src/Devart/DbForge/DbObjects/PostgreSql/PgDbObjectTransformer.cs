@@ -380,11 +380,11 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 					if (unfound)
 					{
 						// A name already present is not added twice. Otherwise a column is created
-						// from a new column model with no data type.
+						// with the referenced name and no data type.
 						if (((DbObjectCollection)view.Columns).IndexOf(cName) != -1)
 							continue;
 						IDbObjectModel fakeColumn = new PgSqlColumnModel(new ObjectModelName(container.Resolve<ISchemaObjectNameConverter>()), null);
-						column = new PgSqlColumn(container, fakeColumn.Name, view);
+						column = new PgSqlColumn(container, cName, view);
 					}
 					((DbObjectCollection)view.Columns).Add(column);
 				}
