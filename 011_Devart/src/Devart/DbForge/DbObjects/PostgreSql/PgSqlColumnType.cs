@@ -143,12 +143,12 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 
 		public bool IsApproximateNumeric
 		{
-			get { return Name == "real"; }
+			get { return Name == "real" || Name == "double precision"; }
 		}
 
 		public bool IsExactNumeric
 		{
-			get { return Name == "numeric" || Name == "double precision"; }
+			get { return Name == "numeric"; }
 		}
 
 		public bool IsCharacterBased
