@@ -78,7 +78,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 			// this domain's constraints untouched.
 			result._constraints.Clear();
 			foreach (DbObject d in this._constraints)
-				result._constraints.Add((IDbObject)d.Clone());
+				result._constraints.Add(d.CloneTo(result));
 			// Marks the copy as loaded so it does not query the server again and replace the
 			// cloned constraints.
 			result._constraints.Filled = true;
