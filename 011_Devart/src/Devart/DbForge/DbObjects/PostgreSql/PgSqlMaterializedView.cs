@@ -125,7 +125,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 			this.ObjectId = reader.GetInt32(0);
 			this.Name = reader.GetString(1);
 			this.SchemaName = reader.GetString(2);
-			this.Comment = reader.GetString(3);
+			this.Comment = reader.IsDBNull(3) ? null : reader.GetString(3);
 		}
 
 		#endregion
