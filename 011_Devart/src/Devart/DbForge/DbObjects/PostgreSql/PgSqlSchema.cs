@@ -35,6 +35,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 		{
 			Database = owner as IDatabase;
 			ReadXml(reader);
+			CreateCollections(owner.ServerInformation);
 		}
 
 		public PgSqlSchema(IIocContainer container, string name, string owner, IDataConnectionSupport connectionSupport, IServerInformation serverInformation)
@@ -42,6 +43,11 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 		{
 			IsSystem = string.Compare(Name, "pg_catalog", StringComparison.OrdinalIgnoreCase) == 0;
 
+			CreateCollections(serverInformation);
+		}
+
+		private void CreateCollections(IServerInformation serverInformation)
+		{
 			_tablesCollection = new DbObjectCollection(this, GlossaryRes.Tables, CreateTables) {ItemType = "Table"};
 			_viewsCollection = new DbObjectCollection(this, GlossaryRes.Views, CreateViews) {ItemType = "View"};
 			if ((bool)serverInformation.GetProperty("IsAmazonRedshift") == false &&
