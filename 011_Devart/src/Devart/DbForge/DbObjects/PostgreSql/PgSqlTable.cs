@@ -275,7 +275,7 @@ namespace Devart.DbForge.DbObjects.PostgreSql
 			// 'p', 't' and 'u' map to Permanent, Temporary and Unlogged. Any other character gives
 			// an empty string.
 			Persistence = GetPersistence(reader.GetChar(3));
-			Comment = reader.GetString(4);
+			Comment = reader.IsDBNull(4) ? null : reader.GetString(4);
 			Partitioned = reader.GetBoolean(5);
 		}
 
