@@ -61,4 +61,20 @@ public class ExplorerObjectTests : IClassFixture<PgFixture>
         function.Parameters.CreateChildren(parameters, null, false, SchemaType.DataSource, null);
         Assert.Equal(new[] { "a integer Input", "b integer InputOutput" }, parameters.OfType<PgSqlParameter>().Select(p => p.Name + " " + p.DataType + " " + p.Direction));
     }
+
+    [Fact]
+    public void ForeignKeyColumnsArePairedWithTheColumnsTheyReference()
+    {
+        string db = fixture.CreateDatabase("CREATE TABLE parent (x int, y int, UNIQUE (x, y));"
+            + " CREATE TABLE child (a int, b int, CONSTRAINT child_fk FOREIGN KEY (b, a) REFERENCES parent (x, y));");
+        var child = PgFixture.SchemaObjects(fixture.Connect(db), db, "public", "Table").Cast<PgSqlTable>().Single(t => t.Name == "child");
+        child.Columns.CreateChildren(new ArrayList(), null, false, SchemaType.DataSource, null);
+        var constraints = new ArrayList();
+        child.Constraints.CreateChildren(constraints, null, false, SchemaType.DataSource, null);
+        var key = constraints.OfType<PgSqlForeignKey>().Single();
+        var columns = new ArrayList();
+        key.Columns.CreateChildren(columns, null, false, SchemaType.DataSource, null);
+        var pairs = columns.OfType<PgSqlColumn>().Select((c, i) => c.Name + "->" + key.ReferencedColumns[i]).OrderBy(p => p);
+        Assert.Equal(new[] { "a->y", "b->x" }, pairs);
+    }
 }

@@ -116,9 +116,9 @@ FROM pg_attribute c
 WHERE c.attnum >= 0 AND c.attisdropped IS FALSE AND c.attrelid IN ({0})
 ORDER BY pc.relname, c.attnum";
             } else if (serverInformation.ServerVersionNumber < 9060000) {
-                // The ispk/isuk subqueries search every constraint of all requested relations, not
-                // only the column's own, so with several relation ids a column can be flagged by
-                // another relation's key on the same attnum.
+                // The ispk/isuk subqueries search only the constraints of the column's own
+                // relation, so with several relation ids a column is never flagged by another
+                // relation's key on the same attnum.
                 query = @"
 SELECT
   c.attrelid,
@@ -127,8 +127,8 @@ SELECT
   c.attnotnull,
   cl.collname,
   dv.adsrc,
-  'p' IN (SELECT contype FROM pg_constraint WHERE conrelid IN ({0}) AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS ispk,
-  'u' IN (SELECT contype FROM pg_constraint WHERE conrelid IN ({0}) AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS isuk,
+  'p' IN (SELECT contype FROM pg_constraint WHERE conrelid = c.attrelid AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS ispk,
+  'u' IN (SELECT contype FROM pg_constraint WHERE conrelid = c.attrelid AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS isuk,
   pd.description,
   dv.adsrc IS NOT NULL AND dv.adsrc LIKE 'nextval(%)' AS autoinc,
   c.attndims
@@ -149,8 +149,8 @@ SELECT
   c.attnotnull,
   cl.collname,
   dv.adsrc,
-  'p' IN (SELECT contype FROM pg_constraint WHERE conrelid IN ({0}) AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS ispk,
-  'u' IN (SELECT contype FROM pg_constraint WHERE conrelid IN ({0}) AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS isuk,
+  'p' IN (SELECT contype FROM pg_constraint WHERE conrelid = c.attrelid AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS ispk,
+  'u' IN (SELECT contype FROM pg_constraint WHERE conrelid = c.attrelid AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS isuk,
   pd.description,
   dv.adsrc IS NOT NULL AND dv.adsrc LIKE 'nextval(%)' AS autoinc,
   c.attndims
@@ -173,8 +173,8 @@ SELECT
   c.attnotnull,
   cl.collname,
   pg_get_expr(dv.adbin, dv.adrelid) AS adsrc,
-  'p' IN (SELECT contype FROM pg_constraint WHERE conrelid IN ({0}) AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS ispk,
-  'u' IN (SELECT contype FROM pg_constraint WHERE conrelid IN ({0}) AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS isuk,
+  'p' IN (SELECT contype FROM pg_constraint WHERE conrelid = c.attrelid AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS ispk,
+  'u' IN (SELECT contype FROM pg_constraint WHERE conrelid = c.attrelid AND ARRAY_POSITION(conkey, c.attnum) IS NOT NULL) AS isuk,
   pd.description,
   dv.adbin IS NOT NULL AND pg_get_expr(dv.adbin, dv.adrelid) LIKE 'nextval(%)' AS autoinc,
   c.attndims
@@ -224,7 +224,7 @@ ORDER BY pc.conrelid, pc.oid", GetIds(criteria));
 FROM (SELECT
       c.oid,
       a.attname,
-      ROW_NUMBER() OVER (PARTITION BY c.oid) AS id
+      ROW_NUMBER() OVER (PARTITION BY c.oid ORDER BY (SELECT s FROM generate_subscripts(c.conkey, 1) s WHERE c.conkey[s] = a.attnum LIMIT 1)) AS id
     FROM pg_constraint c
       RIGHT JOIN pg_attribute a ON a.attrelid = c.conrelid AND c.conkey @> ARRAY[a.attnum]
     WHERE c.oid IN ({0})
@@ -232,7 +232,7 @@ FROM (SELECT
   LEFT JOIN (SELECT
       c.oid,
       a.attname,
-      ROW_NUMBER() OVER (PARTITION BY c.oid) AS id
+      ROW_NUMBER() OVER (PARTITION BY c.oid ORDER BY (SELECT s FROM generate_subscripts(c.confkey, 1) s WHERE c.confkey[s] = a.attnum LIMIT 1)) AS id
     FROM pg_constraint c
       RIGHT JOIN pg_attribute a ON a.attrelid = c.confrelid AND c.confkey @> ARRAY[a.attnum]
     WHERE c.oid IN ({0})
