@@ -215,8 +215,8 @@ namespace App.ForeignKeys
             int[] types = reader.GetValue(6) as int[];
             // Array text is flattened by trimming the braces and splitting on commas, e.g. "{i,o}"
             // becomes ["i","o"].
-            string[] modes = reader.GetString(7)?.Trim('{', '}').Split(',');
-            string[] names = reader.GetString(8)?.Trim('{', '}').Split(',');
+            string[] modes = reader.IsDBNull(7) ? null : reader.GetString(7).Trim('{', '}').Split(',');
+            string[] names = reader.IsDBNull(8) ? null : reader.GetString(8).Trim('{', '}').Split(',');
             int imageIndex = Renderer.GetImageIndex(DeclarationType.Parameter);
 
             for (int index = 0; index < nargs; index++)
