@@ -41,9 +41,9 @@ namespace PgSqlColumnScopeReaders
           puu2m6F4s2suUODSKU.PgSqlDataTypeInfo dataType = new puu2m6F4s2suUODSKU.PgSqlDataTypeInfo(typeName, typeSchema);
           ColumnDeclaration column = new ColumnDeclaration(id, name, dataType, this.Location);
           column.Properties = new ColumnProperties();
-          // The value stored as IsNullable is attnotnull read straight from the query, with no
+          // The value stored as IsNullable is attnotnull read from the query, with
           // inversion.
-          column.Properties.SetProperty<bool>("IsNullable", r.GetBoolean(4));
+          column.Properties.SetProperty<bool>("IsNullable", !r.GetBoolean(4));
           this.parentDeclaration.Members.Add(column);
           this.SetServerProperties(column);
         }
