@@ -133,5 +133,24 @@ namespace Devart.Tests
                 File.Delete(again);
             }
         }
+
+        [Fact]
+        public void ImportingWarningsSettingsSavedWithoutTheCategoryRulesFinishes()
+        {
+            StartHost("ExecutionListener");
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "<UserSettings><Option Id=\"ExecutionWarningsOptions\"><ParseScriptSize>64</ParseScriptSize></Option></UserSettings>");
+                var import = Task.Run(() => new UserSettingsWizard().Import(file));
+                Assert.True(import.Wait(TimeSpan.FromSeconds(20)), "the import did not finish");
+                Assert.Equal(new[] { "ExecutionWarningsOptions" }, import.Result);
+                Assert.Equal(64, ((IExecutionWarningsOptions)ServiceManager.Options.GetOptionGroup("ExecutionWarningsOptions")).MaxScriptSize);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

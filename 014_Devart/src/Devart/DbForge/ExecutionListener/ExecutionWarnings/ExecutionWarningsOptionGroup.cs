@@ -148,14 +148,16 @@ namespace Devart.DbForge.ExecutionListener.ExecutionWarnings
         {
             // The reader is scanned forward to the ParseScriptSize element and then advanced onto
             // its text node; a missing or non-numeric value makes int.Parse throw, and if the
-            // element is absent the loop only ends when Read stops moving.
+            // element is absent loading stops at the end of the input.
             while (xmlIn.Name != "ParseScriptSize")
-                xmlIn.Read();
+                if (!xmlIn.Read())
+                    return;
             xmlIn.Read();
             MaxScriptSize = int.Parse(xmlIn.Value);
 
             while (xmlIn.Name != "CategoryRules")
-                xmlIn.Read();
+                if (!xmlIn.Read())
+                    return;
             xmlIn.Read();
             CategoryRules.Clear();
             // Each Ruleset element is read as a unit: CategoryId first, then every other attribute
