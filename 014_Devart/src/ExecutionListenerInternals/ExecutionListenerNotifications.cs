@@ -148,10 +148,10 @@ namespace ExecutionListenerInternals
           if (caption[caption.Length - 1] == '.')
             caption = caption.TrimEnd('.');
 
-                    // Assumes the document is still open when the query finishes.
+                    // The document may have been closed before the query finishes; the file name is used then.
                     var document = Devart.Shell.ServiceManager.Documents.FindDocument(e.Moniker);
           var sb = new StringBuilder();
-          sb.AppendFormat(Devart.DbForge.ExecutionWarningsSR.ExecutionNotificationsTextDocument, document.Name);
+          sb.AppendFormat(Devart.DbForge.ExecutionWarningsSR.ExecutionNotificationsTextDocument, document != null ? document.Name : Path.GetFileName(e.FileName));
           sb.AppendLine();
           sb.AppendFormat(Devart.DbForge.ExecutionWarningsSR.ExecutionNotificationsTextDuration, durationStr);
 

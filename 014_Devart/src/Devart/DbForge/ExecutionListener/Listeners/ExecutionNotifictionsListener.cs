@@ -68,8 +68,8 @@ namespace Devart.DbForge.ExecutionListener.Listeners
                     IDocument doc = ServiceManager.Documents.FindDocument(args.Moniker);
                     StringBuilder notificationText = new StringBuilder();
 
-                    // Assumes the document is still open, because doc is not null-checked.
-                    notificationText.AppendFormat(ExecutionWarningsSR.ExecutionNotificationsTextDocument, doc.Name);
+                    // The document may have been closed before the query finishes; the file name is used then.
+                    notificationText.AppendFormat(ExecutionWarningsSR.ExecutionNotificationsTextDocument, doc != null ? doc.Name : System.IO.Path.GetFileName(args.FileName));
                     notificationText.AppendLine();
                     notificationText.AppendFormat(ExecutionWarningsSR.ExecutionNotificationsTextDuration, durationText);
                     ShowNotification(notificationText.ToString(), titleText, imageIndex, args);
