@@ -10,7 +10,7 @@ namespace Devart.DbForge.LanguageService.PgSql
 		{
 			// Opens a scope that the closing call after the optional join ends. Both calls run
 			// only when no rule is being tried speculatively.
-			Do(262180u, TS(1));
+			if (backtracking == 0) Do(262180u, TS(1));
 			try {
 				PushFollow(FOLLOW_fromListItemOption_in_fromListItem14750);
 				fromListItemOption();
