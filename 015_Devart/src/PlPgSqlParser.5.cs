@@ -410,7 +410,7 @@ public partial class PlPgSqlParser : PgSqlParserBase
 
             // The closing action sits in finally so it also runs when namedQueries fails or
             // recovery happens.
-            if (tok != null)
+            if (backtracking == 0 && tok != null)
             {
                 Do(262151U, ScriptScopeType.Recursive);
             }
