@@ -40,6 +40,11 @@ public partial class PlPgSqlParser : PgSqlParserBase
             }
             else
             {
+                if (backtracking > 0)
+                {
+                    failed = true;
+                    return ;
+                }
 
                 // The arguments 9 and 0 identify this decision and its state in the error report.
                 // Change them only together with whatever reads them.
@@ -743,7 +748,7 @@ public partial class PlPgSqlParser : PgSqlParserBase
     /// Tokens offered for completion at the start of a CASE body: expression starts plus the WHEN
     /// token. This list should track the decision set in caseBody.
     /// </summary>
-    public static readonly int[] CHECK_ARRAY_12 = new int[]{Identifier, BoolBin, SingleQuotedString, CustomQuotedString, Parameter, PostgreCustomOperator, 57, 61, 73, 76, 78, 84, 105, 240, 28, 344, 305, 336, 385, 716, 101, 106, 269, 107, 109, 110, 112, 152, 153, 411, 192, 202, 206, 207, 209, 211, 212, 213, 825, 774, 396, 339, 280, 793, 533, 239, 249, 1404, 649, 251, 327, 622, 620, 304, 43, 535, 309, 310, 311, 320, 322, 324, 326, 332, 367, 380, 445, 452, 674, 518, 461, 462, 500, 501, 515, 643, 538, 867, 932, 609, 616, 623, 736, 741, 746, 749, 750, 1001, 784, 796, 819, 821, 845, 855, 856, 857, 861, 863, 898, 914, 1022, 1060, 1086, 1087, 1088, 1089, 1090, 1091, 1092, 1093, 1094, 1123, 1130, 1132, 1166, 1187, 1217, 1218, 1219, 1223, 1232, 1238, 1268, 1270, 1307, 1309, 1321, 1371, 1380, 1381, 1383, 1386, 1641, 1416, 1419, 1420, 1421, 1422, 1423, 1424, 1425, 1426, 1438, 1441, 1442};
+    public static readonly int[] CHECK_ARRAY_12 = new int[]{Identifier, BoolBin, SingleQuotedString, CustomQuotedString, Parameter, PostgreCustomOperator, 57, 61, 73, 76, 78, 84, 105, 240, 28, 344, 305, 336, 385, 716, 101, 106, 269, 107, 109, 110, 112, 152, 153, 411, 192, 202, 206, 207, 209, 211, 212, 213, 825, 774, 396, 339, 280, 793, 533, 239, 249, 1404, 649, 251, 327, 622, 620, 304, 43, 535, 309, 310, 311, 320, 322, 324, 326, 332, 367, 380, 445, 452, 674, 518, 461, 462, 500, 501, 515, 643, 538, 867, 932, 609, 616, 623, 736, 741, 746, 749, 750, 1001, 784, 796, 819, 821, 845, 855, 856, 857, 861, 863, 898, 914, 1022, 1060, 1086, 1087, 1088, 1089, 1090, 1091, 1092, 1093, 1094, 1123, 1130, 1132, 1166, 1187, 1217, 1218, 1219, 1223, 1232, 1238, 1268, 1270, 1307, 1309, 1321, 1371, 1380, 1381, 1383, 1386, 1641, 1395, 1416, 1419, 1420, 1421, 1422, 1423, 1424, 1425, 1426, 1438, 1441, 1442};
 
     public static readonly int[] CHECK_ARRAY_13 = new int[]{Identifier, BoolBin, 28, 344, 305, 336, 385, 716, 101, 106, 269, 411, 825, 774, 396, 339, 280, 793, 533, 240, 1404, 649, 43, 535, 674, 518, 643, 867, 932, 1001, 1641};
 
