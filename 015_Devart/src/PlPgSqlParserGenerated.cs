@@ -35,9 +35,9 @@ public partial class PlPgSqlParser : PgSqlParserBase {
             }
 
         try {
-            // alt872 starts at MonetaryValue and is set to MonetaryValue again for token 152. The
-            // dispatch switch below only handles cases 1 to 10, so the inline 152 '(' query ')'
-            // branch runs only if that constant equals 10.
+            // alt872 starts at MonetaryValue and is set to 10 for token 152. The dispatch switch
+            // below only handles cases 1 to 10, and case 10 is the inline 152 '(' query ')'
+            // branch.
             int alt872 = MonetaryValue;
 
             // This publishes the tokens that may start a built-in call, for completion hints. They
@@ -146,7 +146,7 @@ public partial class PlPgSqlParser : PgSqlParserBase {
             // This branch is matched inline instead of through a sub-rule, because it wraps a
             // whole read-only query in parentheses.
             case 152:
-                alt872 = MonetaryValue;
+                alt872 = 10;
                 break;
             default:
                 NoViableAltException nvae_d872s0 =
