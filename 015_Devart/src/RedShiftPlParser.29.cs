@@ -474,7 +474,7 @@ public partial class RedShiftPlParser : PgSqlParserBase
 			}
 			// The scope is closed in finally so that an early return after namedQueries fails does
 			// not leave it open.
-			if (first != null)
+			if (backtracking == 0 && first != null)
 			{
 				Do(262151u, ScriptScopeType.Where);
 			}
