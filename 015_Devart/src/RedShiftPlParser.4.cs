@@ -282,9 +282,9 @@ public partial class RedShiftPlParser : PgSqlParserBase {
         var formatLastParameter = true;
 
         // The data-type context and the parameter formatting are both started before '(' is
-        // matched. If that match fails, the method returns without ending the formatting.
+        // matched. Outside backtracking the formatting is ended in the finally block on every exit.
         StartDataTypeContext(true);
-        StartFormatRoutineParameters();
+        if (backtracking == 0) StartFormatRoutineParameters();
         try
         {
             // Sql\\Grammer\\RedShiftPL.g:636:2: ( '(' ( routineParameterListFull )? ')' )
@@ -363,10 +363,8 @@ public partial class RedShiftPlParser : PgSqlParserBase {
             // Unlike the other Do calls in this file, this one is not guarded by backtracking ==
             // 0, so it also runs during speculative parsing.
             Do(131077);
-            // EndFormatRoutineParameters runs only on the success path after ')'. An early return
-            // on failure skips it, even though StartFormatRoutineParameters was already called at
-            // entry.
-            if (backtracking == 0) {EndFormatRoutineParameters();}
+            // EndFormatRoutineParameters runs in the finally block, so it pairs with the
+            // StartFormatRoutineParameters call at entry on every exit outside backtracking.
 
         }
         catch (RecognitionException re) {
@@ -376,6 +374,7 @@ public partial class RedShiftPlParser : PgSqlParserBase {
         finally {
             if (backtracking == 0 && recoveryMode == SyntaxErrorRecoveryMode.EnableLookAheadTokens)
                 synpredHelper.Clear(backtracking);
+            if (backtracking == 0) EndFormatRoutineParameters();
         }
         return ;
     }
