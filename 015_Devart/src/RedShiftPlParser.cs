@@ -314,6 +314,7 @@ public partial class RedShiftPlParser : PgSqlParserBase
 	public void ctePrefix()
 	{
 		IToken recursiveToken = null;
+		bool recursiveScopeOpened = false;
 		try
 		{
 			Match(input,1403,FOLLOW_1403_in_ctePrefix1780, PHRASE_FOLLOW_1403_in_ctePrefix1780); if (failed) return ;
@@ -330,20 +331,20 @@ public partial class RedShiftPlParser : PgSqlParserBase
 			{
 				case 1:
 					{
-						// The token is captured before Match so that the finally block knows
-						// whether a recursive scope was opened, even when a later step fails.
+						// The token is captured before Match; the recursive scope is opened only
+						// after the keyword has been matched.
 						recursiveToken = input.LT(1);
 						Match(input,1068,FOLLOW_1068_in_ctePrefix1786, PHRASE_FOLLOW_1068_in_ctePrefix1786); if (failed) return ;
 					}
 					break;
 			}
 
-			// The recursive scope is opened only on the real pass, yet it is closed in finally
-			// whenever the token was seen; both depend on recursiveToken, so opening and closing
-			// stay paired on the non-backtracking path.
+			// The recursive scope is opened only on the real pass, and it is closed in finally
+			// only when it was opened here, so opening and closing stay paired.
 			if (backtracking == 0 && recursiveToken != null)
 			{
 				Do(262150u, new object[] { DeclarationRepository.ScriptScopeType.RecursiveCte });
+				recursiveScopeOpened = true;
 			}
 			PushFollow(FOLLOW_namedQueries_in_ctePrefix1795);
 			namedQueries();
@@ -362,7 +363,7 @@ public partial class RedShiftPlParser : PgSqlParserBase
 			{
 				synpredHelper.Clear(backtracking);
 			}
-			if (recursiveToken != null)
+			if (recursiveScopeOpened)
 			{
 				Do(262151u, new object[] { DeclarationRepository.ScriptScopeType.RecursiveCte });
 			}
