@@ -555,6 +555,10 @@ public partial class RedShiftSqlParser : PgSqlParserBase
 			followingStackPointer_--;
 			if (failed)
 				return;
+			if ( backtracking == 0 ) 
+			{
+			   Do(131077u); 
+			}
 			PushFollow(FOLLOW_triggerProcedureArguments_in_triggerProcedure10755);
 			triggerProcedureArguments();
 			EmanateFollowTokens(-1, FOLLOW_triggerProcedureArguments_in_triggerProcedure10755, PHRASE_FOLLOW_triggerProcedureArguments_in_triggerProcedure10755);
