@@ -36,6 +36,7 @@ public partial class RedShiftSqlParser
 					EmanateFollowTokens(-1, FOLLOW_insertTarget_in_insertStatementRule12064, PHRASE_FOLLOW_insertTarget_in_insertStatementRule12064);
 					followingStackPointer_--;
 					if (failed) return;
+					bool parenContextOpened = false;
 					if (backtracking == 0)
 					{
 						// Done only outside backtracking so that speculative parses never change
@@ -46,6 +47,7 @@ public partial class RedShiftSqlParser
 							// An opening parenthesis right after the target gets its own
 							// completion context, which runs up to the matching token 74.
 							Do(131075u, new object[]{CodeContexts.OraRemark, TE(1), 74});
+							parenContextOpened = true;
 						}
 					}
 
@@ -98,10 +100,10 @@ public partial class RedShiftSqlParser
 
 					}
 
-					if (backtracking == 0)
+					if (backtracking == 0 && parenContextOpened)
 					{
-						// Closes the completion context opened at entry once the target and
-						// optional column list are consumed, so later clauses do not offer
+						// Closes the completion context opened at the parenthesis once the target
+						// and optional column list are consumed, so later clauses do not offer
 						// completions for those parts.
 						Do(131077u, Array.Empty<object>());
 					}
