@@ -158,9 +158,8 @@ public partial class RedShiftSqlParser: PgSqlParserBase
         break;
       case 195:
         {
-        // This alternative is dispatched by the second switch's case 10. So it runs only while
-        // MonetaryValue equals 10; any other value falls through to the empty default.
-        alt196 = MonetaryValue;
+        // This alternative is dispatched by the second switch's case 10.
+        alt196 = 10;
         }
         break;
       default:
