@@ -1043,6 +1043,7 @@ public partial class RedShiftSqlParser : PgSqlParserBase
 			{
 				// No optional branch exists here, so a token that fits neither form is a hard
 				// error (decision 756) instead of an empty element.
+				if (backtracking > 0) {failed = true; return ;}
 				NoViableAltException nvae = new NoViableAltException("", 756, 0, input);
 				ConfirmLookAheadTokens(-1, false);
 				ProcessSyntaxError(nvae);
