@@ -371,10 +371,9 @@ public partial  class RedShiftSqlParser : PgSqlParserBase
     	{
     	  synpredHelper.Clear(backtracking);
     	}
-      // The closing scope action runs whenever the RECURSIVE keyword was matched, even during
-      // backtracking or after a failed return, so it pairs with the opening action only when that
-      // one ran too; keep both guards in step if either changes.
-      if ( null != recursive_keyword ) 
+      // The closing scope action runs when the RECURSIVE keyword was matched at backtracking level
+      // zero, so it pairs with the opening action; keep both guards in step if either changes.
+      if ( backtracking == 0 && null != recursive_keyword ) 
       {
       	Do(262151, ScriptScopeType.RecursiveCommonTableExpression);
       }
