@@ -454,10 +454,9 @@ public partial class RedShiftSqlParser : Devart.DbForge.LanguageService.PgSql.Pg
 						synpredHelper.Clear(backtracking);
 				 	}
 				 // The scope closing for the RECURSIVE keyword sits in finally, so it pairs with
-				 // the opening call even when the rule returns early. It checks only that the
-				 // keyword was matched, not the backtracking depth; the opening call also required
-				 // a backtracking depth of zero.
-				 if (keyword000 != null)
+				 // the opening call even when the rule returns early. Like the opening call, it
+				 // requires the keyword and a backtracking depth of zero.
+				 if (backtracking == 0 && keyword000 != null)
 				 {
 					Do(262151u, ScriptScopeType.Recursive);
 
@@ -901,10 +900,13 @@ public partial class RedShiftSqlParser : Devart.DbForge.LanguageService.PgSql.Pg
 			}
 			if ( backtracking == 0 )
 			{
-				// Before the main select or table statement, the Delimiter section is entered a
-				// second time, but only when a node was opened for a WITH prefix.
+				// Before the main select or table statement, the Delimiter section of the prefix is
+				// closed and a new one entered, but only when a node was opened for a WITH prefix.
 				if (openNode)
+				{
+				Do(262151u, Delimiter, true);
 				Do(262150u, Delimiter, true);
+				}
 			 
 			}
 			int alt32 = 2;
