@@ -68,7 +68,10 @@ namespace ConnectionSettings
     public void WriteToBuilder(PgSqlConnectionStringBuilder connection)
     {
       // Only the active protocol's settings are written. Direct writes nothing, and fields of the
-      // other protocol already in the builder are left as they are.
+      // other protocol already in the builder are left as they are, except that SslMode Require
+      // is cleared when Ssl is not the active protocol.
+      if (Protocol != ConnectionProtocol.Ssl && connection.SslMode == SslMode.Require)
+        connection.SslMode = SslMode.Disable;
       if (Protocol == ConnectionProtocol.Ssh)
         GetSshSettings().SaveToBuilder(connection);
       else if (Protocol == ConnectionProtocol.Ssl)
