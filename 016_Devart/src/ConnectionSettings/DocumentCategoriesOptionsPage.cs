@@ -282,7 +282,7 @@ namespace ConnectionSettings
 
         // The item value is the index of the shape in the enum order, which matches the int stored
         // in the Shape column only while the enum values run 0, 1, 2 and so on.
-        items[i] = new ImageComboBoxItem(i);
+        items[i] = new ImageComboBoxItem(i, ImageCollection.Images.Count - 1);
 
       }
 

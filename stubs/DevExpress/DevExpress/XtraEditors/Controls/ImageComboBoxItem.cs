@@ -12,6 +12,11 @@ namespace DevExpress.XtraEditors.Controls
         {
         }
 
+        public ImageComboBoxItem(object value, int imageIndex)
+            : this(value?.ToString(), value, imageIndex)
+        {
+        }
+
         public ImageComboBoxItem(string description, object value)
             : this(description, value, -1)
         {
