@@ -135,7 +135,7 @@ namespace ConnectionSettings
 						// more than one is skipped.
 						if (parameterWithValue.Length == 2)
 						{
-							builder.Remove(parameterWithValue[0]);
+							builder.Remove(parameterWithValue[0].Trim());
 						}
 					}
 				}
