@@ -657,6 +657,7 @@ namespace Devart.DbForge.DbObjects
             ServiceManager.Output.OutputString("General", text, false);
             connection = dbObject.ConnectionSupport;
             scriptGettersCache = scriptGetters;
+            document = null;
 
             // Entries are requested asynchronously before the modal form opens; OnGetEntriesDone
             // moves the form to DependenciesReady when they arrive.
