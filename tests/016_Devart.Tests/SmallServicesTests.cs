@@ -42,4 +42,13 @@ public class SmallServicesTests
             Assert.Equal("public", host.Container.Resolve<IDestinationObjectProvider>().DefaultObjectName);
         }
     }
+
+    [Fact]
+    public void TheTimeStampConverterAnswersForTargetsOtherThanDates()
+    {
+        var converter = new Devart.DbForge.PostgreSql.Converters.PgSqlTimeStampConverter();
+        Assert.True(converter.CanConvertTo(typeof(DateTime)));
+        Assert.True(converter.CanConvertTo(typeof(string)));
+        Assert.False(converter.CanConvertTo(typeof(int)));
+    }
 }

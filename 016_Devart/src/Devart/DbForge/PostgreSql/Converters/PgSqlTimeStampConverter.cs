@@ -35,9 +35,9 @@ namespace Devart.DbForge.PostgreSql.Converters
 
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
-            // The base call drops the context argument, so the fallback check ignores any
+            // The base call passes the context argument, so the fallback check receives any
             // descriptor context passed in.
-            return destinationType == typeof(DateTime) || base.CanConvertTo(destinationType);
+            return destinationType == typeof(DateTime) || base.CanConvertTo(context, destinationType);
         }
 
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
