@@ -45,7 +45,7 @@ namespace Devart.DbForge.PostgreSql
             RegisterDbType(PgSqlType.Inet, RepositoryEditorType.Text, string.Empty, true);
             RegisterDbType(PgSqlType.Bit, RepositoryEditorType.CheckEdit, string.Empty, true);
             RegisterDbType(PgSqlType.VarBit, RepositoryEditorType.CheckEdit, string.Empty, true);
-            RegisterDbType(PgSqlType.ByteA, RepositoryEditorType.Integer, DBNull.Value, true);
+            RegisterDbType(PgSqlType.ByteA, RepositoryEditorType.LargeValue, DBNull.Value, true);
             RegisterDbType(PgSqlType.LargeObject, RepositoryEditorType.Integer, DBNull.Value, true);
             RegisterDbType(PgSqlType.OID, RepositoryEditorType.LargeValue, DBNull.Value, true);
             RegisterDbType(PgSqlType.Name, RepositoryEditorType.LargeValue, DBNull.Value, true);
