@@ -103,8 +103,8 @@ namespace Devart.DbForge.PostgreSql
                 return false;
             }
 
-            // The base call receives CommandGroup rather than the commandGroup parameter.
-            return base.IsCommandAllowed(commandName, CommandGroup);
+            // The base call receives the commandGroup parameter.
+            return base.IsCommandAllowed(commandName, commandGroup);
         }
 
         protected override void RegisterHelpKeywords()
