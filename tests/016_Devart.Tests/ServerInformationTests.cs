@@ -30,4 +30,15 @@ public class ServerInformationTests
             Assert.Equal(info.ServerVersionNumber, fromContainer.ServerVersionNumber);
         }
     }
+
+    [Fact]
+    public void ServerInformationNotYetReadFromTheServerStillReportsAnsiQuotes()
+    {
+        using (var host = new PgHost())
+        {
+            var support = new Devart.DbForge.PostgreSql.PgSqlDataConnectionSupport { ConnectionString = PgHost.ConnectionString("postgres") };
+            Assert.Equal(true, support.ServerInformation.GetProperty("AnsiQuotes"));
+            Assert.Equal(true, host.Container.Resolve<IServerInformation>(support).GetProperty("AnsiQuotes"));
+        }
+    }
 }

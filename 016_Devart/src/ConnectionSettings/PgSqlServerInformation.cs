@@ -179,7 +179,7 @@ namespace ConnectionSettings{
 	switch(name)
 	{
       case "AnsiQuotes":
-        return isAnsiQuotes;
+        return true;
       case "MaxAliasLength":
         return 128;
       case "CurrentUser":

@@ -329,7 +329,7 @@ namespace Devart.DbForge.PostgreSql
       switch (propertyName)
       {
         case "AnsiQuotes":
-          return serverInformarionLoaded;
+          return true;
 
         case "MaxAliasLength":
           return 128;
