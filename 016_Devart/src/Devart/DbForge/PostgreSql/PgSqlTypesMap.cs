@@ -394,9 +394,9 @@ namespace Devart.DbForge.PostgreSql
             var columnType = new PgSqlColumnType();
 
             columnType.Name = this.GetColumnTypeName(row);
-            columnType.Precision = (Int16?)row[SchemaTableColumn.NumericPrecision];
-            columnType.Length = (int?) row[SchemaTableColumn.ColumnSize] ?? 0;            
-            columnType.Scale = (Int16?)row[SchemaTableColumn.NumericScale];
+            columnType.Precision = (Int16?)(row.IsNull(SchemaTableColumn.NumericPrecision) ? null : row[SchemaTableColumn.NumericPrecision]);
+            columnType.Length = (int?)(row.IsNull(SchemaTableColumn.ColumnSize) ? null : row[SchemaTableColumn.ColumnSize]) ?? 0;            
+            columnType.Scale = (Int16?)(row.IsNull(SchemaTableColumn.NumericScale) ? null : row[SchemaTableColumn.NumericScale]);
 
             return columnType;
         }
@@ -484,7 +484,7 @@ namespace Devart.DbForge.PostgreSql
                 case OdbcType.Decimal:
                     return "double precision";
                 case OdbcType.Double:
-                    return "real";
+                    return "double precision";
                 case OdbcType.Image:
                     return "bytea";
                 case OdbcType.Int:
@@ -553,7 +553,7 @@ namespace Devart.DbForge.PostgreSql
                 case OleDbType.Decimal:
                     return "double precision";
                 case OleDbType.Double:
-                    return "real";
+                    return "double precision";
                 // Empty has no column type, so it gives null like the unlisted types.
                 case OleDbType.Empty:
                     return null;
