@@ -261,18 +261,27 @@ namespace Devart.DbForge.PostgreSql
 
 
 		/// <summary>
-		/// Only the selected protocol's settings are written; with None nothing is written, so SSH
-		/// or SSL values already in the string stay as they were.
+		/// Only the selected protocol's settings are written; the SSH host and required SSL mode of
+		/// protocols not selected are cleared so the string reopens with the chosen protocol.
 		/// </summary>
 		public void CopyTo(PgSqlConnectionStringBuilder connectionString)
 		{
 			if (Protocol == SecurityProtocol.SSH)
 			{
 				SSH.CopyTo(connectionString);
+				if (connectionString.SslMode == SslMode.Require)
+					connectionString.SslMode = SslMode.Disable;
 			}
 			else if (Protocol == SecurityProtocol.SSL)
 			{
+				connectionString.SshHost = string.Empty;
 				SSL.CopyTo(connectionString);
+			}
+			else
+			{
+				connectionString.SshHost = string.Empty;
+				if (connectionString.SslMode == SslMode.Require)
+					connectionString.SslMode = SslMode.Disable;
 			}
 		}
 	}
