@@ -6,6 +6,7 @@ using System.Xml;
 using Devart.DbForge;
 using Devart.DbForge.QueryProfiler;
 using Devart.Diagram;
+using Devart.Shell;
 using Action = Devart.Diagram.Action;
 
 namespace QueryPlanViews
@@ -77,8 +78,9 @@ namespace QueryPlanViews
 				xmlDocument.AppendChild(xmlNode);
 				xmlDocument.Save(fileName);
 			}
-			catch
+			catch (Exception ex)
 			{
+				ServiceManager.Messages.ShowError(null, ex);
 				return false;
 			}
 
