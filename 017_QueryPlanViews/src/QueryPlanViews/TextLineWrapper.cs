@@ -87,6 +87,7 @@ namespace QueryPlanViews
 							break;
 						}
 					}
+					position++;
 					this.AddLine(ref position, ref lineStart, width);
 				}
 			}
