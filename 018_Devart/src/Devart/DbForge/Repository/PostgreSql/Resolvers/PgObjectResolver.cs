@@ -48,7 +48,10 @@ namespace Devart.DbForge.Repository.PostgreSql.Resolvers
                 if (data is short s)
                 {
                     short key = s;
-                    reference.Object = source.First(c => ((PgSqlColumnModel)c).ColumnId == key);
+                    var match = source.FirstOrDefault(c => ((PgSqlColumnModel)c).ColumnId == key);
+                    if (match == null)
+                        return false;
+                    reference.Object = match;
                     reference.Name = reference.Object.Name;
                     return true;
                 }
