@@ -50,7 +50,8 @@ namespace Devart.DbForge.Repository.PostgreSql.Resolvers
 				{
 					// An unresolved system interval variant is renamed to plain "interval" and
 					// tried again; false is still returned even when the retry succeeds.
-					if (reference.Type == DbObjectType.SystemDataType && reference.Name.StartsWith("interval", StringComparison.OrdinalIgnoreCase))
+					if (reference.Type == DbObjectType.SystemDataType && reference.Name.StartsWith("interval", StringComparison.OrdinalIgnoreCase) &&
+						!string.Equals(reference.Name, "interval", StringComparison.OrdinalIgnoreCase))
 					{
 						reference.Name = "interval";
 						this.ResolveReference(modelInfo, reference);
