@@ -80,6 +80,43 @@ public class ExecuteScriptTests
     }
 
     [Fact]
+    public void CancellingThePasswordOfAnEncryptedArchiveKeepsTheChosenFile()
+    {
+        using (var host = new PgHost())
+        {
+            ServiceManager.Features.AddFeature("ZipSupport");
+            host.Connections.CreateConnection(Constants.PgSqlProviderId, PgHost.ConnectionString("postgres"), "first", true, false);
+            string zip = Path.Combine(Path.GetTempPath(), "h020_" + Guid.NewGuid().ToString("N") + ".zip");
+            using (var archive = new Ionic.Zip.ZipFile())
+            {
+                archive.Password = "secret";
+                archive.AddEntry("script.sql", "SELECT 1;");
+                archive.Save(zip);
+            }
+            try
+            {
+                bool asked = false;
+                PgHost.WhenShown<Wizard>(wizard =>
+                {
+                    // The password dialog is closed without a password, as the user's Cancel does.
+                    PgHost.WhenShown<Devart.Shell.Controls.CustomValueEditor>(dialog => asked = true);
+                    Find<ButtonEdit>(wizard.CurrentPage, "beFileName").EditValue = zip;
+                    Assert.True(asked);
+                    Assert.Equal(zip, wizard.FileName);
+                    Assert.Equal(Encoding.Default.CodePage, ((EncodingInfo)Find<ComboBoxEdit>(wizard.CurrentPage, "cbEncoding").EditValue).CodePage);
+                });
+                ServiceManager.Commands.InvokeCommand("ExecuteScript", "ScriptExecution", null);
+                if (PgHost.Failure != null)
+                    throw PgHost.Failure;
+            }
+            finally
+            {
+                File.Delete(zip);
+            }
+        }
+    }
+
+    [Fact]
     public void TheScriptRunsOnTheDatabaseTheWizardCreatesPastTheFailingStatement()
     {
         using (var host = new PgHost())

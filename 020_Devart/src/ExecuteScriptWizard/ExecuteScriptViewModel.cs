@@ -253,7 +253,10 @@ namespace ExecuteScriptWizard
                         formValue.UsePasswordChar = true;
                         formValue.ShowDialog();
                         if (formValue.DialogResult != DialogResult.OK)
-                            break;
+                        {
+                            encoding = Encoding.Default;
+                            return;
+                        }
                         string pass = (string)formValue.Result;
                         if (ZipFile.CheckZipPassword(fileName, pass))
                         {
