@@ -26,9 +26,8 @@ namespace Devart.DbForge.SqlComplete.Core.PostgreSql.Search
             if (IntersectionMasks(DeclarationType.SchemaLevelObjects, type))
                 hierarchyType = hierarchyType | DeclarationType.Schema;
 
-            // The base is given only the owner mask, not the original type. If no schema-level bit
-            // is set, it receives None.
-            hierarchyType = hierarchyType | base.GetSourceTypes(hierarchyType);
+            // The base is given the requested type together with the owner mask.
+            hierarchyType = hierarchyType | base.GetSourceTypes(type | hierarchyType);
 
             return type | hierarchyType;
         }
