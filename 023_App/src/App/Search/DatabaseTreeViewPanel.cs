@@ -36,9 +36,11 @@ internal class DatabaseTreeViewPanel : ScalableControl
     this.tlDatabasesView.GetTreeList().SelectImageList = ServiceManager.Images.ImageList;
     this.tlDatabasesView.GetTreeList().AfterCheckNode += tlDatabasesView_AfterCheckNode;
 
-    // OK is enabled only while the select-all box reads as Checked.
-    this.btnOk.DataBindings.Add("Enabled", this.chkSelectAll, "Checked", false,
-        DataSourceUpdateMode.OnPropertyChanged);
+    // OK is enabled while the select-all box reads as Checked or Indeterminate.
+    Binding okBinding = new Binding("Enabled", this.chkSelectAll, "CheckState", false,
+        DataSourceUpdateMode.Never);
+    okBinding.Format += (s, ev) => ev.Value = (CheckState)ev.Value != CheckState.Unchecked;
+    this.btnOk.DataBindings.Add(okBinding);
   }
 
   #endregion
