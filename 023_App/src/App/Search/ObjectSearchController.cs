@@ -257,24 +257,24 @@ namespace App.Search
             }
 
 
-            // The connection is checked and opened on a worker task so the UI thread is not
-            // blocked by a slow open; callers get null when nothing was started.
-            return Task.Factory.StartNew(() => InitializeConnection(newConnection));
+            // The connection is opened on a worker task so the UI thread is not blocked by a slow
+            // open, and the rest of the setup runs back on the calling thread; callers get null
+            // when nothing was started.
+            return CheckConnectionAsync().ContinueWith(t =>
+            {
+                if (t.Result)
+                {
+                    InitializeConnection(newConnection);
+                }
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         /// <summary>
-        /// Runs on a worker thread and waits on the check synchronously. If the connection cannot
-        /// be opened the provider and handlers stay as they were.
+        /// Runs on the calling thread once the check has opened the connection; it does not wait
+        /// on a second check there, since that check's continuation needs this same thread.
         /// </summary>
         private void InitializeConnection(IDataConnectionSupport newConnection)
         {
-            Task<bool> check = CheckConnectionAsync();
-            check.Wait();
-            if (!check.Result)
-            {
-                return;
-            }
-
             GetSearchPanelPresenter().SearchAllowed = searchState.GetExcludedNames().Count > 0;
             SetErrorMessage(string.Empty);
 
@@ -295,8 +295,12 @@ namespace App.Search
                     selectedDatabase = newConnection.Database;
                 }
                 // FindProvider can return null when the platform does not support the provider;
-                // the lines after it assume it did not.
+                // setup stops there in that case.
                 findProvider = FindProvider(newConnection);
+                if (findProvider == null)
+                {
+                    return;
+                }
                 findProvider.AddResultItem += GetSearchResults().OnAddResult;
                 // The container is taken from the first connection's provider and kept for later
                 // connections.
