@@ -121,6 +121,11 @@ namespace App.Search
 
             WaitOverlayControl.Close(ref _waitOverlay);
             _editor.Markers.RemoveAll();
+            if ((_currentItem == null))
+            {
+                return;
+            }
+
             _editor.Text = result.Item2;
             SearchResultByObjectItem objectItem = _currentItem as SearchResultByObjectItem;
             if ((objectItem != null))
