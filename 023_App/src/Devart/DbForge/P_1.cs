@@ -631,6 +631,9 @@ namespace Devart.DbForge
                                                         GenerateWhereClauseFromFound(_sqlPatterns), startFrom, false, ref documentName, false, true);
                 if (document != null)
                 {
+                    if (document.Window == null)
+                        ServiceManager.Windows.CreateDocumentWindow(document);
+
                     IDataView data = document.Window.Views.Find("Data").Control as IDataView;
                     // While rows are still loading, positioning waits for the fetch to complete;
                     // otherwise it jumps to the row at once.
@@ -638,9 +641,6 @@ namespace Devart.DbForge
                         document.AsyncSqlOperation.Completed += OnFetchFinished;
                     else
                         data.NavigateTo(string.Empty, Position);
-
-                    if (document.Window == null)
-                        ServiceManager.Windows.CreateDocumentWindow(document);
 
                     document.Window.OpenView("Data");
                 }
@@ -788,12 +788,12 @@ namespace Devart.DbForge
 
         /// <summary>
         /// Runs once, since it unsubscribes itself at once, and then moves to the hit row in the
-        /// document built for the owner's name.
+        /// document built for the object's name.
         /// </summary>
         private void OnFetchFinished(object sender, EventArgs e)
         {
             ((IAsyncSqlOperation)sender).Completed -= OnFetchFinished;
-            string str = GetDbObject().OwnerObject.FullName + "(found data)";
+            string str = GetDbObject().FullName + "(found data)";
             str = Devart.Shell.Common.Utils.FileUtils.ValidateDocumentName(str);
             IDocument doc = ServiceManager.Documents.FindDocument(str);
             if (doc == null)
