@@ -19,13 +19,13 @@ namespace Devart.DbForge.SqlSearch
     #region IComparable Members
 
     /// <summary>
-    /// Orders by higher Count first, then newer TimeStamp; never returns 0, so equal items still
-    /// get a fixed order. Throws when obj is not a SuggestInfo.
+    /// Orders by higher Count first, then newer TimeStamp; returns 0 when both are equal.
+    /// Throws when obj is not a SuggestInfo.
     /// </summary>
     public int CompareTo(object obj)
     {
       SuggestInfo val = obj as SuggestInfo;
-      return Count != val.Count ? (Count > val.Count ? -1 : 1) : TimeStamp > val.TimeStamp ? -1 : 1;
+      return Count != val.Count ? (Count > val.Count ? -1 : 1) : val.TimeStamp.CompareTo(TimeStamp);
     }
     #endregion
   }
