@@ -118,12 +118,15 @@ namespace Devart.DbForge.SqlSearch.View
 				(currentViewer as Control).Hide();
 			}
 
-			(newViewer as Control).Show();
+			if (newViewer != null)
+			{
+				(newViewer as Control).Show();
+			}
 			UpdateButtonsState();
 
-			// Only the first viewer is loaded here; later item changes reach the current viewer
+			// The newly shown viewer is loaded here; later item changes reach the current viewer
 			// through the SearchResultItem property change.
-			if (currentViewer == null && this.ViewModel.SearchResultItem != null)
+			if (newViewer != null && this.ViewModel.SearchResultItem != null)
 			{
 				newViewer.OnReady(this.ViewModel.SearchResultItem);
 			}
