@@ -357,7 +357,7 @@ namespace Devart.DbForge.SqlSearch.View
         }
       }
       e.Appearance.TextOptions.Trimming = Trimming.EllipsisCharacter;
-      e.Appearance.DrawString(e.Cache, group.DisplayObjectType,
+      e.Appearance.DrawString(e.Cache, group != null ? group.DisplayObjectType : info.GroupText,
         new Rectangle(textBoundsLeft, e.Bounds.Top, e.Bounds.Right - textBoundsLeft, e.Bounds.Height));
 
       e.Handled = true;

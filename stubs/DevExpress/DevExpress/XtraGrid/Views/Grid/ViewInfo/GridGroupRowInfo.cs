@@ -20,5 +20,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Rectangle ButtonBounds { get; }
 
         public bool Expanded { get; }
+
+        public string GroupText { get; set; }
     }
 }
