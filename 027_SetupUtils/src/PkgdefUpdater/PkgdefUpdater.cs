@@ -64,7 +64,11 @@ namespace SetupUtils.PkgdefUpdater
       {
         try
         {
-          if (Directory.Exists(folder))
+          // Only a per-product subfolder is deleted; the shared Addins folder of SSMS2012 and
+          // SSMS2014 holds other add-ins and is kept.
+          if (Directory.Exists(folder) &&
+              folder.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)
+                .EndsWith(Path.Combine("Devart", productName), StringComparison.OrdinalIgnoreCase))
           {
             Directory.Delete(folder, true);
           }
