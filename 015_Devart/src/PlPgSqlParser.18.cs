@@ -633,6 +633,7 @@ public partial class PlPgSqlParser : PgSqlParserBase
         	EmanateFollowTokens(-1, FOLLOW_schemaObjectName_in_triggerProcedure13710, PHRASE_FOLLOW_schemaObjectName_in_triggerProcedure13710);
         	followingStackPointer_--;
         	if (failed) return ;
+        	if ( (backtracking == 0) ) Do(131077);
         	PushFollow(FOLLOW_triggerProcedureArguments_in_triggerProcedure13712);
         	triggerProcedureArguments();
         	EmanateFollowTokens(-1, FOLLOW_triggerProcedureArguments_in_triggerProcedure13712, PHRASE_FOLLOW_triggerProcedureArguments_in_triggerProcedure13712);

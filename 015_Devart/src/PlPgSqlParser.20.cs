@@ -19,8 +19,8 @@ public partial class PlPgSqlParser : global::Devart.DbForge.LanguageService.PgSq
 		// The previous alias-adding state is kept here so the finally block can restore it when
 		// this statement is nested inside another one.
 		bool oldAddingAlias__AddingAlias = BeginAddingAlias();
-		// The completion context opened here is closed by the Do(131077u) call after the column
-		// list. Any path that adds or removes that close leaves the context unbalanced.
+		// The completion context opened here is closed by the Do(131077u) call at the end of the
+		// rule. Any path that adds or removes that close leaves the context unbalanced.
 		this.Do(131075u, (CodeContexts)AtIdentifier, TE(1));
 		try
 		{
@@ -40,6 +40,7 @@ public partial class PlPgSqlParser : global::Devart.DbForge.LanguageService.PgSq
 			followingStackPointer_--;
 			if (failed) return;
 			
+			bool parenContextOpened = false;
 			if (backtracking == 0) 
 			{
 			  // Set up before the column-list decision so the values part can be recognised even
@@ -47,7 +48,7 @@ public partial class PlPgSqlParser : global::Devart.DbForge.LanguageService.PgSq
 			  InitInsertValuesTokenSet();
 			  // A token 73 here may start the column list, so a context is registered up to its
 			  // matching token 74 for completion inside the parentheses.
-			  if (input.LA(1) == 73) {this.Do(131075u, (CodeContexts)OraRemark, TE(1), 74);}
+			  if (input.LA(1) == 73) {this.Do(131075u, (CodeContexts)OraRemark, TE(1), 74); parenContextOpened = true;}
 			}
 			int alt528 = 2;
 			int LA528_0 = input.LA(1);
@@ -90,9 +91,9 @@ public partial class PlPgSqlParser : global::Devart.DbForge.LanguageService.PgSq
 			
 			}
 			
-			// Closes the completion context opened at entry, so completion no longer offers
-			// identifiers from the target.
-			if (backtracking == 0) {this.Do(131077u);}
+			// Closes the completion context opened at the parenthesis, so completion no longer
+			// offers identifiers from the target.
+			if (backtracking == 0 && parenContextOpened) {this.Do(131077u);}
 			
 			int alt529 = 2;
 			int LA529_0 = input.LA(1);

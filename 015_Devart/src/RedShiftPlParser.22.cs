@@ -692,6 +692,7 @@ if (failed)
     	        // Neither an expression start nor 114 was found, and elements have no empty
     	        // alternative. This reports a no-viable-alternative error for decision 756 and
     	        // returns without consuming anything.
+    	        if (backtracking > 0) {failed = true; return ;}
     	        NoViableAltException nvae_d1430 =
     	            new NoViableAltException("", 756, 0, input);
     	        	

@@ -705,6 +705,7 @@ public partial class RedShiftPlParser : PgSqlParserBase
 				    }
 			        break;
 				default:
+    				    if (backtracking > 0) {failed = true; return ;}
     				    NoViableAltException nvae_d875s0 =
 				        new NoViableAltException("", 875, 0, input);
                                                     ConfirmLookAheadTokens(-1, false);

@@ -213,10 +213,10 @@
 						// This rule has errors, backtracking does not make sense
 						synpredHelper.Clear(backtracking);
 					}			
-					    // Unlike the opening Do, this runs even while backtracking. It pairs with
+					    // Like the opening Do, this is skipped while backtracking. It pairs with
 					    // the RawText scope that is opened only when RECURSIVE was matched, and
 					    // finally makes it run on early returns too.
-					    if ( (object)recursive != null) {Do(
+					    if ( backtracking == 0 && (object)recursive != null) {Do(
 					                                       (uint)UberStatementFlag.EndRawText,new object[]{
 					                                       		ScriptScopeType.U_CommonTableExpreseeionList});}
 				}

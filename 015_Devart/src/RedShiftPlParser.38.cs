@@ -632,6 +632,7 @@ public partial class RedShiftPlParser : PgSqlParserBase
             EmanateFollowTokens(-1, FOLLOW_schemaObjectName_in_triggerProcedure_PlPgSql37950, PHRASE_FOLLOW_schemaObjectName_in_triggerProcedure_PlPgSql37950);
             followingStackPointer_--;
             if (failed) return ;
+            if (backtracking == 0) Do(131077);
             
             PushFollow(FOLLOW_triggerProcedureArguments_in_triggerProcedure_PlPgSql37952);
             triggerProcedureArguments();

@@ -35,6 +35,7 @@ public partial class RedShiftPlParser : PgSqlParserBase
 		    }
 		    else 
 		    {
+		        if (backtracking > 0) {failed = true; return ;}
 		        Antlr.Runtime.NoViableAltException nvae2492 =
 		            new Antlr.Runtime.NoViableAltException("", 1674, 0, (Antlr.Runtime.IIntStream) (this).input);
 		        // Passes false here because no alternative matched at all. The optional branches

@@ -17,7 +17,7 @@ public partial class PlPgSqlParser : PgSqlParserBase
 		// The scope opened here with TS(1) is closed by Do(262181, TE(-1)) only when backtracking
 		// is zero and the item and any join have parsed. An early return on failure leaves it
 		// unclosed.
-		Do( 262180, TS(1) );
+		if ( backtracking == 0 ) Do( 262180, TS(1) );
 		try
 		{
 			

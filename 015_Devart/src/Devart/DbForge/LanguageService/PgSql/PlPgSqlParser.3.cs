@@ -376,6 +376,7 @@ public partial class PlPgSqlParser : PgSqlParserBase
 			}
 			else 
 			{
+				if (backtracking > 0) {failed = true; return ;}
 				NoViableAltException nvae = new NoViableAltException("", 808, 0, input);
 
 				ConfirmLookAheadTokens(-1, false);

@@ -79,7 +79,7 @@ namespace Devart.DbForge.LanguageService.PgSql
         {
             // This opens a per-item scope keyed by the item's first token. The closing Do(262181u)
             // below uses the last consumed token and runs only outside backtracking.
-            Do(262180u, new object[] { TS(1) });
+            if (backtracking == 0) Do(262180u, new object[] { TS(1) });
 
             try
             {

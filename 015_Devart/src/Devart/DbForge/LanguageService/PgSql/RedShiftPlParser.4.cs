@@ -56,6 +56,7 @@ namespace Devart.DbForge.LanguageService.PgSql
                 	if (failed)
                 		return ;
 
+                	bool parenContextOpened = false;
                 	if (backtracking == 0)
                 	{
 
@@ -67,7 +68,10 @@ namespace Devart.DbForge.LanguageService.PgSql
                 	  // up to token 74 is opened so completion inside the parentheses sees the
                 	  // column list.
                 	  if (input.LA(1) == 73) 
+                	  {
                 	  	Do(131075u, new object[] {(CodeContexts)OraRemark, TE(1), 74});
+                	  	parenContextOpened = true;
+                	  }
 
                 	}
 
@@ -104,11 +108,11 @@ namespace Devart.DbForge.LanguageService.PgSql
 
                 	}
 
-                	if (backtracking == 0)
+                	if (backtracking == 0 && parenContextOpened)
                 	{
 
-                	   // Closes a code context; this is a separate close from the one at the end
-                	   // of the rule.
+                	   // Closes the parenthesis code context; this is a separate close from the
+                	   // one at the end of the rule.
                 	   Do(131077u, Array.Empty<object>()); 
 
                 	}
