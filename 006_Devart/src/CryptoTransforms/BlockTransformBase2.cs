@@ -22,6 +22,8 @@ namespace CryptoTransforms
 			// The output is sized to inputCount, so a final block must already be a whole number
 			// of blocks or ValidateBuffers in the override throws.
 			byte[] output = new byte[inputCount];
+			if (inputCount == 0)
+				return output;
 			TransformBlock(inputBuffer, inputOffset, inputCount, output, 0);
 			return output;
 		}

@@ -81,7 +81,15 @@ namespace CryptoTransforms
             }
             stream.Write(request, 0, request.Length);
             response = new byte[2000];
-            received = stream.Read(response, 0, response.Length);
+            // The reply is read up to the end of its headers only, so bytes the server sends after
+            // it stay in the stream.
+            received = 0;
+            while (received < response.Length && stream.Read(response, received, 1) == 1)
+            {
+                received++;
+                if (received >= 4 && response[received - 1] == '\n' && response[received - 2] == '\r' && response[received - 3] == '\n' && response[received - 4] == '\r')
+                    break;
+            }
             try
             {
                 if (received == 0)
