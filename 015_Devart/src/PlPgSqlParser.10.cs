@@ -300,11 +300,11 @@ public partial class PlPgSqlParser : Devart.SytaTor.LanguageService.PgSql.PgSqlP
 
 			bool isEmptyParameterList = true;
 
-			// These run before the try and outside the backtracking guard, so they also run during
-			// speculative parses. The matching EndFormatRoutineParameters is reached only after
-			// the closing token 74 matches with backtracking at 0.
+			// StartDataTypeContext runs before the try and outside the backtracking guard, so it
+			// also runs during speculative parses. Outside backtracking the parameter formatting
+			// is ended in the finally block on every exit.
 			StartDataTypeContext(true);
-			StartFormatRoutineParameters();
+			if ( backtracking == 0 ) StartFormatRoutineParameters();
 
 			try
 			{
@@ -362,11 +362,6 @@ public partial class PlPgSqlParser : Devart.SytaTor.LanguageService.PgSql.PgSqlP
 
 					Do(131077, new object[]{});
 
-					if ( backtracking == 0 )
-					{
-						EndFormatRoutineParameters();
-					}
-
 				}
 
 			}
@@ -378,6 +373,7 @@ public partial class PlPgSqlParser : Devart.SytaTor.LanguageService.PgSql.PgSqlP
 		{
 
 			if ( backtracking == 0 && recoveryMode == Devart.SytaTor.SyntaxErrorRecoveryMode.EmanateTokens ) { synpredHelper.Clear(backtracking); }
+			if ( backtracking == 0 ) { EndFormatRoutineParameters(); }
 
 			}
 		return ;

@@ -15,7 +15,7 @@ public partial class PlPgSqlParser : PgSqlParserBase
         // outside backtracking; it then decides whether the empty-braces spacing rule is applied.
         bool fullDeclarationPrint = true;
         StartDataTypeContext(true);
-        StartFormatRoutineParameters();
+        if (backtracking == 0) StartFormatRoutineParameters();
         try 
         {
             {
@@ -69,12 +69,8 @@ public partial class PlPgSqlParser : PgSqlParserBase
 
 
             // Runs after the closing token has matched; a failed match returns earlier, so this
-            // action and EndFormatRoutineParameters are skipped on that path.
+            // action is skipped on that path.
             Do(131077u);
-
-             // Pairs with StartFormatRoutineParameters, but only on success outside backtracking;
-             // on error the end call is not made here.
-             if (backtracking == 0) EndFormatRoutineParameters(); 
             }
 
         }
@@ -90,6 +86,8 @@ public partial class PlPgSqlParser : PgSqlParserBase
     	    // backtracking attempt still needs.
     	    if ( backtracking == 0 && recoveryMode == SyntaxErrorRecoveryMode.Auto )
     	      synpredHelper.Clear( backtracking );
+    	    // Pairs with StartFormatRoutineParameters on every exit outside backtracking.
+    	    if (backtracking == 0) EndFormatRoutineParameters();
         }
         return ;
     }

@@ -14,7 +14,10 @@ public partial class RedShiftPlParser : PgSqlParserBase
 	{
 		bool flag = true;
 		StartDataTypeContext(true);
-		StartFormatRoutineParameters();
+		if (backtracking == 0)
+		{
+			StartFormatRoutineParameters();
+		}
 		try
 		{
 			Match(input, 73, FOLLOW_73_in_routineParameters11741, PHRASE_FOLLOW_73_in_routineParameters11741);
@@ -76,10 +79,6 @@ public partial class RedShiftPlParser : PgSqlParserBase
 			}
 			// This action runs even while backtracking, unlike the guarded actions around it.
 			Do(131077u, new object[0]);
-			if (backtracking == 0)
-			{
-				EndFormatRoutineParameters();
-			}
 		}
 		catch (RecognitionException ex)
 		{
@@ -94,6 +93,10 @@ public partial class RedShiftPlParser : PgSqlParserBase
 				// Results memoised during a nested speculative parse survive until the outermost
 				// rule exits.
 				synpredHelper.Clear(backtracking);
+			}
+			if (backtracking == 0)
+			{
+				EndFormatRoutineParameters();
 			}
 		}
 	}

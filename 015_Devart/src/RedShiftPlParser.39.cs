@@ -56,7 +56,8 @@ public partial class RedShiftPlParser : PgSqlParserBase
         // below.
         bool flag = true;
         this.StartDataTypeContext(true);
-        this.StartFormatRoutineParameters();
+        if (this.backtracking == 0)
+            this.StartFormatRoutineParameters();
         try {
             this.Match((IIntStream) this.input, 73, RedShiftPlParser.FOLLOW_73_in_routineParameters_PlPgSql38945, RedShiftPlParser.PHRASE_FOLLOW_73_in_routineParameters_PlPgSql38945);
             if (this.failed)
@@ -275,15 +276,9 @@ public partial class RedShiftPlParser : PgSqlParserBase
             this.Match((IIntStream) this.input, 74, RedShiftPlParser.FOLLOW_74_in_routineParameters_PlPgSql38960, RedShiftPlParser.PHRASE_FOLLOW_74_in_routineParameters_PlPgSql38960);
             if (this.failed)
                 return;
-            // Runs after the closing token 74 is matched and before the backtracking check, so it
-            // executes even while backtracking. EndFormatRoutineParameters then runs only for a
-            // real parse.
+            // Runs after the closing token 74 is matched and is not guarded, so it executes even
+            // while backtracking.
             this.Do(131077U);
-            // While backtracking, the formatting context opened by StartFormatRoutineParameters is
-            // deliberately left unclosed. Only a real parse reaches EndFormatRoutineParameters.
-            if (this.backtracking != 0)
-                return;
-            this.EndFormatRoutineParameters();
         }
         catch (RecognitionException ex) {
             this.ReportError(ex);
@@ -293,6 +288,8 @@ public partial class RedShiftPlParser : PgSqlParserBase
         {
             if (this.backtracking == 0 && this.recoveryMode == SyntaxErrorRecoveryMode.IgnoreTokens)
                 this.synpredHelper.Clear(this.backtracking);
+            if (this.backtracking == 0)
+                this.EndFormatRoutineParameters();
         }
     }
     public void routineParameterList_PlPgSql() {

@@ -17,7 +17,7 @@ public partial class RedShiftSqlParser : PgSqlParserBase
         bool paramsAdded = true;
         
         this.StartDataTypeContext(true);
-        base.StartFormatRoutineParameters();
+        if ( backtracking == 0 ) base.StartFormatRoutineParameters();
 
         try {
             this.Match(this.input, 73, FOLLOW_73_in_routineParameters11748, PHRASE_FOLLOW_73_in_routineParameters11748); if (failed) return ; 
@@ -73,8 +73,6 @@ public partial class RedShiftSqlParser : PgSqlParserBase
             }
             this.Match(this.input, 74, FOLLOW_74_in_routineParameters11763, PHRASE_FOLLOW_74_in_routineParameters11763); if (failed) return ; 
             Do(131077);
-            if ( backtracking == 0 ) {
-                base.EndFormatRoutineParameters();}
 
         }
                         catch (RecognitionException e) {
@@ -84,6 +82,7 @@ public partial class RedShiftSqlParser : PgSqlParserBase
             // The synpred cache is cleared only at the top level in smart-lookahead mode, because
             // results kept during backtracking are still needed by the speculative parse.
             if (backtracking == 0 && recoveryMode == SyntaxErrorRecoveryMode.YesWithSmartLookAheads) { synpredHelper.Clear(backtracking); }
+            if (backtracking == 0) { base.EndFormatRoutineParameters(); }
         }
         return ;
     }

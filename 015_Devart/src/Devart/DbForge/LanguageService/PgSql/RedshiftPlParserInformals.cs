@@ -413,7 +413,7 @@ namespace Devart.DbForge.LanguageService.PgSql
 		    // matched. Nothing in this method closes the data type context.
 		    StartDataTypeContext(true);
 
-		    StartFormatRoutineParameters();
+		    if ( (backtracking==0) ) StartFormatRoutineParameters();
 
 			try
 			{
@@ -473,12 +473,6 @@ namespace Devart.DbForge.LanguageService.PgSql
 				// Unlike the other Do calls, this one is not guarded by backtracking, so it also
 				// runs during speculative parses.
 				Do(131077u);
-				if ( (backtracking==0) )
-				{
-				   // The parameter formatting begun at entry is closed only on this path: after
-				   // ')' matched and outside backtracking. Any earlier return skips it.
-				   EndFormatRoutineParameters(); 
-				}
 
 				}
 
@@ -495,6 +489,8 @@ namespace Devart.DbForge.LanguageService.PgSql
 				{
 				    synpredHelper.Clear(backtracking);
 			    }
+				// Closes the parameter formatting begun at entry on every exit outside backtracking.
+				if ( (backtracking==0) ) EndFormatRoutineParameters();
 			}
 
 			return ;
