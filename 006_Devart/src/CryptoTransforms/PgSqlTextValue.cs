@@ -1429,14 +1429,14 @@ namespace CryptoTransforms
         /// <summary>
         /// Every digit is collected into one count of cents, ignoring symbols and separators, so
         /// "$1,234.56" gives 123456 / 100 = 1234.56. This assumes exactly two decimal places; a
-        /// value with none, such as "$5", comes out as 0.05. The int total overflows for amounts
-        /// above about 21 million.
+        /// value with none, such as "$5", comes out as 0.05. The total is a long, matching the
+        /// server's 64-bit money range.
         /// </summary>
         protected virtual decimal ParseMoney(byte[] buffer, int offset, int length)
         {
             string text = ToString(buffer, offset, length);
             bool negative = false;
-            int cents = 0;
+            long cents = 0;
             foreach (char ch in text.ToCharArray())
             {
                 // A minus anywhere in the text makes the whole amount negative.
