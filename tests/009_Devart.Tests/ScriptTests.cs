@@ -85,6 +85,71 @@ public class ScriptTests : IClassFixture<PgFixture>
     }
 
     [Fact]
+    public void DeferrableConstraintTriggerWithReferencedTableIsCreated()
+    {
+        // FROM must come before DEFERRABLE in CREATE CONSTRAINT TRIGGER.
+        string source = fixture.CreateDatabase(PgFixture.Schema +
+            "CREATE CONSTRAINT TRIGGER orders_late AFTER INSERT ON orders FROM customers DEFERRABLE INITIALLY DEFERRED FOR EACH ROW EXECUTE FUNCTION touch();");
+        var connection = fixture.Connect(source);
+        string script = fixture.Container.Resolve<ISqlScriptGenerator>().Generate(PgFixture.WithTriggers(PgFixture.ExplorerObjects(connection, source, Folders)), GenerateContentType.Create);
+        string target = fixture.CreateDatabase(null);
+        PgFixture.Execute(target, script);
+        Assert.Equal(PgFixture.Query(source, PgFixture.CatalogQuery), PgFixture.Query(target, PgFixture.CatalogQuery));
+    }
+
+    [Fact]
+    public void MaterializedViewWithStorageParametersAndTablespaceIsCreated()
+    {
+        // WITH (...) must come before TABLESPACE. The reader names the tablespace only when it is not the default;
+        // pg_default stands in for one here, so the script runs on any server.
+        string source = fixture.CreateDatabase("CREATE MATERIALIZED VIEW totals WITH (fillfactor = 70) AS SELECT 1 AS n;");
+        var connection = fixture.Connect(source);
+        var view = PgFixture.Describe(fixture, connection, source, PgFixture.ExplorerObjects(connection, source, "MaterializedView"))
+            .Members.GetMembersOfType(DbObjectType.MaterializedView).Single();
+        view.Properties.SetProperty(PgSqlMaterializedViewModel.TablespaceProperty, "pg_default");
+        string target = fixture.CreateDatabase(null);
+        PgFixture.Execute(target, fixture.Container.Resolve<IModelScriptBuilder>(connection.ServerInformation).GetDdlText(view, GenerateContentType.Create));
+        Assert.Equal(new[] { "{fillfactor=70}" }, PgFixture.Query(target, "SELECT reloptions::text FROM pg_class WHERE relname = 'totals'"));
+    }
+
+    // Inserts row 1 with the one value in column v through the program's DML generator and reads the expression back.
+    private string InsertAndRead(string columnType, object value, string readBack)
+    {
+        string db = fixture.CreateDatabase("CREATE TABLE t (id integer PRIMARY KEY, v " + columnType + ");");
+        var connection = fixture.Connect(db);
+        var table = (TableModel)PgFixture.Describe(fixture, connection, db, PgFixture.ExplorerObjects(connection, db, "Table"))
+            .Members.GetMembersOfType(DbObjectType.Table).Single();
+        var helper = (DmlGeneratorHelper)fixture.Container.Resolve<IDmlGeneratorHelper>();
+        var columns = helper.CreateDmlColumns(true, table.Columns.Where(c => c.Name == "id").ToList(), null, new List<object[]> { new object[] { 1 } }, true, false, true, null)
+            .Concat(helper.CreateDmlColumns(true, table.Columns.Where(c => c.Name == "v").ToList(), null, new List<object[]> { new[] { value } }, false, false, true, null)).ToList();
+        var output = new OutputProvider();
+        fixture.Container.Resolve<IDmlGenerator>().GenerateInsert(output, DmlGeneratorHelper.CreateDmlParameters(table, connection.ServerInformation, true), columns);
+        PgFixture.Execute(db, output.ToString());
+        return PgFixture.Query(db, "SELECT " + readBack + " FROM t").Single();
+    }
+
+    [Fact]
+    public void InsertOfInfinityTextInADoublePrecisionColumn()
+    {
+        Assert.Equal("Infinity", InsertAndRead("double precision", "Infinity", "v::text"));
+    }
+
+    [Fact]
+    public void InsertOfATimestampInAHalfHourZone()
+    {
+        Assert.Equal("True", InsertAndRead("timestamp with time zone", new Devart.Data.PostgreSql.PgSqlTimeStamp(new DateTime(2024, 5, 6, 7, 8, 9), "+05:30"),
+            "v = '2024-05-06 07:08:09+05:30'::timestamptz"));
+    }
+
+    [Fact]
+    public void InsertOfALongTextStreamWithACharacterAcrossTheFirstFourKilobytes()
+    {
+        // The first 4 KB read ends between the two bytes of "\u00e9".
+        string text = new string('a', 4095) + "\u00e9" + new string('b', 1000);
+        Assert.Equal(text, InsertAndRead("text", new MemoryStream(System.Text.Encoding.UTF8.GetBytes(text)), "v"));
+    }
+
+    [Fact]
     public void SnapshotOfADescribedDatabaseLoadsBack()
     {
         string db = fixture.CreateDatabase(PgFixture.Schema);
