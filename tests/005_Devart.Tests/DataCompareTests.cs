@@ -99,5 +99,46 @@ namespace Tests005
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void RangeKeysOneInsideAnotherAreMatched()
+        {
+            // Each key lies inside the one before it; [2,6) is on both sides with different names.
+            Host.Start();
+            string source = Db.Create("h005src"), target = Db.Create("h005tgt");
+            try
+            {
+                const string Spans = "CREATE TABLE public.spans (span int4range PRIMARY KEY, name text);";
+                Db.Execute(source, Spans + "INSERT INTO public.spans VALUES ('[1,11)', 'a'), ('[2,6)', 'b'), ('[3,4)', 'c');");
+                Db.Execute(target, Spans + "INSERT INTO public.spans VALUES ('[2,6)', 'B');");
+                Assert.Equal("public.spans: Differences found: 1 different, 2 only in source, 0 only in target.",
+                    Compare(100, source, target).Split('\n').Select(l => l.Trim()).Single(l => l.StartsWith("public.spans:")));
+            }
+            finally
+            {
+                Db.Drop(source);
+                Db.Drop(target);
+            }
+        }
+
+        [Fact]
+        public void NumericWhoseScaleEqualsItsPrecisionIsSynchronized()
+        {
+            Host.Start();
+            string source = Db.Create("h005src"), target = Db.Create("h005tgt");
+            try
+            {
+                const string Shares = "CREATE TABLE public.shares (id integer PRIMARY KEY, share numeric(3,3));";
+                Db.Execute(source, Shares + "INSERT INTO public.shares VALUES (1, 0.125);");
+                Db.Execute(target, Shares + "INSERT INTO public.shares VALUES (1, 0.5);");
+                Compare(0, source, target, "/sync");
+                Assert.Equal(0.125m, Db.Scalar(target, "SELECT share FROM public.shares"));
+            }
+            finally
+            {
+                Db.Drop(source);
+                Db.Drop(target);
+            }
+        }
     }
 }
