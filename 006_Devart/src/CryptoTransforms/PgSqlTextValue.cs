@@ -47,19 +47,26 @@ namespace CryptoTransforms
                 throw new PgSqlException("FieldType == 0");
             }
             bool isUtf8 = encoding == System.Text.Encoding.UTF8;
-            // The cache key is the type OID plus a band chosen by wire format, UTF-8 and the
-            // binary option; for example OID 1043 in text format over UTF-8 is stored under 51043,
-            // and in binary format without UTF-8 or the option under 1043. The bands assume OIDs
-            // stay below 10000, otherwise two settings would share one slot.
+            // The cache key packs the band chosen by wire format, UTF-8 and the binary option above
+            // the 32-bit type OID, together with the bytea output, DateTimeOffset and byte order
+            // settings.
             int keyOffset = textFormat ? (isUtf8 ? 50000 : 40000) : (isUtf8 ? (binaryOption ? 30000 : 20000) : (binaryOption ? 10000 : 0));
+            long key = ((long)keyOffset << 32) | (uint)typeOid;
+            if (hexByteA)
+                key |= 1L << 48;
+            if (allowDateTimeOffset)
+                key |= 1L << 49;
+            if (networkByteOrder)
+                key |= 1L << 50;
             // The cache is static and shared by every connection, so lookup and insert happen
             // under one lock to keep two threads from adding the same key, which Hashtable.Add
             // would reject.
             lock (converterCache)
             {
-                PgSqlTextValue converter = null;
-                converter = (PgSqlTextValue)converterCache[typeOid + keyOffset];
-                if (converter == null)
+                PgSqlTextValue converter = (PgSqlTextValue)converterCache[key];
+                // A cached converter is never changed after creation. A caller on another
+                // connection gets a new converter, which then replaces the cached one.
+                if (converter == null || converter.Connection != connection)
                 {
                     if (textFormat)
                     {
@@ -69,18 +76,7 @@ namespace CryptoTransforms
                     {
                         converter = new PgSqlBinaryValueConverter(connection, dataType, typeOid, encoding, binaryOption, hexByteA, allowDateTimeOffset, networkByteOrder);
                     }
-                    // The entry is keyed only by OID and band, so the encoding, hexByteA and
-                    // DateTimeOffset settings of the first caller stay fixed for every later
-                    // caller that hits the same key.
-                    converterCache.Add(typeOid + keyOffset, converter);
-                }
-                else
-                {
-                    // A cached converter is shared, so the connection and byte order are
-                    // overwritten on every hit; the last caller wins for all holders of this
-                    // instance.
-                    converter.Connection = connection;
-                    converter.NetworkByteOrder = networkByteOrder;
+                    converterCache[key] = converter;
                 }
                 return converter;
             }
