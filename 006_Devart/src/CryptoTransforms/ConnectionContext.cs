@@ -133,7 +133,7 @@ namespace CryptoTransforms
       PgSqlDataReader reader = new PgSqlDataReader(this, statement, owner);
       if (owner != null)
         PgSqlMonitor.OnExecute(MonitorTracePoint.BeforeEvent, new PgSqlCommand(sql, owner), sql, -1);
-      reader.urMDYSSpSe();
+      reader.Open();
       if (owner != null)
         PgSqlMonitor.OnExecute(MonitorTracePoint.AfterEvent, new PgSqlCommand(sql, owner), sql, -1);
       return reader;
@@ -370,22 +370,10 @@ namespace CryptoTransforms
       return options;
     }
 
-    /// <summary>The session's connection options (as GetOptions).</summary>
-    public PostgreSqlConnectionOptions RGAxzb6IiO()
-    {
-      return options;
-    }
-
     /// <summary>The network connection, which carries the session's encoding.</summary>
     public NetworkConnection GetEncodingSettings()
     {
       return protocol.GetSocketConnection();
-    }
-
-    /// <summary>The network connection (as GetEncodingSettings).</summary>
-    public NetworkConnection xshxs5QGew()
-    {
-      return GetEncodingSettings();
     }
 
     public string GetServerVersion()
@@ -394,12 +382,6 @@ namespace CryptoTransforms
     }
 
     public Devart.Data.PostgreSql.ProtocolVersion GetProtocolVersion()
-    {
-      return protocol.Version;
-    }
-
-    /// <summary>The wire protocol version (as GetProtocolVersion).</summary>
-    public Devart.Data.PostgreSql.ProtocolVersion UY2xmppbPY()
     {
       return protocol.Version;
     }
@@ -432,12 +414,6 @@ namespace CryptoTransforms
     public bool g8px1XNiQa()
     {
       return integerDateTimes;
-    }
-
-    /// <summary>Whether bytea values come in hex form (bytea_output = hex).</summary>
-    public bool dInxB06Fgs()
-    {
-      return hexByteaOutput;
     }
 
     /// <summary>The old 12-byte binary layouts of protocol 2.0 servers.</summary>
@@ -542,27 +518,9 @@ namespace CryptoTransforms
         DoomThisConnection();
     }
 
-    /// <summary>Reports an exception to the session (as HandleException).</summary>
-    public void kGgxgMBLb7(Exception e)
-    {
-      HandleException(e);
-    }
-
     public void DoomThisConnection()
     {
       doomed = true;
-      MarkForRemoval();
-    }
-
-    /// <summary>The owner is about to reconnect: this session must not go back to the pool.</summary>
-    public void z5fVqFmkml()
-    {
-      DoomThisConnection();
-    }
-
-    /// <summary>A session opened with pooling off is not kept after close.</summary>
-    public void WQMVuWGREA()
-    {
       MarkForRemoval();
     }
 

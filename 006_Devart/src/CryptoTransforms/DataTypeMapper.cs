@@ -95,11 +95,5 @@ namespace CryptoTransforms
     {
       return PgSqlTypeInternal.GetPgSqlTypeFromArrayType(arrayOid, skipSynonym);
     }
-
-    /// <summary>The element type of an array type oid (as GetArrayElementType).</summary>
-    public static PgSqlType AlyjAhR6EL(int arrayOid, bool skipSynonym)
-    {
-      return GetArrayElementType(arrayOid, skipSynonym);
-    }
   }
 }

@@ -18,12 +18,6 @@ namespace CryptoTransforms
       return GetDefaultEncoding();
     }
 
-    /// <summary>The encoding values are written in when no connection gives one.</summary>
-    public static Encoding QxhhDydnK()
-    {
-      return GetDefaultEncoding();
-    }
-
     /// <summary>The .NET encoding for a PostgreSQL character set name (UTF-8 when unknown).</summary>
     public static Encoding GetEncoding(string charset)
     {

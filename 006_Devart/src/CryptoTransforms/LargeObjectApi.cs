@@ -189,7 +189,7 @@ namespace CryptoTransforms
                 // the name and 1 as the oid.
                 Devart.Data.PostgreSql.PgSqlDataReader c = new Devart.Data.PostgreSql.PgSqlDataReader(Protocol, a);
 
-                c.urMDYSSpSe();
+                c.Open();
 				// A routine whose name is not returned leaves its field at 0. Names outside the
 				// switch are ignored.
 				while (c.Read())

@@ -37,7 +37,7 @@ namespace CryptoTransforms
 
         public static PgSqlTextValue Create(PgSqlConnection connection, PgSqlType dataType, int typeOid, bool textFormat, ConnectionContext context)
         {
-            return GetOrCreate(connection, dataType, typeOid, textFormat, context.xshxs5QGew().Encoding, context.g8px1XNiQa(), context.dInxB06Fgs(), context.RGAxzb6IiO().AllowDateTimeOffset, context.xnAxCiupLM());
+            return GetOrCreate(connection, dataType, typeOid, textFormat, context.GetEncodingSettings().Encoding, context.g8px1XNiQa(), context.GetHexBinaryFormat(), context.GetOptions().AllowDateTimeOffset, context.xnAxCiupLM());
         }
 
         public static PgSqlTextValue GetOrCreate(PgSqlConnection connection, PgSqlType dataType, int typeOid, bool textFormat, System.Text.Encoding encoding, bool binaryOption, bool hexByteA, bool allowDateTimeOffset, bool networkByteOrder)
@@ -530,7 +530,7 @@ namespace CryptoTransforms
             // A registered composite type keeps its own oid as its type.
             if (PgSqlRowType.GetRowType(TypeOid) != null)
                 return ReadRow(buffer, offset, length);
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlRow)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlRow)));
         }
 
         public virtual PgSqlPath GetPgSqlPath(byte[] buffer, int offset, int length)
@@ -549,7 +549,7 @@ namespace CryptoTransforms
                 case PgSqlType.VarChar:
                     return PgSqlPath.Parse(ToString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlPath)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlPath)));
         }
 
         public virtual PgSqlLSeg GetPgSqlLSeg(byte[] buffer, int offset, int length)
@@ -568,7 +568,7 @@ namespace CryptoTransforms
                 case PgSqlType.VarChar:
                     return PgSqlLSeg.Parse(ToString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlLSeg)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlLSeg)));
         }
 
         public virtual PgSqlLine GetPgSqlLine(byte[] buffer, int offset, int length)
@@ -587,7 +587,7 @@ namespace CryptoTransforms
                 case PgSqlType.VarChar:
                     return PgSqlLine.Parse(ToString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlLine)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlLine)));
         }
 
         public virtual PgSqlInterval GetPgSqlInterval(byte[] buffer, int offset, int length)
@@ -606,7 +606,7 @@ namespace CryptoTransforms
                 case PgSqlType.Interval:
                     return ReadInterval(buffer, offset, length);
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlInterval)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlInterval)));
         }
 
         public virtual PgSqlTimeStamp GetPgSqlTimeStamp(byte[] buffer, int offset, int length)
@@ -669,7 +669,7 @@ namespace CryptoTransforms
                 case PgSqlType.VarChar:
                     return PgSqlCircle.Parse(ToString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlCircle)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlCircle)));
         }
 
         public virtual PgSqlBox GetPgSqlBox(byte[] buffer, int offset, int length)
@@ -688,7 +688,7 @@ namespace CryptoTransforms
                 case PgSqlType.Box:
                     return ReadBox(buffer, offset, length);
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlBox)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlBox)));
         }
 
         public virtual PgSqlPolygon GetPgSqlPolygon(byte[] buffer, int offset, int length)
@@ -707,7 +707,7 @@ namespace CryptoTransforms
                 case PgSqlType.VarChar:
                     return PgSqlPolygon.Parse(ToString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlPolygon)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlPolygon)));
         }
 
         public virtual PgSqlPoint GetPgSqlPoint(byte[] buffer, int offset, int length)
@@ -726,7 +726,7 @@ namespace CryptoTransforms
                 case PgSqlType.VarChar:
                     return PgSqlPoint.Parse(ToString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlPoint)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlPoint)));
         }
 
         public virtual PgSqlIntRange GetPgSqlIntRange(byte[] buffer, int offset, int length)
@@ -745,7 +745,7 @@ namespace CryptoTransforms
                 case PgSqlType.IntRange:
                     return ReadIntRange(buffer, offset, length);
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlIntRange)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlIntRange)));
         }
 
         public virtual PgSqlBigIntRange GetPgSqlBigIntRangeValue(byte[] buffer, int offset, int length)
@@ -764,7 +764,7 @@ namespace CryptoTransforms
                 case PgSqlType.BigIntRange:
                     return ReadBigIntRange(buffer, offset, length);
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlBigIntRange)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlBigIntRange)));
         }
 
         public virtual PgSqlNumericRange GetPgSqlNumericRange(byte[] buffer, int offset, int length)
@@ -783,7 +783,7 @@ namespace CryptoTransforms
                 case PgSqlType.NumericRange:
                     return ReadNumericRange(buffer, offset, length);
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlNumericRange)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlNumericRange)));
         }
 
         public virtual PgSqlTimeStampRange GetPgSqlTimeStampRange(byte[] buffer, int offset, int length)
@@ -802,7 +802,7 @@ namespace CryptoTransforms
                 case PgSqlType.TimeStampRange:
                     return ReadTimeStampRange(buffer, offset, length);
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlTimeStampRange)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlTimeStampRange)));
         }
 
         public virtual PgSqlTimeStampTZRange GetPgSqlTimeStampTZRange(byte[] buffer, int offset, int length)
@@ -821,7 +821,7 @@ namespace CryptoTransforms
                 case PgSqlType.TimeStampTZRange:
                     return ReadTimeStampTZRange(buffer, offset, length);
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlTimeStampTZRange)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlTimeStampTZRange)));
         }
 
         public virtual PgSqlDateRange GetPgSqlDateRange(byte[] buffer, int offset, int length)
@@ -840,7 +840,7 @@ namespace CryptoTransforms
                 case PgSqlType.DateRange:
                     return ReadDateRange(buffer, offset, length);
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlDateRange)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlDateRange)));
         }
 
         public virtual PgSqlMacAddr GetPgSqlMacAddr(byte[] buffer, int offset, int length)
@@ -861,7 +861,7 @@ namespace CryptoTransforms
                 case PgSqlType.VarChar:
                     return PgSqlMacAddr.Parse(ToString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlMacAddr)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlMacAddr)));
         }
 
         protected virtual PgSqlMacAddr ReadMacAddr(byte[] buffer, int offset, int length)
@@ -895,7 +895,7 @@ namespace CryptoTransforms
                 case PgSqlType.VarChar:
                     return PgSqlInet.Parse(ToString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(PgSqlInet)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(PgSqlInet)));
         }
 
         protected virtual PgSqlInet ReadInet(byte[] buffer, int offset, int length)
@@ -977,7 +977,7 @@ namespace CryptoTransforms
                     }
                     return ParseOidVectorText(GetString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(int[])));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(int[])));
         }
 
         public virtual BitArray GetBitArray(byte[] buffer, int offset, int length)
@@ -994,7 +994,7 @@ namespace CryptoTransforms
                 case PgSqlType.VarChar:
                     return ParseBitString(ToString(buffer, offset, length));
             }
-            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(BitArray)));
+            throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(BitArray)));
         }
 
         public virtual decimal ConvertToDecimal(byte[] buffer, int offset, int length)
@@ -1014,7 +1014,7 @@ namespace CryptoTransforms
                 case PgSqlType.Double:
                     return Convert.ToDecimal(ToDouble(buffer, offset, length));
                 default:
-                    throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), cFDJRCEI8rY(), typeof(decimal)));
+                    throw new InvalidOperationException(string.Format(ErrorMessages.GetString("ConvertFailed"), GetFieldType(), typeof(decimal)));
             }
         }
 
@@ -1029,7 +1029,7 @@ namespace CryptoTransforms
             // column's OID.
             if (type == PgSqlType.Text || type == PgSqlType.Char || type == PgSqlType.VarChar)
             {
-                return PgSqlArray.Parse(ToString(buffer, offset, length), DataTypeMapper.AlyjAhR6EL(TypeOid, false));
+                return PgSqlArray.Parse(ToString(buffer, offset, length), DataTypeMapper.GetArrayElementType(TypeOid, false));
             }
             else
             {
@@ -1057,7 +1057,7 @@ namespace CryptoTransforms
                     // On servers reporting a version string below "09.04" a line is exposed as a
                     // line segment. The compare is ordinal on strings, so it relies on the
                     // two-digit zero-padded form.
-                    if (Connection.IEWLuXopxY() != null && !(Connection.IEWLuXopxY() is LegacyVersionProvider) && string.Compare(Connection.IEWLuXopxY().mNFJYVkrK8X(), "09.04") < 0)
+                    if (Connection.GetInternalConnection() != null && !(Connection.GetInternalConnection() is LegacyVersionProvider) && string.Compare(Connection.GetInternalConnection().ServerVersionNormalized, "09.04") < 0)
                     {
                         return typeof(PgSqlLSeg);
                     }
@@ -1142,7 +1142,7 @@ namespace CryptoTransforms
                 case PgSqlType.LSeg:
                     return GetPgSqlLSeg(buffer, offset, length);
                 case PgSqlType.Line:
-                    if (Connection.IEWLuXopxY() != null && !(Connection.IEWLuXopxY() is LegacyVersionProvider) && string.Compare(Connection.IEWLuXopxY().mNFJYVkrK8X(), "09.04") < 0)
+                    if (Connection.GetInternalConnection() != null && !(Connection.GetInternalConnection() is LegacyVersionProvider) && string.Compare(Connection.GetInternalConnection().ServerVersionNormalized, "09.04") < 0)
                     {
                         return GetPgSqlLSeg(buffer, offset, length);
                     }
@@ -1261,7 +1261,7 @@ namespace CryptoTransforms
             {
                 return PgSqlArray.Null;
             }
-            return PgSqlArray.Parse(ToString(buffer, offset, length), DataTypeMapper.AlyjAhR6EL(TypeOid, false));
+            return PgSqlArray.Parse(ToString(buffer, offset, length), DataTypeMapper.GetArrayElementType(TypeOid, false));
         }
 
         protected virtual PgSqlIntRange ReadIntRange(byte[] buffer, int offset, int length)
@@ -1564,7 +1564,7 @@ namespace CryptoTransforms
         {
             // The row layout is found from the type OID (read from the catalog when not yet
             // registered); an OID that is no composite type is a conversion error.
-            PgSqlRowType rowType = PgSqlRowType.J2fcXJQ4Ki(TypeOid) ?? PgSqlRowType.CreateRowType(TypeOid, PgSqlUtils.GetCloneIfConnectionIsBusy(Connection));
+            PgSqlRowType rowType = PgSqlRowType.GetRowType(TypeOid) ?? PgSqlRowType.CreateRowType(TypeOid, PgSqlUtils.GetCloneIfConnectionIsBusy(Connection));
             if (rowType == null)
             {
                 throw new PgSqlException(ErrorMessages.GetString("CannotConvert"));

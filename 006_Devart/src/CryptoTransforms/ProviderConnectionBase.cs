@@ -63,12 +63,6 @@ namespace CryptoTransforms
       return ServerVersionNormalized;
     }
 
-    /// <summary>The normalized server version (as ServerVersionNormalized).</summary>
-    public string mNFJYVkrK8X()
-    {
-      return ServerVersionNormalized;
-    }
-
     /// <summary>The server version the value writers are given (normalized).</summary>
     public string ProtocolVersion
     {

@@ -40,12 +40,6 @@ namespace CryptoTransforms
       return encoding.GetString(buffer, offset, length);
     }
 
-    /// <summary>The field's type, for conversion error texts.</summary>
-    protected Type cFDJRCEI8rY()
-    {
-      return GetFieldType();
-    }
-
     public DbType DbType
     {
       get { return dbType; }

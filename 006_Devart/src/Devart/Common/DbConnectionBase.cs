@@ -60,18 +60,6 @@ namespace Devart.Common
       return connectionOptions;
     }
 
-    /// <summary>The parsed connection options (as GetConnectionOptions).</summary>
-    internal ConnectionOptionsBase YnaLkKXB8Q()
-    {
-      return connectionOptions;
-    }
-
-    /// <summary>The live session, or the closed placeholder.</summary>
-    internal ProviderConnectionBase IEWLuXopxY()
-    {
-      return innerConnection;
-    }
-
     internal ProviderConnectionBase InnerConnection
     {
       get { return innerConnection; }
@@ -97,12 +85,6 @@ namespace Devart.Common
       if (localFailoverManager == null)
         localFailoverManager = new LocalFailoverManager(this);
       return localFailoverManager;
-    }
-
-    /// <summary>The local failover manager (as GetLocalFailoverManager).</summary>
-    internal ILocalFailoverManager MY9L67Zgw5()
-    {
-      return GetLocalFailoverManager();
     }
 
     internal StreamSchemaLoader GetSchemaProvider(ProviderConnectionBase item)

@@ -620,7 +620,7 @@ namespace Devart.Data.PostgreSql
           }
           else
           {
-            string value = PgSqlUtils.ParamValueToStr(CryptoTransforms.EncodingProvider.QxhhDydnK(), this.PgSqlType, elements[i], false, false);
+            string value = PgSqlUtils.ParamValueToStr(CryptoTransforms.EncodingProvider.GetDefaultEncoding(), this.PgSqlType, elements[i], false, false);
             if (value == null)
               sb.Append("NULL");
             else

@@ -35,7 +35,7 @@ namespace Devart.Data.PostgreSql {
               // connection. A null context means the connection is not open, so this method never
               // returns null.
               lock(this) {
-                 ConnectionContext connectionHandle = IEWLuXopxY() as ConnectionContext;
+                 ConnectionContext connectionHandle = GetInternalConnection() as ConnectionContext;
                  if (connectionHandle == null)
                     throw new InvalidOperationException(ErrorMessages.GetString("ConnMustOpen"));
                  return connectionHandle;
@@ -52,13 +52,13 @@ namespace Devart.Data.PostgreSql {
                     ConnectionContext connection = this.GetOpenSession();
                     // The session is marked through this call only when pooling is turned off for
                     // it.
-                    if ((connection.RGAxzb6IiO().Pooling == false))
-                       connection.WQMVuWGREA();
+                    if ((connection.GetOptions().Pooling == false))
+                       connection.MarkForRemoval();
                     // The version is compared as an ordinal string, so it only works because each
                     // part is zero-padded to two digits. For example, "07.03" sorts before
                     // "07.04", so auto-commit handling is applied only to servers that report a
                     // version below 7.4.
-                    if (string.CompareOrdinal(connection.mNFJYVkrK8X(), "07.04") < 0)
+                    if (string.CompareOrdinal(connection.ServerVersionNormalized, "07.04") < 0)
                        this.ApplyAutoCommit();
                     return;
                  }
@@ -102,7 +102,7 @@ namespace Devart.Data.PostgreSql {
               }
               catch (Exception e) {
                  // On failure, the open session is told about the exception before it is rethrown.
-                 this.GetOpenSession().kGgxgMBLb7(e);
+                 this.GetOpenSession().HandleException(e);
                  throw;
               }
            }
@@ -112,7 +112,7 @@ namespace Devart.Data.PostgreSql {
               PgSqlCommand cmd = this.CreateCommand();
               // The initialization command is always sent unprepared.
               cmd.UnpreparedExecute = true;
-              cmd.CommandText = this.YnaLkKXB8Q().InitializationCommand;
+              cmd.CommandText = this.GetConnectionOptions().InitializationCommand;
               return cmd;
            }
         
@@ -129,7 +129,7 @@ namespace Devart.Data.PostgreSql {
         public PgSqlTransaction BeginTransaction(IsolationLevel il) {
             // The whole retry loop runs inside one use scope, which is disposed however the loop
             // exits.
-            using (DisposableUse disposeUse = this.MY9L67Zgw5().StartUse(true)) {
+            using (DisposableUse disposeUse = this.GetLocalFailoverManager().StartUse(true)) {
                 // This loop has no attempt limit. It repeats BeginTransaction until the failover
                 // handler returns RetryMode.Fail, and only then is the exception rethrown.
                 for (; ; ) {
@@ -139,7 +139,7 @@ namespace Devart.Data.PostgreSql {
                     catch (System.Exception exc) {
                         // The default passed here is Retry, so without a handler that answers
                         // Fail, a lost connection leads to another attempt.
-                        Devart.Common.RetryMode retryMode = this.MY9L67Zgw5().DoLocalFailoverEvent(this, ConnectionLostCause.RecoverableTransaction, Devart.Common.RetryMode.Retry, exc);
+                        Devart.Common.RetryMode retryMode = this.GetLocalFailoverManager().DoLocalFailoverEvent(this, ConnectionLostCause.RecoverableTransaction, Devart.Common.RetryMode.Retry, exc);
                         if ((retryMode == Devart.Common.RetryMode.Fail))
                             throw;
                     }
@@ -243,9 +243,9 @@ namespace Devart.Data.PostgreSql {
         protected override void Reconnect() {
               // The session is notified before Close, so it can act before the connection is
               // released to the pool or closed.
-              ConnectionContext connectionHandle = this.IEWLuXopxY() as ConnectionContext;
+              ConnectionContext connectionHandle = this.GetInternalConnection() as ConnectionContext;
               if ((connectionHandle != null))
-                 connectionHandle.z5fVqFmkml();
+                 connectionHandle.DoomThisConnection();
               this.Close();
               this.Open();
            }
@@ -276,7 +276,7 @@ namespace Devart.Data.PostgreSql {
               PgSqlCommand cmd = ((PgSqlCommand)(base.CreateDbCommand()));
               // Per-connection defaults are copied onto each new command only when options are
               // present. Later changes to the options do not affect commands created earlier.
-              PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+              PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
               if ((options != null)) {
                  cmd.UnpreparedExecute = options.UnpreparedExecute;
                  cmd.CommandTimeout = options.GetDefaultCommandTimeout();
@@ -293,7 +293,7 @@ namespace Devart.Data.PostgreSql {
         public void Commit() {
             Utils.CheckConnectionOpen(this);
             PgSqlMonitor.di8EyRDT9y(Devart.DbForge.Data.MonitorTracePoint.BeforeEvent, this);
-            using (DisposableUse disposeUse = this.MY9L67Zgw5().StartUse()) {
+            using (DisposableUse disposeUse = this.GetLocalFailoverManager().StartUse()) {
                 PgSqlCommand cmd = new PgSqlCommand("COMMIT", this);
                 // COMMIT uses CommitTimeout, which must be 0 or greater, while ROLLBACK below
                 // always uses 0.
@@ -303,11 +303,11 @@ namespace Devart.Data.PostgreSql {
                     this.transaction = null;
                 }
                 catch (Exception e) {
-                    PgSqlMonitor.pUSEpS6Cia(e, this);
+                    PgSqlMonitor.OnError(e, this);
                     ConnectionContext connection = this.GetOpenSession();
                     PgSqlException ee = (e as PgSqlException);
-                    connection.kGgxgMBLb7(e);
-                    this.MY9L67Zgw5().DoLocalFailoverEvent(this, ConnectionLostCause.Transaction, Devart.Common.RetryMode.Fail, e);
+                    connection.HandleException(e);
+                    this.GetLocalFailoverManager().DoLocalFailoverEvent(this, ConnectionLostCause.Transaction, Devart.Common.RetryMode.Fail, e);
                     if ((ee != null))
                         this.RaiseError(this, ee.Error);
                     throw;
@@ -326,7 +326,7 @@ namespace Devart.Data.PostgreSql {
         public void Rollback() {
             Utils.CheckConnectionOpen(this);
             PgSqlMonitor.kySE0IvRUn(Devart.DbForge.Data.MonitorTracePoint.BeforeEvent, this);
-            using (DisposableUse disposeUse = this.MY9L67Zgw5().StartUse()) {
+            using (DisposableUse disposeUse = this.GetLocalFailoverManager().StartUse()) {
                 PgSqlCommand cmd = new PgSqlCommand("ROLLBACK", this);
                 // ROLLBACK always gets a timeout of 0 and does not use CommitTimeout.
                 cmd.CommandTimeout = 0;
@@ -334,11 +334,11 @@ namespace Devart.Data.PostgreSql {
                     cmd.ExecuteNonQuery();
                 }
                 catch (Exception e) {
-                    PgSqlMonitor.pUSEpS6Cia(e, this);
+                    PgSqlMonitor.OnError(e, this);
                     ConnectionContext connection = this.GetOpenSession();
                     PgSqlException ee = (e as PgSqlException);
-                    connection.kGgxgMBLb7(e);
-                    this.MY9L67Zgw5().DoLocalFailoverEvent(this, ConnectionLostCause.Transaction, Devart.Common.RetryMode.Fail, e);
+                    connection.HandleException(e);
+                    this.GetLocalFailoverManager().DoLocalFailoverEvent(this, ConnectionLostCause.Transaction, Devart.Common.RetryMode.Fail, e);
                     if ((ee != null))
                         this.RaiseError(this, ee.Error);
                     throw;
@@ -355,7 +355,7 @@ namespace Devart.Data.PostgreSql {
         /// <summary>Pings server.</summary>
         /// <returns>True, if connection established and alive; otherwise, false.</returns>
         public bool Ping() {
-            ConnectionContext connection = (this.IEWLuXopxY() as ConnectionContext);
+            ConnectionContext connection = (this.GetInternalConnection() as ConnectionContext);
             return ((connection != null) && connection.T5axEmBSOt());
         }
         
@@ -450,7 +450,7 @@ namespace Devart.Data.PostgreSql {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public string UserId {
             get {
-                PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     return "";
                 }
@@ -475,7 +475,7 @@ namespace Devart.Data.PostgreSql {
         [Category("Security")]
         public string Password {
             get {
-                PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     return "";
                 }
@@ -498,7 +498,7 @@ namespace Devart.Data.PostgreSql {
         [Category("Source")]
         public string Host {
             get {
-                PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     return "";
                 }
@@ -555,7 +555,7 @@ namespace Devart.Data.PostgreSql {
                 // connection string is returned. Otherwise the server is asked for the current
                 // schema of the live session.
                 if ((this.DesignMode || (this.State == ConnectionState.Closed))) {
-                    PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                    PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                     if ((options == null)) {
                         return "";
                     }
@@ -597,10 +597,10 @@ namespace Devart.Data.PostgreSql {
         protected override string DatabaseInternal {
             get {
                 // The live session's database takes precedence over the configured one.
-                ConnectionContext connection = (this.IEWLuXopxY() as ConnectionContext);
+                ConnectionContext connection = (this.GetInternalConnection() as ConnectionContext);
                 if ((connection != null))
                     return connection.Database;
-                PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     return "";
                 }
@@ -630,7 +630,7 @@ namespace Devart.Data.PostgreSql {
         [Category("Source")]
         public int Port {
             get {
-                PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     return 5432;
                 }
@@ -674,7 +674,7 @@ namespace Devart.Data.PostgreSql {
         
         protected override int ConnectionTimeoutInternal {
             get {
-                PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     // With no parsed options, the timeout falls back to 15, which matches the
                     // DefaultValue attribute.
@@ -734,7 +734,7 @@ namespace Devart.Data.PostgreSql {
         [Category("Initialization")]
         public bool Unicode {
             get {
-                ConnectionContext connection = (this.IEWLuXopxY() as ConnectionContext);
+                ConnectionContext connection = (this.GetInternalConnection() as ConnectionContext);
                 if ((connection != null)) {
                     // Unicode is reported as true only when the server charset is "UTF8", compared
                     // without regard to case. For example, "utf8" gives true and "LATIN1" gives
@@ -743,7 +743,7 @@ namespace Devart.Data.PostgreSql {
                         return true;
                     return false;
                 }
-                PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     return false;
                 }
@@ -766,10 +766,10 @@ namespace Devart.Data.PostgreSql {
         [MergableProperty(false)]
         public string Charset {
             get {
-                ConnectionContext connection = (this.IEWLuXopxY() as ConnectionContext);
+                ConnectionContext connection = (this.GetInternalConnection() as ConnectionContext);
                 if ((connection != null))
                     return connection.UTExlRmSNO();
-                PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     return "";
                 }
@@ -788,10 +788,10 @@ namespace Devart.Data.PostgreSql {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public ProtocolVersion ProtocolVersion {
             get {
-                ConnectionContext connection = (this.IEWLuXopxY() as ConnectionContext);
+                ConnectionContext connection = (this.GetInternalConnection() as ConnectionContext);
                 if ((connection != null))
-                    return connection.UY2xmppbPY();
-                PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                    return connection.GetProtocolVersion();
+                PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     return ProtocolVersion.Undefined;
                 }
@@ -937,7 +937,7 @@ namespace Devart.Data.PostgreSql {
         public SshOptions SshOptions {
             get {
                 if (sshOptions == null) {
-                    PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                    PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                     if (options == null) {
                         sshOptions = new SshOptions();
                     } else {
@@ -1027,7 +1027,7 @@ namespace Devart.Data.PostgreSql {
         public SslOptions SslOptions {
             get {
                 if (sslOptions == null) {
-                    PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                    PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                     if (options == null) {
                         sslOptions = new SslOptions();
                     } else {
@@ -1106,7 +1106,7 @@ namespace Devart.Data.PostgreSql {
         public Devart.Common.ProxyOptions ProxyOptions {
             get {
                 if ((this.proxyOptions == null)) {
-                    PostgreSqlConnectionOptions options = (this.YnaLkKXB8Q() as PostgreSqlConnectionOptions);
+                    PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                     if ((options != null))
                         this.proxyOptions = new Devart.Common.ProxyOptions(options.GetProxyHost(), options.GetProxyPort(), options.GetProxyUser(), options.GetProxyPassword());
                     else

@@ -394,9 +394,9 @@ using System.Data.Common;
         }
         if (!columnExists) {
           bool allowDateTimeOffset = false;   
-          string oidNameResolver = dataReader.vTAwUfCM1D().IEWLuXopxY().mNFJYVkrK8X();   
-          if (dataReader.vTAwUfCM1D().IEWLuXopxY() is ConnectionContext) { 
-            allowDateTimeOffset = ((ConnectionContext)dataReader.vTAwUfCM1D().IEWLuXopxY()).RGAxzb6IiO().AllowDateTimeOffset; 
+          string oidNameResolver = dataReader.vTAwUfCM1D().GetInternalConnection().ServerVersionNormalized;   
+          if (dataReader.vTAwUfCM1D().GetInternalConnection() is ConnectionContext) { 
+            allowDateTimeOffset = ((ConnectionContext)dataReader.vTAwUfCM1D().GetInternalConnection()).GetOptions().AllowDateTimeOffset; 
           }
           // A composite field keeps its own column to hold the row object. Its attributes become
           // extra columns named "column.attribute".
@@ -538,8 +538,8 @@ using System.Data.Common;
             // The failure is logged on the open session and reported to the monitor before it is
             // rethrown. Rethrowing with "throw exception" resets the stack trace.
             ConnectionContext logEntry = connection.GetOpenSession();
-            logEntry.kGgxgMBLb7(exception);
-            PgSqlMonitor.pUSEpS6Cia(exception, logEntry);
+            logEntry.HandleException(exception);
+            PgSqlMonitor.OnError(exception, logEntry);
             throw exception;
           }
         }
@@ -566,8 +566,8 @@ using System.Data.Common;
         return cmd.ExecuteNonQuery(); 
       } catch (Exception exception) {
         ConnectionContext logEntry = connection.GetOpenSession();
-        logEntry.kGgxgMBLb7(exception);
-        PgSqlMonitor.pUSEpS6Cia(exception, logEntry);
+        logEntry.HandleException(exception);
+        PgSqlMonitor.OnError(exception, logEntry);
         throw exception;
       } 
     }

@@ -65,12 +65,6 @@ namespace Devart.Data.PostgreSql
       row = -1;
     }
 
-    /// <summary>Executes the statement (as Open).</summary>
-    internal void urMDYSSpSe()
-    {
-      Open();
-    }
-
     /// <summary>The connection the reader reads on.</summary>
     internal PgSqlConnection vTAwUfCM1D()
     {

@@ -87,12 +87,6 @@ namespace Devart.Data.PostgreSql
       TraceException(exception, source);
     }
 
-    /// <summary>Reports an error (as OnError).</summary>
-    internal static void pUSEpS6Cia(Exception exception, object source)
-    {
-      TraceException(exception, source);
-    }
-
     /// <summary>Reports a commit.</summary>
     internal static void di8EyRDT9y(MonitorTracePoint point, object connection)
     {

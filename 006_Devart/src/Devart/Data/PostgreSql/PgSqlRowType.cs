@@ -72,12 +72,6 @@ namespace Devart.Data.PostgreSql
       return GetRowType(typeOid);
     }
 
-    /// <summary>The registered row type with this oid (as GetRowType).</summary>
-    internal static PgSqlRowType J2fcXJQ4Ki(int typeOid)
-    {
-      return GetRowType(typeOid);
-    }
-
     /// <summary>The row type of that name ("type" or "schema.type"), read from the catalog when not yet registered.</summary>
     public static PgSqlRowType GetRowType(string typeName, PgSqlConnection connection)
     {
