@@ -387,7 +387,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>The server's character set name as the session uses it.</summary>
-    public string UTExlRmSNO()
+    public string GetCharacterSet()
     {
       if (protocol.Encoding == Encoding.UTF8)
         return "UTF8";
@@ -411,13 +411,13 @@ namespace CryptoTransforms
     }
 
     /// <summary>integer_datetimes, for the binary value converters.</summary>
-    public bool g8px1XNiQa()
+    public bool GetIntegerDateTimes()
     {
       return integerDateTimes;
     }
 
     /// <summary>The old 12-byte binary layouts of protocol 2.0 servers.</summary>
-    public bool xnAxCiupLM()
+    public bool IsProtocol20()
     {
       return protocol.Version == Devart.Data.PostgreSql.ProtocolVersion.Ver20;
     }
@@ -489,7 +489,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>Pings the server; a session that does not answer is doomed.</summary>
-    public bool T5axEmBSOt()
+    public bool Ping()
     {
       if (protocol == null)
         return false;
@@ -544,18 +544,18 @@ namespace CryptoTransforms
     }
 
     /// <summary>Calls a server function through the fast-path interface with int arguments; the first item is the function oid.</summary>
-    public int BX5xIj0M4T(int[] source)
+    public int CallIntFunction(int[] source)
     {
       byte[][] arguments = new byte[source.Length - 1][];
       for (int i = 1; i < source.Length; i++)
         arguments[i - 1] = BitConverter.GetBytes(IPAddress.HostToNetworkOrder(source[i]));
       byte[] buffer = new byte[4];
-      AZUx5avCi7(source[0], arguments, null, null, buffer, 0);
+      CallFunction(source[0], arguments, null, null, buffer, 0);
       return IPAddress.NetworkToHostOrder(BitConverter.ToInt32(buffer, 0));
     }
 
     /// <summary>Calls a server function through the fast-path interface; the result goes into the buffer and its length is returned.</summary>
-    public int AZUx5avCi7(int functionOid, byte[][] arguments, int[] offsets, int[] lengths, byte[] buffer, int bufferOffset)
+    public int CallFunction(int functionOid, byte[][] arguments, int[] offsets, int[] lengths, byte[] buffer, int bufferOffset)
     {
       return protocol.ReadBinaryRow(functionOid, arguments, offsets, lengths, buffer, bufferOffset);
     }

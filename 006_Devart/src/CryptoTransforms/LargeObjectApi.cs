@@ -49,7 +49,7 @@ namespace CryptoTransforms
 		{
             // The first element is the routine oid, and the rest are its integer arguments. The 0
             // is the mode argument passed to lo_creat.
-            return Protocol.BX5xIj0M4T(new int[] { CreateProc, 0 });
+            return Protocol.CallIntFunction(new int[] { CreateProc, 0 });
 }
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace CryptoTransforms
 		/// <returns>An object handle.</returns>
 		public int Open(int oid, int mode)
 		{
-            return Protocol.BX5xIj0M4T(new int[] { OpenProc, oid, mode });
+            return Protocol.CallIntFunction(new int[] { OpenProc, oid, mode });
 }
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace CryptoTransforms
 		public int Seek(int objHandle, int offset, int origin)
 		{
             // The origin is passed to lo_lseek unchanged.
-            return Protocol.BX5xIj0M4T(new int[] { LSeekProc, objHandle, offset, origin });
+            return Protocol.CallIntFunction(new int[] { LSeekProc, objHandle, offset, origin });
         }
 
 		/// <summary>
@@ -83,7 +83,7 @@ namespace CryptoTransforms
 		/// <returns>The current seek location.</returns>
 		public int Tell(int objHandle)
 		{
-            return Protocol.BX5xIj0M4T(new int[] { TellProc, objHandle });
+            return Protocol.CallIntFunction(new int[] { TellProc, objHandle });
 }
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace CryptoTransforms
 		public int Truncate(int objHandle, int length)
 		{
             // The return value is passed back unchanged.
-            return Protocol.BX5xIj0M4T(new int[] { TruncateProc, objHandle, length });
+            return Protocol.CallIntFunction(new int[] { TruncateProc, objHandle, length });
 }
 
 		/// <summary>
@@ -117,7 +117,7 @@ namespace CryptoTransforms
 			};
             // Returned bytes are placed into buffer starting at offset. The return value is the
             // number of bytes read, which can be fewer than count.
-            return Protocol.AZUx5avCi7(ReadProc, a, null, null, buffer, offset);
+            return Protocol.CallFunction(ReadProc, a, null, null, buffer, offset);
         }
 
 		/// <summary>
@@ -145,7 +145,7 @@ namespace CryptoTransforms
 
 			byte[] d = new byte[4];
 
-            Protocol.AZUx5avCi7(WriteProc, a, b, c, d, 0);
+            Protocol.CallFunction(WriteProc, a, b, c, d, 0);
 			
 			// The 4-byte result arrives in network byte order and is converted to a host integer.
 			// For example, the bytes 00 00 01 00 yield 256 written bytes.
@@ -159,7 +159,7 @@ namespace CryptoTransforms
 		public void Close(int objHandle)
 		{
             // After this call the handle must not be used again.
-            Protocol.BX5xIj0M4T(new int[] { CloseProc, objHandle });
+            Protocol.CallIntFunction(new int[] { CloseProc, objHandle });
         }
 
 		/// <summary>
@@ -169,7 +169,7 @@ namespace CryptoTransforms
 		public void Unlink(int oid)
 		{
             // This deletes the stored object by its oid, not by an open handle.
-            Protocol.BX5xIj0M4T(new int[] { UnlinkProc, oid });
+            Protocol.CallIntFunction(new int[] { UnlinkProc, oid });
         }
 		#endregion
 

@@ -39,25 +39,25 @@ namespace CryptoTransforms
     }
 
     /// <summary>Sets the level.</summary>
-    public void WX7eYYXH7P(LogLevel value) { level = value; }
+    public void SetLevel(LogLevel value) { level = value; }
 
     /// <summary>Sets the description.</summary>
-    public void h6IkjIjYDZ(string value) { description = value ?? string.Empty; }
+    public void SetDescription(string value) { description = value ?? string.Empty; }
 
     /// <summary>The event id.</summary>
-    public int BSveNae00E() { return id; }
+    public int GetId() { return id; }
 
     /// <summary>Sets the event id (the end of an event takes its start's id).</summary>
-    public void pTce1VdNUE(int value) { id = value; }
+    public void SetId(int value) { id = value; }
 
     /// <summary>The description.</summary>
-    public string lEXeBSsmj6() { return description; }
+    public string GetDescription() { return description; }
 
     /// <summary>The SQL text.</summary>
-    public string hMGk4kJF5S() { return sql; }
+    public string GetSql() { return sql; }
 
     /// <summary>The object name.</summary>
-    public string mT7e8I0vLT() { return objectName; }
+    public string GetObjectName() { return objectName; }
 
     public LogLevel Level { get { return level; } }
     public MonitorClientEventType EventType { get { return eventType; } }

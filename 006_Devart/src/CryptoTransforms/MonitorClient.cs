@@ -23,13 +23,13 @@ namespace CryptoTransforms
     }
 
     /// <summary>Sets the name the client introduces itself with.</summary>
-    public void XYCkVjs82M(string name)
+    public void SetClientName(string name)
     {
       clientName = name;
     }
 
     /// <summary>Connects and sends the startup message.</summary>
-    public void LFRkZ9QTwQ()
+    public void Connect()
     {
       if (!packer.Open())
         throw new InvalidOperationException("The monitor is not reachable.");
@@ -40,27 +40,27 @@ namespace CryptoTransforms
     }
 
     /// <summary>Sends the start of an event.</summary>
-    public void QD6k8wpmbM(LogEvent logEvent)
+    public void SendEventStart(LogEvent logEvent)
     {
       EventStartMessage message = new EventStartMessage();
-      message.EventID = logEvent.BSveNae00E();
+      message.EventID = logEvent.GetId();
       message.EventType = logEvent.EventType;
-      message.Description = logEvent.lEXeBSsmj6();
+      message.Description = logEvent.GetDescription();
       message.TimeStamp = logEvent.TimeStamp;
       message.StartTime = Environment.TickCount;
-      message.ObjectName = logEvent.mT7e8I0vLT();
+      message.ObjectName = logEvent.GetObjectName();
       message.ObjectType = logEvent.ObjectType;
-      message.Sql = logEvent.hMGk4kJF5S();
+      message.Sql = logEvent.GetSql();
       Send(message);
     }
 
     /// <summary>Sends the end of an event.</summary>
-    public void kwAkKi5OVl(LogEvent logEvent)
+    public void SendEventEnd(LogEvent logEvent)
     {
       EventEndMessage message = new EventEndMessage();
-      message.EventID = logEvent.BSveNae00E();
+      message.EventID = logEvent.GetId();
       message.EventType = logEvent.EventType;
-      message.Description = logEvent.lEXeBSsmj6();
+      message.Description = logEvent.GetDescription();
       message.TimeStamp = logEvent.TimeStamp;
       message.EndTime = Environment.TickCount;
       message.Failed = logEvent.ErrorText != null ? 1 : 0;
@@ -77,7 +77,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>Disconnects from the monitor.</summary>
-    public void f63kWc6cSW()
+    public void Disconnect()
     {
       packer.Close();
     }

@@ -37,9 +37,9 @@ namespace CryptoTransforms
 		
 		protected override void OpenStream()
 		{
-			// A port of zero falls back to SshSession.WhntELbmQgB, the same value the constructor
+			// A port of zero falls back to SshSession.DefaultPort, the same value the constructor
 			// sets.
-			this.sshPort = this.sshPort != 0 ? this.sshPort : SshSession.WhntELbmQgB;
+			this.sshPort = this.sshPort != 0 ? this.sshPort : SshSession.DefaultPort;
 			CipherAlgorithm[] cipherAlgorithms = this.CreateCipherAlgorithms(this.cipherList);
 			CertificateSourceKind privateKeySourceType;
 			string privateKeyPath;
@@ -69,24 +69,24 @@ namespace CryptoTransforms
 			// timeoutContext names the stage in progress. It is cleared only after the channel is
 			// ready, so a failure leaves the failing stage recorded.
 			timeoutContext = "ConnectoToSSHServer";
-			var session = SshSessionFactory.VwxtTMwQuiS(options);
+			var session = SshSessionFactory.Connect(options);
 			timeoutContext = "ConnectoToMySqlServer";
-			channel = session.rsftE6CVSS7(this.server, this.port);
-			channel.Ti4tT4laHLf(connectTimeout);
+			channel = session.CreateChannel(this.server, this.port);
+			channel.OpenAndSetTimeout(connectTimeout);
 
 			// The loop treats connectTimeout as milliseconds, taking off 50 per 50 ms sleep. The
 			// +1 makes the loop run even when connectTimeout is 0. For example, 120 gives 121,
 			// then 71, 21 and -29, so it stops after three waits.
 			var timeout = connectTimeout + 1;
 
-			while (!channel.hkotTd72M6Z() && timeout > 0)
+			while (!channel.IsOpen() && timeout > 0)
 			{
 				Thread.Sleep(50);
 
 				if (connectTimeout == 0)
 				{
 					// A timeout of zero resets the counter on every pass, so the wait has no limit
-					// until channel.hkotTd72M6Z() returns true.
+					// until channel.IsOpen() returns true.
 					timeout = 50;
 					continue;
 				}
@@ -96,7 +96,7 @@ namespace CryptoTransforms
 
 			// The loop can also end because the counter ran out, so the channel state is checked
 			// again here.
-			if (!channel.hkotTd72M6Z())
+			if (!channel.IsOpen())
 			{
 				throw new Exception("Connection timeout expired.");
 			}
@@ -112,7 +112,7 @@ namespace CryptoTransforms
 			// A second call finds channel null and does nothing.
 			if (channel != null)
 			{
-				channel.mU3tTDjXTQf();
+				channel.Close();
 			}
 			channel = null;
 		}
@@ -157,7 +157,7 @@ namespace CryptoTransforms
 				{
 					try
 					{
-						channel.HpTtTwo2c1t(buf, ofs, cnt);
+						channel.Write(buf, ofs, cnt);
 					}
 					catch
 					{
@@ -412,7 +412,7 @@ namespace CryptoTransforms
 			// These are the defaults until the setters run: localhost, the default SSH port, and
 			// password authentication.
 			sshHostName = "localhost";
-			sshPort = SshSession.WhntELbmQgB;
+			sshPort = SshSession.DefaultPort;
 			authenticationType = AuthenticationType.Password;
 		}
 
@@ -432,7 +432,7 @@ namespace CryptoTransforms
 				this.connectTimeout = value;
 
 				if (channel != null)
-					channel.Ti4tT4laHLf(value);
+					channel.OpenAndSetTimeout(value);
 			}
 		}
 	}

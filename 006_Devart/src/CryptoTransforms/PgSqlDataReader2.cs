@@ -640,7 +640,7 @@ namespace CryptoTransforms
                     data = GetValueBytes(rowNum, colNum, out startPos, out length);
 
                     if (data != null)
-                        cursorNames[rowNum * FieldCount + colNum] = ValueDecoder.HmpCDxHYtH(data, startPos, length, Protocol.Encoding);
+                        cursorNames[rowNum * FieldCount + colNum] = ValueDecoder.DecodeString(data, startPos, length, Protocol.Encoding);
                 }
             }
 

@@ -37,7 +37,7 @@ namespace CryptoTransforms
 
         public static PgSqlTextValue Create(PgSqlConnection connection, PgSqlType dataType, int typeOid, bool textFormat, ConnectionContext context)
         {
-            return GetOrCreate(connection, dataType, typeOid, textFormat, context.GetEncodingSettings().Encoding, context.g8px1XNiQa(), context.GetHexBinaryFormat(), context.GetOptions().AllowDateTimeOffset, context.xnAxCiupLM());
+            return GetOrCreate(connection, dataType, typeOid, textFormat, context.GetEncodingSettings().Encoding, context.GetIntegerDateTimes(), context.GetHexBinaryFormat(), context.GetOptions().AllowDateTimeOffset, context.IsProtocol20());
         }
 
         public static PgSqlTextValue GetOrCreate(PgSqlConnection connection, PgSqlType dataType, int typeOid, bool textFormat, System.Text.Encoding encoding, bool binaryOption, bool hexByteA, bool allowDateTimeOffset, bool networkByteOrder)
@@ -99,7 +99,7 @@ namespace CryptoTransforms
 
         public bool IsUtf8()
         {
-            return hDXCrAwpN3 == System.Text.Encoding.UTF8;
+            return textEncoding == System.Text.Encoding.UTF8;
         }
 
         public bool IsText()
@@ -280,7 +280,7 @@ namespace CryptoTransforms
 
         public override decimal GetDecimalDefault(byte[] buffer, int offset, int length)
         {
-            return DA9Cw5hgLf(buffer, offset, length, false);
+            return ParseDecimal(buffer, offset, length, false);
         }
 
         public override decimal GetDecimal(byte[] buffer, int offset, int length)
@@ -415,9 +415,9 @@ namespace CryptoTransforms
                 // wrong decoder garbles the bytes rather than failing.
                 if (HexByteA)
                 {
-                    return PgSqlUtils.HexBinaryStringToBytes(buffer, offset, length, hDXCrAwpN3);
+                    return PgSqlUtils.HexBinaryStringToBytes(buffer, offset, length, textEncoding);
                 }
-                return PgSqlUtils.EscapedBinaryStringToBytes(buffer, offset, length, hDXCrAwpN3);
+                return PgSqlUtils.EscapedBinaryStringToBytes(buffer, offset, length, textEncoding);
             }
             return base.ReadBytes(buffer, offset, length);
         }
@@ -1464,7 +1464,7 @@ namespace CryptoTransforms
 
         protected override string ToStringDecoded(byte[] buffer, int offset, int length)
         {
-            return new string(hDXCrAwpN3.GetChars(buffer, offset, length));
+            return new string(textEncoding.GetChars(buffer, offset, length));
         }
 
         protected virtual BitArray ReadBitArray(byte[] buffer, int offset, int length)
@@ -1555,9 +1555,9 @@ namespace CryptoTransforms
             // Non-bytea columns always go through the escaped decoder whatever the hex setting.
             if (DataType == PgSqlType.ByteA && HexByteA)
             {
-                return PgSqlUtils.HexBinaryStringToBytes(buffer, offset, length, hDXCrAwpN3);
+                return PgSqlUtils.HexBinaryStringToBytes(buffer, offset, length, textEncoding);
             }
-            return PgSqlUtils.EscapedBinaryStringToBytes(buffer, offset, length, hDXCrAwpN3);
+            return PgSqlUtils.EscapedBinaryStringToBytes(buffer, offset, length, textEncoding);
         }
 
         protected virtual PgSqlRow ReadRow(byte[] buffer, int offset, int length)
@@ -1569,7 +1569,7 @@ namespace CryptoTransforms
             {
                 throw new PgSqlException(ErrorMessages.GetString("CannotConvert"));
             }
-            return PgSqlRow.Parse(rowType, buffer, offset, length, hDXCrAwpN3, 0);
+            return PgSqlRow.Parse(rowType, buffer, offset, length, textEncoding, 0);
         }
 
         protected override byte ToByte(byte[] buffer, int offset, int length)
@@ -1579,12 +1579,12 @@ namespace CryptoTransforms
 
         protected override double ToDouble(byte[] buffer, int offset, int length)
         {
-            return YSHJRTMwwIp(buffer, offset, length);
+            return ParseDouble(buffer, offset, length);
         }
 
         protected override float ToSingle(byte[] buffer, int offset, int length)
         {
-            return dOvJRxXjetP(buffer, offset, length);
+            return ParseSingle(buffer, offset, length);
         }
 
         protected override ulong ToUInt64(byte[] buffer, int offset, int length)
@@ -1604,7 +1604,7 @@ namespace CryptoTransforms
 
         protected override int ToInt32(byte[] buffer, int offset, int length)
         {
-            return n87JRXYd0Aa(buffer, offset, length);
+            return ParseInt32(buffer, offset, length);
         }
 
         protected override ushort ToUInt16(byte[] buffer, int offset, int length)
@@ -1620,7 +1620,7 @@ namespace CryptoTransforms
         protected override char ToChar(byte[] buffer, int offset, int length)
         {
             // Only the first decoded character is kept; an empty field throws.
-            return hDXCrAwpN3.GetChars(buffer, offset, length)[0];
+            return textEncoding.GetChars(buffer, offset, length)[0];
         }
 
         protected override string ToString(byte[] buffer, int offset, int length)
@@ -1630,7 +1630,7 @@ namespace CryptoTransforms
             {
                 return null;
             }
-            return hDXCrAwpN3.GetString(buffer, offset, length);
+            return textEncoding.GetString(buffer, offset, length);
         }
     }
 }

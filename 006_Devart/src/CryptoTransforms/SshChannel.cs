@@ -28,7 +28,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>Opens the channel (first call) and sets its read timeout in milliseconds.</summary>
-    public void Ti4tT4laHLf(int timeout)
+    public void OpenAndSetTimeout(int timeout)
     {
       if (socket == null)
       {
@@ -44,13 +44,13 @@ namespace CryptoTransforms
     }
 
     /// <summary>Whether the channel is open.</summary>
-    public bool hkotTd72M6Z()
+    public bool IsOpen()
     {
       return socket != null && socket.Connected && client.IsConnected;
     }
 
     /// <summary>Writes to the channel.</summary>
-    public void HpTtTwo2c1t(byte[] buffer, int offset, int count)
+    public void Write(byte[] buffer, int offset, int count)
     {
       stream.Write(buffer, offset, count);
     }
@@ -61,7 +61,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>Closes the channel and its session.</summary>
-    public void mU3tTDjXTQf()
+    public void Close()
     {
       try
       {

@@ -17,7 +17,7 @@ namespace CryptoTransforms
   internal class SshSession : IDisposable
   {
     /// <summary>The default SSH port.</summary>
-    public static readonly int WhntELbmQgB = 22;
+    public static readonly int DefaultPort = 22;
 
     private static readonly Dictionary<CipherAlgorithm, string> CipherNames = new Dictionary<CipherAlgorithm, string>
     {
@@ -37,7 +37,7 @@ namespace CryptoTransforms
     public SshSession(SshConnectionOptions options)
     {
       this.options = options;
-      ConnectionInfo info = new ConnectionInfo(options.GetHost(), options.GetPort() == 0 ? WhntELbmQgB : options.GetPort(), options.GetUserName(), CreateAuthenticationMethods());
+      ConnectionInfo info = new ConnectionInfo(options.GetHost(), options.GetPort() == 0 ? DefaultPort : options.GetPort(), options.GetUserName(), CreateAuthenticationMethods());
       RestrictCiphers(info, options.GetCipherAlgorithms());
       client = new SshClient(info);
       client.HostKeyReceived += OnHostKeyReceived;
@@ -133,7 +133,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>A channel to host:port through this session.</summary>
-    public SshChannel rsftE6CVSS7(string host, int port)
+    public SshChannel CreateChannel(string host, int port)
     {
       return new SshChannel(this, client, host, port);
     }

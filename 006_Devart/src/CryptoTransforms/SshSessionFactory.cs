@@ -4,7 +4,7 @@ namespace CryptoTransforms
   internal static class SshSessionFactory
   {
     /// <summary>Connects and authenticates a session with these options.</summary>
-    public static SshSession VwxtTMwQuiS(SshConnectionOptions options)
+    public static SshSession Connect(SshConnectionOptions options)
     {
       return new SshSession(options);
     }

@@ -55,7 +55,7 @@ namespace CryptoTransforms
 				try
 				{
 					MonitorClient monitorClient = this.client;
-					monitorClient.f63kWc6cSW();
+					monitorClient.Disconnect();
 					monitorClient.Dispose();
 				}
 				catch
@@ -83,8 +83,8 @@ namespace CryptoTransforms
 					if (this.rejectedCount > 0)
 					{
 						LogEvent rejectedEvent = new LogEvent();
-						rejectedEvent.WX7eYYXH7P(LogLevel.Comment);
-						rejectedEvent.h6IkjIjYDZ(string.Format("{0} events rejected.", this.rejectedCount));
+						rejectedEvent.SetLevel(LogLevel.Comment);
+						rejectedEvent.SetDescription(string.Format("{0} events rejected.", this.rejectedCount));
 						TraceEntry rejectedEntry = new TraceEntry(rejectedEvent, MonitorTracePoint.TraceStart, false);
 						this.queue.AddLast(rejectedEntry);
 						rejectedEntry = new TraceEntry(rejectedEvent, MonitorTracePoint.TraceEnd, false);
@@ -123,16 +123,16 @@ namespace CryptoTransforms
 						if (this.client == null)
 						{
 							this.client = new MonitorClient();
-							this.client.XYCkVjs82M(this.GetClientName());
+							this.client.SetClientName(this.GetClientName());
 							this.client.Host = this.Host;
 							this.client.Port = this.Port;
-							this.client.LFRkZ9QTwQ();
+							this.client.Connect();
 						}
 						LogEvent logEvent = value.Message;
 						if (value.Point == MonitorTracePoint.TraceStart)
 						{
-							this.client.QD6k8wpmbM(logEvent);
-							this.PushId(logEvent.BSveNae00E());
+							this.client.SendEventStart(logEvent);
+							this.PushId(logEvent.GetId());
 						}
 						else
 						{
@@ -142,8 +142,8 @@ namespace CryptoTransforms
 							}
 							// End events take the most recent start id, pairing each end with the
 							// innermost open start; with no open start the id is 0.
-							logEvent.pTce1VdNUE(this.PopId());
-							this.client.kwAkKi5OVl(logEvent);
+							logEvent.SetId(this.PopId());
+							this.client.SendEventEnd(logEvent);
 						}
 						object obj = this.syncRoot;
 						lock (obj)
@@ -257,7 +257,7 @@ namespace CryptoTransforms
 
 			public override string ToString()
 			{
-				return string.Format("{0} {1} {2} IsParent:{3}", this.Message.lEXeBSsmj6(), this.Message.hMGk4kJF5S(), this.Message.mT7e8I0vLT(), this.IsParent);
+				return string.Format("{0} {1} {2} IsParent:{3}", this.Message.GetDescription(), this.Message.GetSql(), this.Message.GetObjectName(), this.IsParent);
 			}
 		}
 	}

@@ -13,14 +13,14 @@ namespace CryptoTransforms
   internal abstract class ValueDecoder
   {
     /// <summary>The connection's encoding for text fields.</summary>
-    protected Encoding hDXCrAwpN3;
+    protected Encoding textEncoding;
 
     protected DbType dbType;
 
-    /// <summary>The connection's encoding for text fields (as hDXCrAwpN3).</summary>
+    /// <summary>The connection's encoding for text fields.</summary>
     protected Encoding Encoding
     {
-      get { return hDXCrAwpN3; }
+      get { return textEncoding; }
     }
 
     protected DbType providerDbType;
@@ -29,11 +29,11 @@ namespace CryptoTransforms
     {
       this.dbType = dbType;
       this.providerDbType = providerDbType;
-      hDXCrAwpN3 = encoding ?? EncodingProvider.GetDefaultEncoding();
+      textEncoding = encoding ?? EncodingProvider.GetDefaultEncoding();
     }
 
     /// <summary>Decodes a text field; null for a null buffer.</summary>
-    internal static string HmpCDxHYtH(byte[] buffer, int offset, int length, Encoding encoding)
+    internal static string DecodeString(byte[] buffer, int offset, int length, Encoding encoding)
     {
       if (buffer == null || length < 0)
         return null;
@@ -75,7 +75,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>Parses a text number as decimal; with exact false a value out of decimal range is rounded through double.</summary>
-    protected decimal DA9Cw5hgLf(byte[] buffer, int offset, int length, bool exact)
+    protected decimal ParseDecimal(byte[] buffer, int offset, int length, bool exact)
     {
       string text = ToString(buffer, offset, length).Trim();
       decimal result;
@@ -87,7 +87,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>Text to double, with PostgreSQL's spellings of the special values.</summary>
-    protected double YSHJRTMwwIp(byte[] buffer, int offset, int length)
+    protected double ParseDouble(byte[] buffer, int offset, int length)
     {
       string text = ToString(buffer, offset, length).Trim();
       switch (text)
@@ -100,7 +100,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>Text to float, with PostgreSQL's spellings of the special values.</summary>
-    protected float dOvJRxXjetP(byte[] buffer, int offset, int length)
+    protected float ParseSingle(byte[] buffer, int offset, int length)
     {
       string text = ToString(buffer, offset, length).Trim();
       switch (text)
@@ -113,7 +113,7 @@ namespace CryptoTransforms
     }
 
     /// <summary>Text digits to int without allocating a string.</summary>
-    protected int n87JRXYd0Aa(byte[] buffer, int offset, int length)
+    protected int ParseInt32(byte[] buffer, int offset, int length)
     {
       int end = offset + length;
       int position = offset;
@@ -271,7 +271,7 @@ namespace CryptoTransforms
 
     protected virtual decimal ToDecimal(byte[] buffer, int offset, int length)
     {
-      return DA9Cw5hgLf(buffer, offset, length, true);
+      return ParseDecimal(buffer, offset, length, true);
     }
 
     protected virtual string ToStringDecoded(byte[] buffer, int offset, int length)

@@ -292,7 +292,7 @@ namespace Devart.Data.PostgreSql {
         /// <summary>Commits the database transaction.</summary>
         public void Commit() {
             Utils.CheckConnectionOpen(this);
-            PgSqlMonitor.di8EyRDT9y(Devart.DbForge.Data.MonitorTracePoint.BeforeEvent, this);
+            PgSqlMonitor.OnCommit(Devart.DbForge.Data.MonitorTracePoint.BeforeEvent, this);
             using (DisposableUse disposeUse = this.GetLocalFailoverManager().StartUse()) {
                 PgSqlCommand cmd = new PgSqlCommand("COMMIT", this);
                 // COMMIT uses CommitTimeout, which must be 0 or greater, while ROLLBACK below
@@ -319,13 +319,13 @@ namespace Devart.Data.PostgreSql {
             }
             // The After trace point is reached only when COMMIT succeeds, because failures rethrow
             // before it.
-            PgSqlMonitor.di8EyRDT9y(Devart.DbForge.Data.MonitorTracePoint.AfterEvent, this);
+            PgSqlMonitor.OnCommit(Devart.DbForge.Data.MonitorTracePoint.AfterEvent, this);
         }
         
         /// <summary>Rolls back a transaction from a pending state.</summary>
         public void Rollback() {
             Utils.CheckConnectionOpen(this);
-            PgSqlMonitor.kySE0IvRUn(Devart.DbForge.Data.MonitorTracePoint.BeforeEvent, this);
+            PgSqlMonitor.OnRollback(Devart.DbForge.Data.MonitorTracePoint.BeforeEvent, this);
             using (DisposableUse disposeUse = this.GetLocalFailoverManager().StartUse()) {
                 PgSqlCommand cmd = new PgSqlCommand("ROLLBACK", this);
                 // ROLLBACK always gets a timeout of 0 and does not use CommitTimeout.
@@ -349,14 +349,14 @@ namespace Devart.Data.PostgreSql {
                 }
             }
             // The After trace point is reached only when ROLLBACK succeeds.
-            PgSqlMonitor.kySE0IvRUn(Devart.DbForge.Data.MonitorTracePoint.AfterEvent, this);
+            PgSqlMonitor.OnRollback(Devart.DbForge.Data.MonitorTracePoint.AfterEvent, this);
         }
 
         /// <summary>Pings server.</summary>
         /// <returns>True, if connection established and alive; otherwise, false.</returns>
         public bool Ping() {
             ConnectionContext connection = (this.GetInternalConnection() as ConnectionContext);
-            return ((connection != null) && connection.T5axEmBSOt());
+            return ((connection != null) && connection.Ping());
         }
         
         private void SetConnectionStringValue(string propertyName, object value) {
@@ -739,7 +739,7 @@ namespace Devart.Data.PostgreSql {
                     // Unicode is reported as true only when the server charset is "UTF8", compared
                     // without regard to case. For example, "utf8" gives true and "LATIN1" gives
                     // false.
-                    if ((string.Compare(connection.UTExlRmSNO(), "UTF8", StringComparison.OrdinalIgnoreCase) == 0))
+                    if ((string.Compare(connection.GetCharacterSet(), "UTF8", StringComparison.OrdinalIgnoreCase) == 0))
                         return true;
                     return false;
                 }
@@ -768,7 +768,7 @@ namespace Devart.Data.PostgreSql {
             get {
                 ConnectionContext connection = (this.GetInternalConnection() as ConnectionContext);
                 if ((connection != null))
-                    return connection.UTExlRmSNO();
+                    return connection.GetCharacterSet();
                 PostgreSqlConnectionOptions options = (this.GetConnectionOptions() as PostgreSqlConnectionOptions);
                 if ((options == null)) {
                     return "";
@@ -943,7 +943,7 @@ namespace Devart.Data.PostgreSql {
                     } else {
                         sshOptions = new SshOptions(options.GetSshHost(), options.GetSshPort(), options.GetSshUser(), options.GetSshPassword(), options.GetSshCipherList(), options.GetSshPrivateKey(), options.GetSshPassphrase(), options.GetSshAuthenticationType(), options.GetSshHostKey(), options.GetSshStrictHostKeyChecking());
                     }
-                    sshOptions.IdycNyRCAx(new SshOptionChangedHandler(this.OnSshOptionChanged));
+                    sshOptions.AddChangedHandler(new SshOptionChangedHandler(this.OnSshOptionChanged));
                 }
                 return sshOptions;
             }
@@ -953,10 +953,10 @@ namespace Devart.Data.PostgreSql {
                 // connection.
                 if ((sshOptions != value)) {
                     if (sshOptions != null) {
-                        sshOptions.gF1c14iv4D(new SshOptionChangedHandler(this.OnSshOptionChanged));
+                        sshOptions.RemoveChangedHandler(new SshOptionChangedHandler(this.OnSshOptionChanged));
                     }
                     if ((value != null)) {
-                        value.IdycNyRCAx(new SshOptionChangedHandler(this.OnSshOptionChanged));
+                        value.AddChangedHandler(new SshOptionChangedHandler(this.OnSshOptionChanged));
                     }
                     sshOptions = value;
                     this.ApplySshOptions();
@@ -989,7 +989,7 @@ namespace Devart.Data.PostgreSql {
                 this.sshOptions = sshOptions;
             } else {
                 this.sshOptions = null;
-                sshOptions.gF1c14iv4D(new SshOptionChangedHandler(this.OnSshOptionChanged));
+                sshOptions.RemoveChangedHandler(new SshOptionChangedHandler(this.OnSshOptionChanged));
             }
         }
         
@@ -1003,7 +1003,7 @@ namespace Devart.Data.PostgreSql {
                 this.sshOptions = sshOptions;
             } else {
                 this.sshOptions = null;
-                sshOptions.gF1c14iv4D(new SshOptionChangedHandler(this.OnSshOptionChanged));
+                sshOptions.RemoveChangedHandler(new SshOptionChangedHandler(this.OnSshOptionChanged));
             }
         }
         
@@ -1033,17 +1033,17 @@ namespace Devart.Data.PostgreSql {
                     } else {
                         sslOptions = new SslOptions(options.GetSslCipherList(), options.GetSslCaCert(), options.GetSslCert(), options.GetSslKey(), options.GetSslMode(), options.GetSslTlsProtocol(), options.GetSslOld());
                     }
-                    sslOptions.BJ3c2lgdE4(new SslOptionChangedHandler(this.OnSslOptionChanged));
+                    sslOptions.AddChangedHandler(new SslOptionChangedHandler(this.OnSslOptionChanged));
                 }
                 return sslOptions;
             }
             set {
                 if ((sslOptions != value)) {
                     if (sslOptions != null) {
-                        sslOptions.AMsczaa2VV(new SslOptionChangedHandler(this.OnSslOptionChanged));
+                        sslOptions.RemoveChangedHandler(new SslOptionChangedHandler(this.OnSslOptionChanged));
                     }
                     if ((value != null)) {
-                        value.BJ3c2lgdE4(new SslOptionChangedHandler(this.OnSslOptionChanged));
+                        value.AddChangedHandler(new SslOptionChangedHandler(this.OnSslOptionChanged));
                     }
                     sslOptions = value;
                     this.ApplySslOptions();
@@ -1069,7 +1069,7 @@ namespace Devart.Data.PostgreSql {
                 this.sslOptions = sslOptions;
             } else {
                 this.sslOptions = null;
-                sslOptions.AMsczaa2VV(new SslOptionChangedHandler(this.OnSslOptionChanged));
+                sslOptions.RemoveChangedHandler(new SslOptionChangedHandler(this.OnSslOptionChanged));
             }
         }
         
@@ -1083,7 +1083,7 @@ namespace Devart.Data.PostgreSql {
                 this.sslOptions = sslOptions;
             } else {
                 this.sslOptions = null;
-                sslOptions.AMsczaa2VV(new SslOptionChangedHandler(this.OnSslOptionChanged));
+                sslOptions.RemoveChangedHandler(new SslOptionChangedHandler(this.OnSslOptionChanged));
             }
         }
         

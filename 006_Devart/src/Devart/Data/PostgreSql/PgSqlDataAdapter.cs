@@ -171,7 +171,7 @@ using System.Data.Common;
     /// </summary>
     private string FindOidColumnName(PgSqlDataReader dataReader, string tableName) {
       for (int i = 0; i < dataReader.FieldCount; i++) {
-        if (dataReader.TFQDV4RXLV(i) == PgSqlType.Oid) {
+        if (dataReader.GetPgSqlType(i) == PgSqlType.Oid) {
           return MapColumnName(dataReader.GetName(i), tableName);
         }
       }
@@ -288,12 +288,12 @@ using System.Data.Common;
         // Splitting applies only when SplitObjects is on and ObjectView is off. A plain DataTable
         // always gets split columns, but the row values are kept.
         splitObjects = pgSqlDataTable.SplitObjects && !pgSqlDataTable.ObjectView ;
-        columnIndexTable = pgSqlDataTable.SPdw0NJTfk();
+        columnIndexTable = pgSqlDataTable.ResetColumnIndexTable();
       }
       BuildColumnsFromReader(dataTable, dataReader, tableMapping, this.ReturnProviderSpecificTypes, columnIndexTable, out rowTypeIndexTable);
       
       if (pgSqlDataTable != null)
-        pgSqlDataTable.kLDwNcOZI5 = rowTypeIndexTable;
+        pgSqlDataTable.RowTypeIndexTable = rowTypeIndexTable;
       
       if (dataSet != null) {
         res = base.Fill(dataSet, srcTable, dataReader, startRecord, maxRecords);
@@ -373,7 +373,7 @@ using System.Data.Common;
         upperColumnNames.Add(name.ToUpper());
       }
       for (int k = 0; k < fieldCount; k++) {
-        PgSqlType dbType = dataReader.TFQDV4RXLV(k);
+        PgSqlType dbType = dataReader.GetPgSqlType(k);
         string columnName = (string)columnNames[k];
         if (tableMapping != null) {
           if (tableMapping.ColumnMappings.Contains(columnName)) {
@@ -394,9 +394,9 @@ using System.Data.Common;
         }
         if (!columnExists) {
           bool allowDateTimeOffset = false;   
-          string oidNameResolver = dataReader.vTAwUfCM1D().GetInternalConnection().ServerVersionNormalized;   
-          if (dataReader.vTAwUfCM1D().GetInternalConnection() is ConnectionContext) { 
-            allowDateTimeOffset = ((ConnectionContext)dataReader.vTAwUfCM1D().GetInternalConnection()).GetOptions().AllowDateTimeOffset; 
+          string oidNameResolver = dataReader.GetConnection().GetInternalConnection().ServerVersionNormalized;   
+          if (dataReader.GetConnection().GetInternalConnection() is ConnectionContext) { 
+            allowDateTimeOffset = ((ConnectionContext)dataReader.GetConnection().GetInternalConnection()).GetOptions().AllowDateTimeOffset; 
           }
           // A composite field keeps its own column to hold the row object. Its attributes become
           // extra columns named "column.attribute".

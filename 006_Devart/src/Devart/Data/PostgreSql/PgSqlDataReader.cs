@@ -66,13 +66,13 @@ namespace Devart.Data.PostgreSql
     }
 
     /// <summary>The connection the reader reads on.</summary>
-    internal PgSqlConnection vTAwUfCM1D()
+    internal PgSqlConnection GetConnection()
     {
       return connection;
     }
 
     /// <summary>The PgSqlType of a column (as the server's type oid maps).</summary>
-    internal PgSqlType TFQDV4RXLV(int ordinal)
+    internal PgSqlType GetPgSqlType(int ordinal)
     {
       return (PgSqlType)Column(ordinal).TypeOid;
     }
@@ -273,7 +273,7 @@ namespace Devart.Data.PostgreSql
 
     public override Type GetFieldType(int ordinal)
     {
-      PgSqlType type = TFQDV4RXLV(ordinal);
+      PgSqlType type = GetPgSqlType(ordinal);
       switch ((int)type)
       {
         case (int)PgSqlType.OidVector:

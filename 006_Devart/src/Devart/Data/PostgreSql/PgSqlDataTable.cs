@@ -46,17 +46,17 @@ namespace Devart.Data.PostgreSql
     }
 
     /// <summary>Maps the filling reader's column numbers to this table's columns.</summary>
-    internal System.Collections.Hashtable SPdw0NJTfk()
+    internal System.Collections.Hashtable ResetColumnIndexTable()
     {
       columnIndexTable.Clear();
       return columnIndexTable;
     }
 
     /// <summary>The row types of the composite columns the last fill split.</summary>
-    internal System.Collections.Hashtable kLDwNcOZI5 { get; set; }
+    internal System.Collections.Hashtable RowTypeIndexTable { get; set; }
 
     /// <summary>A composite value edited through a row view is written back to its column, so the row counts as changed.</summary>
-    internal void GSnwqaxCT0(DbDataRowView rowView, object value, System.ComponentModel.PropertyDescriptor propertyDescriptor)
+    internal void SetColumnValue(DbDataRowView rowView, object value, System.ComponentModel.PropertyDescriptor propertyDescriptor)
     {
       rowView.Row[propertyDescriptor.Name] = value;
     }

@@ -88,13 +88,13 @@ namespace Devart.Data.PostgreSql
     }
 
     /// <summary>Reports a commit.</summary>
-    internal static void di8EyRDT9y(MonitorTracePoint point, object connection)
+    internal static void OnCommit(MonitorTracePoint point, object connection)
     {
       Trace(MonitorClientEventType.Commit, point, "Commit", "COMMIT", connection, -1);
     }
 
     /// <summary>Reports a rollback.</summary>
-    internal static void kySE0IvRUn(MonitorTracePoint point, object connection)
+    internal static void OnRollback(MonitorTracePoint point, object connection)
     {
       Trace(MonitorClientEventType.Rollback, point, "Rollback", "ROLLBACK", connection, -1);
     }

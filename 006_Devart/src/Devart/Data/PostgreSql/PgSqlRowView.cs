@@ -356,7 +356,7 @@ namespace Devart.Data.PostgreSql
       Common.DbDataRowView parentDataRowView = parentRowView as Common.DbDataRowView;
       if (parentDataRowView != null)
         ((PgSqlDataTable)parentDataRowView.Row.Table)
-          .GSnwqaxCT0(parentDataRowView, value, propertyDescriptor);
+          .SetColumnValue(parentDataRowView, value, propertyDescriptor);
     }
 
     internal void PostChanges()

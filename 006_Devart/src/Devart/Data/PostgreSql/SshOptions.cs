@@ -38,13 +38,13 @@ namespace Devart.Data.PostgreSql
     }
 
     /// <summary>Subscribes a change handler.</summary>
-    internal void IdycNyRCAx(SshOptionChangedHandler handler)
+    internal void AddChangedHandler(SshOptionChangedHandler handler)
     {
       changed += handler;
     }
 
     /// <summary>Unsubscribes a change handler.</summary>
-    internal void gF1c14iv4D(SshOptionChangedHandler handler)
+    internal void RemoveChangedHandler(SshOptionChangedHandler handler)
     {
       changed -= handler;
     }

@@ -37,13 +37,13 @@ namespace Devart.Data.PostgreSql
     }
 
     /// <summary>Subscribes a change handler.</summary>
-    internal void BJ3c2lgdE4(SslOptionChangedHandler handler)
+    internal void AddChangedHandler(SslOptionChangedHandler handler)
     {
       changed += handler;
     }
 
     /// <summary>Unsubscribes a change handler.</summary>
-    internal void AMsczaa2VV(SslOptionChangedHandler handler)
+    internal void RemoveChangedHandler(SslOptionChangedHandler handler)
     {
       changed -= handler;
     }
