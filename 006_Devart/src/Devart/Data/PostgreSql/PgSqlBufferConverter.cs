@@ -55,30 +55,17 @@ namespace Devart.Data.PostgreSql
         key |= 1L << 50;
       lock (converters)
       {
-        PgSqlBufferConverter converter = null;
         // The cache lookup and insert sit under one lock, so two threads asking for the same key
-        // never both add it. A second Add on the same key would throw.
-        converter = (PgSqlBufferConverter)converters[key];
-        if (converter == null)
+        // never both add it. A cached converter is never changed after creation: a caller on
+        // another connection gets a new converter, which then replaces the cached one.
+        PgSqlBufferConverter converter = (PgSqlBufferConverter)converters[key];
+        if (converter == null || converter.connection != connection)
         {
           if (isTextProtocol)
             converter = new PgSqlBufferConverter(connection, fieldType, typeOid, isTextProtocol, encoding, hexByteaOutput, allowDateTimeOffset, isRedshift);
           else
             converter = new PgSqlBinaryBufferConverter(connection, fieldType, typeOid, encoding, integerDateTimes, hexByteaOutput, allowDateTimeOffset, isRedshift);
-          converters.Add(key, converter);
-        }
-        else
-        {
-          // A cached converter is never changed after creation. A caller on another connection
-          // gets a new converter, which then replaces the cached one.
-          if (converter.connection != connection)
-          {
-            if (isTextProtocol)
-              converter = new PgSqlBufferConverter(connection, fieldType, typeOid, isTextProtocol, encoding, hexByteaOutput, allowDateTimeOffset, isRedshift);
-            else
-              converter = new PgSqlBinaryBufferConverter(connection, fieldType, typeOid, encoding, integerDateTimes, hexByteaOutput, allowDateTimeOffset, isRedshift);
-            converters[key] = converter;
-          }
+          converters[key] = converter;
         }
         return converter;
       }
