@@ -1,6 +1,10 @@
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using Devart.DbForge;
+using Devart.DbForge.Compare;
+using Devart.DbForge.Compare.PostgreSql;
+using Devart.Shell;
 using Xunit;
 
 namespace Tests005
@@ -119,6 +123,40 @@ namespace Tests005
                 Db.Drop(source);
                 Db.Drop(target);
             }
+        }
+
+        [Fact]
+        public void SerialColumnIsAutoIncrement()
+        {
+            Host.Start();
+            string source = Db.Create("h005src"), target = Db.Create("h005tgt");
+            try
+            {
+                const string Counter = "CREATE TABLE public.counter (id serial PRIMARY KEY, n integer);";
+                Db.Execute(source, Counter);
+                Db.Execute(target, Counter);
+                var comparison = (DataComparison)ServiceManager.GetContainer(Constants.PgSqlProviderId).Resolve<IComparisonService>().Container.Resolve<IDataComparison>();
+                comparison.SourceProvider = Provider(source);
+                comparison.TargetProvider = Provider(target);
+                comparison.Compare();
+                IDbTable table = Assert.Single(comparison.Result.Objects).Source;
+                Assert.True(table.Columns["id"].IsAutoIncrement);
+                Assert.False(table.Columns["n"].IsAutoIncrement);
+                comparison.SourceProvider.Close();
+                comparison.TargetProvider.Close();
+            }
+            finally
+            {
+                Db.Drop(source);
+                Db.Drop(target);
+            }
+        }
+
+        private static PgSqlDatabaseMetadataProvider Provider(string database)
+        {
+            var support = (IDataConnectionSupport)((IFactory)ServiceManager.GetService<IDatabaseProviderService>()[Constants.PgSqlProviderId]).CreateObject("DataConnectionSupport");
+            support.ConnectionString = Db.ConnectionString(database);
+            return new PgSqlDatabaseMetadataProvider(database, support);
         }
 
         [Fact]

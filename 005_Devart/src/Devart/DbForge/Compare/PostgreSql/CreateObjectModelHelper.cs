@@ -222,16 +222,14 @@ namespace Devart.DbForge.Compare.PostgreSql
                 dataType = (PgSqlDataTypeModel)dataTypeRef.Object;
             }
 
-            // IsSerial is read here, before it is overwritten from the reader below.
-            // Auto-increment therefore follows the parsed or resolved type, not the isSerial
-            // column of this row.
+            dataType.Dimension = reader.GetInt32(reader.GetOrdinal("dimensions_number"));
+            dataType.IsSerial = reader.GetBoolean(reader.GetOrdinal("isSerial"));
+            // IsSerial is read after the row's isSerial column is applied, so auto-increment
+            // follows this row.
             if (dataType.IsSerial) 
             {
                 column.IsAutoIncrement = true;
             }
-
-            dataType.Dimension = reader.GetInt32(reader.GetOrdinal("dimensions_number"));
-            dataType.IsSerial = reader.GetBoolean(reader.GetOrdinal("isSerial"));
             dataType.IsSystem = reader.GetBoolean(reader.GetOrdinal("is_system_type"));
             // The column resolver builds the column's own type object from the reference's data (length, precision,
             // scale, one Dimension entry per array dimension), so "character(3)" and "text[]" keep what the text says.
