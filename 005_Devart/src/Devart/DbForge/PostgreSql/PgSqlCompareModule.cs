@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using CompareAdapters;
 using Devart.DbForge.Compare;
 using Devart.Shell;
 using Devart.DbForge.Compare.Wizards.PostgreSql;
@@ -19,13 +20,13 @@ namespace Devart.DbForge.PostgreSql
 		}
 
 		/// <summary>
-		/// Resolves the schema comparison container registered for the PostgreSQL provider.
+		/// Resolves the comparison container registered for the PostgreSQL provider.
 		/// </summary>
 		protected override IIocContainer Container
 		{
 			get
 			{
-				return ServiceManager.GetContainer(Constants.PgSqlProviderId)[typeof(ISchemaComparison).GUID];
+				return ServiceManager.GetContainer(Constants.PgSqlProviderId)[typeof(CustomComparisonService).GUID];
 			}
 		}
 
