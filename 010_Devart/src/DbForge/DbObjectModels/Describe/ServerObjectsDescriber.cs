@@ -227,12 +227,6 @@ namespace Devart.DbForge.DbObjectModels.Describe
 						CheckClosedConnection();
 						throw;
 					}
-					finally
-					{
-						// Closes the current result; with the single-script executor this closes
-						// the shared reader too.
-						reader.Close();
-					}
 
 					queryIndex++;
 

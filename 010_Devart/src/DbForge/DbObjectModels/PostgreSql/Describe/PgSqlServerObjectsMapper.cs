@@ -63,6 +63,12 @@ namespace Devart.DbForge.DbObjectModels.PostgreSql.Describe
 
 		public override System.Data.IDataReader MoveNext()
 		{
+			// The previous query's reader is closed before the command runs again.
+			if (dataReader != null)
+			{
+				dataReader.Close();
+			}
+
 			// Returns null once the list is exhausted; the caller's loop stops on null.
 			if (queryEnumerator.MoveNext())
 			{
