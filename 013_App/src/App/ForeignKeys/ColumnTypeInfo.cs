@@ -84,8 +84,8 @@ namespace App.ForeignKeys
                 // Dimension counts the bracket entries, so "int4[][]" gives 2.
                 type.SetDimension(parameters.Count(x => x.Item1 == DataTypeModelProperty.HasBrackets));
                 type.Length = LiteratelyParseProperty<int>(parameters, DataTypeModelProperty.Length);
-                type.Precision = LiteratelyParseProperty<int>(parameters, DataTypeModelProperty.Length);
-                type.Scale = LiteratelyParseProperty<int>(parameters, DataTypeModelProperty.Length);
+                type.Precision = LiteratelyParseProperty<int>(parameters, DataTypeModelProperty.Precision);
+                type.Scale = LiteratelyParseProperty<int>(parameters, DataTypeModelProperty.Scale);
             }
             return type;
         }
