@@ -23,7 +23,7 @@ public partial class RedShiftSqlParser : Devart.DbForge.LanguageService.PgSql.Pg
          // This opens a code context for the target and is closed by Do(131077u) after the
          // optional alias. Any early return on failure leaves the context open; only a completed
          // parse closes it.
-         Do(131075u, (CodeContexts)DoubleQuotedString, TE(-1)); 
+         Do(131075u, CodeContexts.DmlTarget, TE(-1)); 
         try 
     	{
     	    // The value 2 means the optional token 879 is absent. It changes only when the

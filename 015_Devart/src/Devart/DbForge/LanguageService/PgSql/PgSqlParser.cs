@@ -114,19 +114,18 @@ namespace Devart.DbForge.LanguageService.PgSql
 				}
 				else if ((LA18_1 == 883))
 				{
-					// 883 begins two alternatives. A following 261 or 463 selects 18, and a token
-					// that MetaIdentifier accepts at position 2 selects 19. Alternative 19 then
-					// requires 261 or 463 again, so the identifier test here is what separates the
-					// two paths in practice.
+					// 883 begins two alternatives. A following 261 or 463 selects 19, which then
+					// matches that token again, and a token that MetaIdentifier accepts at position 2
+					// selects 18, the operator name with its argument types.
 					int LA18_3 = input.LA(2);
 					EmanateFollowTokens(1, suppressEmanateTokens ? null : CHECK_ARRAY_18, true, suppressEmanateTokens ? null : PHRASE_ARRAY_EMPTY);
 					if ((LA18_3 == 261 || LA18_3 == 463))
 					{
-						alt18 = 18;
+						alt18 = 19;
 					}
 					else if ((LA18_3 == MetaIdentifier(2, CHECK_ARRAY_19)))
 					{
-						alt18 = 19;
+						alt18 = 18;
 					}
 					else
 					{
@@ -530,10 +529,9 @@ namespace Devart.DbForge.LanguageService.PgSql
 								}
 								else
 								{
-									// Reached only when alternative 19 was chosen from the
-									// identifier test but the token after 883 is not 261 or 463.
-									// This builds on the early-return error path used elsewhere in
-									// this method.
+									// Alternative 19 is chosen only when the token after 883 is
+									// 261 or 463, so this early-return error path is not reached
+									// from the decision above.
 									MismatchedSetException mse = new MismatchedSetException(null,input);
 									ProcessSyntaxError(mse);
 									return ;
