@@ -197,13 +197,12 @@ namespace Devart.DbForge
     /// </summary>
     protected void SelectFirstItem()
     {
-      // With no nodes, nothing is selected, but the next line still indexes Nodes[0].
+      // With no nodes, nothing is selected.
       if (tlChanges.Nodes.Count > 0)
       {
         tlChanges.Nodes[0].Selected = true;
+        AfterSelect(tlChanges.Nodes[0]);
       }
-
-      AfterSelect(tlChanges.Nodes[0]);
     }
 
     /// <summary>
