@@ -15,8 +15,8 @@ namespace Devart.Data.PostgreSql
 		static PgSqlBigIntRange()
 		{
 			Null = new PgSqlBigIntRange(true);
-			// Equal bounds make IsEmpty true, so (0, 0) is the empty range; any other pair with
-			// equal bounds also counts as empty.
+			// Equal bounds that are not both inclusive make IsEmpty true, so [0, 0) is the empty
+			// range; any other such pair with equal bounds also counts as empty.
 			Empty = new PgSqlBigIntRange(0, 0);
 		}
 

@@ -15,8 +15,8 @@ namespace Devart.Data.PostgreSql
 		static PgSqlDateRange()
 		{
 			Null = new PgSqlDateRange(true);
-			// Equal bounds make IsEmpty true, so two PgSqlTimeStamp.Null bounds give the empty
-			// range.
+			// Equal bounds that are not both inclusive make IsEmpty true, so two PgSqlTimeStamp.Null
+			// bounds, the upper one exclusive, give the empty range.
 			Empty = new PgSqlDateRange(PgSqlTimeStamp.Null, PgSqlTimeStamp.Null);
 		}
 

@@ -15,7 +15,7 @@ namespace Devart.Data.PostgreSql
 		static PgSqlIntRange()
 		{
 			Null = new PgSqlIntRange(true);
-			// Equal bounds make IsEmpty true, so (0, 0) is the empty range.
+			// Equal bounds that are not both inclusive make IsEmpty true, so [0, 0) is the empty range.
 			Empty = new PgSqlIntRange(0, 0);
 		}
 

@@ -16,9 +16,9 @@ namespace Devart.Data.PostgreSql
 		static PgSqlNumericRange()
 		{
 			Null = new PgSqlNumericRange(true);
-			// Equal bounds make IsEmpty true, so (0, 0) is the empty range, though any equal pair
-			// such as [5, 5] is empty too.
-			Empty = new PgSqlNumericRange(0, 0);
+			// Equal bounds that are not both inclusive make IsEmpty true, so (0, 0) is the empty
+			// range, and so is any such pair as [5, 5).
+			Empty = new PgSqlNumericRange(0, false, 0, false);
 		}
 
 		/// <summary>

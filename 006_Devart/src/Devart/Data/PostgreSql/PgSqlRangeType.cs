@@ -9,7 +9,8 @@ namespace Devart.Data.PostgreSql
 {
 	/// <summary>
 	/// Base for the range types. A bound equal to MinBoundValue or MaxBoundValue is infinite and
-	/// never inclusive; equal bounds mean empty; isNull marks the SQL NULL range.
+	/// never inclusive; equal bounds mean empty unless both are inclusive; isNull marks the SQL NULL
+	/// range.
 	/// </summary>
 	[Serializable]
 	public abstract class PgSqlRangeType<T> : INullable, IXmlSerializable, IConvertible
@@ -138,9 +139,9 @@ namespace Devart.Data.PostgreSql
 
 		public bool IsEmpty
 		{
-			// Any range whose bounds are equal is empty regardless of inclusivity, so [3, 3]
-			// counts as empty.
-			get { return !isNull && Object.Equals(LowerBound, UpperBound); }
+			// A range whose bounds are equal is empty unless both are inclusive, so [3, 3) is empty
+			// and [3, 3] holds the single element 3.
+			get { return !isNull && Object.Equals(LowerBound, UpperBound) && !(IsLowerBoundInclusive && IsUpperBoundInclusive); }
 		}
 
 		public static bool operator ==(PgSqlRangeType<T> value1, PgSqlRangeType<T> value2)

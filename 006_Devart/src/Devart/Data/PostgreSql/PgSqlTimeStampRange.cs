@@ -16,9 +16,9 @@ namespace Devart.Data.PostgreSql
 		static PgSqlTimeStampRange()
 		{
 			Null = new PgSqlTimeStampRange(true);
-			// Equal bounds make IsEmpty true, so two PgSqlTimeStamp.Null bounds give the empty
-			// range.
-			Empty = new PgSqlTimeStampRange(PgSqlTimeStamp.Null, PgSqlTimeStamp.Null);
+			// Equal bounds that are not both inclusive make IsEmpty true, so two exclusive
+			// PgSqlTimeStamp.Null bounds give the empty range.
+			Empty = new PgSqlTimeStampRange(PgSqlTimeStamp.Null, false, PgSqlTimeStamp.Null, false);
 		}
 
 		/// <summary>
