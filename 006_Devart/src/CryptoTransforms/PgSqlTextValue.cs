@@ -65,8 +65,9 @@ namespace CryptoTransforms
             {
                 PgSqlTextValue converter = (PgSqlTextValue)converterCache[key];
                 // A cached converter is never changed after creation. A caller on another
-                // connection gets a new converter, which then replaces the cached one.
-                if (converter == null || converter.Connection != connection)
+                // connection or with another encoding gets a new converter, which then replaces
+                // the cached one.
+                if (converter == null || converter.Connection != connection || !converter.textEncoding.Equals(encoding))
                 {
                     if (textFormat)
                     {

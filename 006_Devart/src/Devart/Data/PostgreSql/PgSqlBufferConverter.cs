@@ -57,9 +57,10 @@ namespace Devart.Data.PostgreSql
       {
         // The cache lookup and insert sit under one lock, so two threads asking for the same key
         // never both add it. A cached converter is never changed after creation: a caller on
-        // another connection gets a new converter, which then replaces the cached one.
+        // another connection or with another encoding gets a new converter, which then replaces
+        // the cached one.
         PgSqlBufferConverter converter = (PgSqlBufferConverter)converters[key];
-        if (converter == null || converter.connection != connection)
+        if (converter == null || converter.connection != connection || !converter.encoding.Equals(encoding))
         {
           if (isTextProtocol)
             converter = new PgSqlBufferConverter(connection, fieldType, typeOid, isTextProtocol, encoding, hexByteaOutput, allowDateTimeOffset, isRedshift);
