@@ -40,7 +40,7 @@ namespace CryptoTransforms
 		private string[] lineComment = new string[] { "--" };
 		private string openBlockComment = "/*";
 		private string closeBlockComment = "*/";
-		private string decimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+		private string decimalSeparator = System.Globalization.NumberFormatInfo.InvariantInfo.NumberDecimalSeparator;
         private char identifierStartCharExtra = '$';
         private char identifierCharExtra = '#';
 		private int minSymbolLength = 3;
@@ -513,7 +513,7 @@ namespace CryptoTransforms
 				{
 					if(reader != null)
 						reader.Close();
-					return new Token(SqlTokenKind.Eof, "", 0, start, start, lineStart, line, endLineStart, endLine);
+					return new Token(SqlTokenKind.EndOfText, "", 0, start, start, lineStart, line, endLineStart, endLine);
 				}
 
 				if(ch <= ' ')
@@ -1097,7 +1097,7 @@ namespace CryptoTransforms
 			{
 				if(reader != null)
 					reader.Close();
-				return new Token(SqlTokenKind.Eof, "", 0, start, start, lineStart, line, endLineStart, endLine);
+				return new Token(SqlTokenKind.EndOfText, "", 0, start, start, lineStart, line, endLineStart, endLine);
 			}
 
 			for(; ;)
