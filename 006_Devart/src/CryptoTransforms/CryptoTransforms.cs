@@ -123,8 +123,8 @@ namespace CryptoTransforms {
       }
       finally {
         Monitor.Exit(this.protocol);
+        this.listenEvent.Set();
       }
-      this.listenEvent.Set();
     }
 
     private void Unlisten(string channel) {
@@ -144,8 +144,8 @@ namespace CryptoTransforms {
       }
       finally {
         Monitor.Exit(this.protocol);
+        this.listenEvent.Set();
       }
-      this.listenEvent.Set();
     }
 
     private void StartNotificationThread() {

@@ -98,8 +98,8 @@ namespace Devart.Data.PostgreSql
 			finally
 			{
 				Monitor.Exit(protocol);
+				allowLockEvent.Set();
 			}
-			allowLockEvent.Set();
 		}
 
 		private void Unlisten(string name)
@@ -118,8 +118,8 @@ namespace Devart.Data.PostgreSql
 			finally
 			{
 				Monitor.Exit(protocol);
+				allowLockEvent.Set();
 			}
-			allowLockEvent.Set();
 		}
 
 		private void Start()
