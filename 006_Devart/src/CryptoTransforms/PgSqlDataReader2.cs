@@ -401,7 +401,8 @@ namespace CryptoTransforms
 
         /// <summary>
         /// Sets skipNextRelease so the next ReleaseResources call returns without releasing. The
-        /// extended path clears columns before executing so they are rebuilt by the new result.
+        /// extended path clears columns before executing so they are rebuilt by the new result;
+        /// while cursors are opened one by one, their histories are kept.
         /// </summary>
         public void Open()
         {
@@ -413,7 +414,10 @@ namespace CryptoTransforms
 
             if (IsExtendedProtocol())
             {
-                ClearColumns();
+                if (cursorNames == null)
+                    ClearColumns();
+                else
+                    columns = null;
                 Protocol.Execute(Self(), true);
             }
             else

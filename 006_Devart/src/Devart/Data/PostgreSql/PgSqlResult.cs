@@ -483,10 +483,14 @@ namespace Devart.Data.PostgreSql
       if (outRefcursors == null) // In refcursor mode skip result cleanup. It will done in NextResult.
         ClearFetchData();
 
-      // Simple execution resends the row descriptions, so the old ones are cleared first.
+      // Simple execution resends the row descriptions, so the old ones are cleared first; in
+      // refcursor mode only the current one, as each cursor's result is appended.
       if (SimpleQueryExecute)
       {
-        ClearFieldData();
+        if (outRefcursors == null)
+          ClearFieldData();
+        else
+          fields = null;
         Protocol.ExecuteStmt(Statement, true);
       }
       else
