@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Xml.Serialization;
 using Devart.Data.PostgreSql;
 using Xunit;
@@ -136,6 +138,58 @@ namespace Provider.Tests
       {
         command.Parameters.AddWithValue("b", v);
         Assert.Equal(3, command.ExecuteScalar());
+      }
+    }
+
+    [Fact]
+    public void ReopenedConnectionReadsTextInItsNewCharacterSet()
+    {
+      using (PgSqlConnection connection = Pg.Open("Pooling=false;Character Set=LATIN1"))
+      {
+        Assert.Equal("\u00e9", Pg.Scalar(connection, "SELECT '\u00e9'::text"));
+        connection.Close();
+        connection.ConnectionString = Pg.ConnectionString("Pooling=false;Character Set=WIN1251");
+        connection.Open();
+        Assert.Equal("\u0436", Pg.Scalar(connection, "SELECT '\u0436'::text"));
+      }
+    }
+
+    [Fact]
+    public void SingleElementRangeIsNotEmpty()
+    {
+      using (PgSqlConnection connection = Pg.Open())
+      {
+        PgSqlNumericRange range = (PgSqlNumericRange)Prepared(connection, "SELECT numrange(3, 3, '[]')", r => r.GetPgSqlNumericRange(0));
+        Assert.False(range.IsEmpty);
+        Assert.Equal("[3, 3]", range.ToString());
+        Assert.True(((PgSqlNumericRange)Prepared(connection, "SELECT 'empty'::numrange", r => r.GetPgSqlNumericRange(0))).IsEmpty);
+      }
+      Assert.True(PgSqlNumericRange.Empty.IsEmpty);
+      Assert.True(PgSqlTimeStampRange.Empty.IsEmpty);
+      Assert.NotEqual(PgSqlNumericRange.Empty, new PgSqlNumericRange(3, 3));
+    }
+
+    [Fact]
+    public void RowTextWithCommasParsesUnderACommaDecimalCulture()
+    {
+      using (PgSqlConnection connection = Pg.Open())
+      {
+        Pg.Exec(connection, "DROP TYPE IF EXISTS public.h006_ints");
+        Pg.Exec(connection, "CREATE TYPE public.h006_ints AS (a int, b int)");
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        try
+        {
+          PgSqlRowType rowType = PgSqlRowType.GetRowType("h006_ints", connection);
+          Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+          PgSqlRow row = PgSqlRow.Parse(rowType, "(1,2)");
+          Assert.Equal(1, row["a"]);
+          Assert.Equal(2, row["b"]);
+        }
+        finally
+        {
+          Thread.CurrentThread.CurrentCulture = culture;
+          Pg.Exec(connection, "DROP TYPE public.h006_ints");
+        }
       }
     }
   }
