@@ -38,6 +38,10 @@ namespace SetupUtils
       /// </summary>
       private static ISetupConfiguration GetQuery()
       {
+        // Outside Windows there is no COM: Mono on x86-64 aborts on creating the class instead of throwing.
+        if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+          return null;
+
         try
         {
           Type setupConfiguration = Type.GetTypeFromCLSID(new Guid("177F0C4A-1CD3-4DE7-A32C-71DBBB9FA36D"));
