@@ -3,7 +3,6 @@ using System.IO.Compression;
 using System.Linq;
 using Devart.DbForge;
 using Devart.DbForge.Compare;
-using Devart.DbForge.Compare.PostgreSql;
 using Devart.Shell;
 using Xunit;
 
@@ -136,8 +135,8 @@ namespace Tests005
                 Db.Execute(source, Counter);
                 Db.Execute(target, Counter);
                 var comparison = (DataComparison)ServiceManager.GetContainer(Constants.PgSqlProviderId).Resolve<IComparisonService>().Container.Resolve<IDataComparison>();
-                comparison.SourceProvider = Provider(source);
-                comparison.TargetProvider = Provider(target);
+                comparison.SourceProvider = Host.Provider(source);
+                comparison.TargetProvider = Host.Provider(target);
                 comparison.Compare();
                 IDbTable table = Assert.Single(comparison.Result.Objects).Source;
                 Assert.True(table.Columns["id"].IsAutoIncrement);
@@ -150,13 +149,6 @@ namespace Tests005
                 Db.Drop(source);
                 Db.Drop(target);
             }
-        }
-
-        private static PgSqlDatabaseMetadataProvider Provider(string database)
-        {
-            var support = (IDataConnectionSupport)((IFactory)ServiceManager.GetService<IDatabaseProviderService>()[Constants.PgSqlProviderId]).CreateObject("DataConnectionSupport");
-            support.ConnectionString = Db.ConnectionString(database);
-            return new PgSqlDatabaseMetadataProvider(database, support);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Devart.DbForge;
+using Devart.DbForge.Compare.PostgreSql;
 using Devart.Shell;
 
 namespace Tests005
@@ -32,6 +33,14 @@ namespace Tests005
             public void WriteError(string text) => Lines.Add(text);
 
             public void WriteSuccess(string text) => Lines.Add(text);
+        }
+
+        /// <summary>The metadata provider of a database, over a connection that the provider service creates.</summary>
+        public static PgSqlDatabaseMetadataProvider Provider(string database)
+        {
+            var support = (IDataConnectionSupport)((IFactory)ServiceManager.GetService<IDatabaseProviderService>()[Constants.PgSqlProviderId]).CreateObject("DataConnectionSupport");
+            support.ConnectionString = Db.ConnectionString(database);
+            return new PgSqlDatabaseMetadataProvider(database, support);
         }
 
         public static void Start()

@@ -19,9 +19,7 @@ namespace Tests005
             try
             {
                 Db.Execute(database, "CREATE SCHEMA sales; CREATE SCHEMA \"Mixed Case\";");
-                var support = (IDataConnectionSupport)((IFactory)ServiceManager.GetService<IDatabaseProviderService>()[Constants.PgSqlProviderId]).CreateObject("DataConnectionSupport");
-                support.ConnectionString = Db.ConnectionString(database);
-                var provider = new PgSqlDatabaseMetadataProvider(database, support);
+                var provider = Host.Provider(database);
                 IDictionary<string, string> schemas = provider.GetSchemas(false);
                 Assert.Contains("public", schemas.Keys);
                 Assert.Contains("sales", schemas.Keys);
