@@ -65,6 +65,12 @@ namespace Provider.Tests
           unprepared.Parameters.AddWithValue("s", "it's");
           Assert.Equal("it's", unprepared.ExecuteScalar());
         }
+        using (PgSqlCommand commented = new PgSqlCommand("SELECT :a::int -- note:\tit's the first\n + :b::int", connection))
+        {
+          commented.Parameters.AddWithValue("a", 40);
+          commented.Parameters.AddWithValue("b", 2);
+          Assert.Equal(42, commented.ExecuteScalar());
+        }
       }
     }
 

@@ -36,5 +36,33 @@ namespace Provider.Tests
         }
       }
     }
+
+    [Fact]
+    public void BatchedUpdateReportsTheRowsOfEveryCommand()
+    {
+      using (PgSqlConnection connection = Pg.Open())
+      {
+        Pg.Exec(connection, "CREATE TABLE public.h006_batch(id int PRIMARY KEY, name text)");
+        try
+        {
+          Pg.Exec(connection, "INSERT INTO public.h006_batch VALUES (1, 'one'), (2, 'two')");
+          PgSqlDataAdapter adapter = new PgSqlDataAdapter("SELECT id, name FROM public.h006_batch ORDER BY id", connection);
+          new PgSqlCommandBuilder(adapter);
+          adapter.UpdateBatchSize = 2;
+          DataTable table = new DataTable();
+          adapter.Fill(table);
+          table.Rows[0]["name"] = "uno";
+          table.Rows[1]["name"] = "dos";
+          int reported = 0;
+          adapter.RowUpdated += (sender, e) => reported += e.RecordsAffected;
+          adapter.Update(table);
+          Assert.Equal(2, reported);
+        }
+        finally
+        {
+          Pg.Exec(connection, "DROP TABLE public.h006_batch");
+        }
+      }
+    }
   }
 }

@@ -44,6 +44,8 @@ namespace Provider.Tests
         DateTimeOffset value = (DateTimeOffset)Prepared(connection, "SELECT '05:06:07+02'::timetz", r => r.GetDateTimeOffset(0));
         Assert.Equal(TimeSpan.FromHours(2), value.Offset);
         Assert.Equal(new TimeSpan(5, 6, 7), value.TimeOfDay);
+        Assert.Equal(new DateTime(1, 1, 1, 3, 6, 7), (DateTime)(PgSqlTime)Prepared(connection, "SELECT '05:06:07+02'::timetz", r => r.GetPgSqlTime(0)));
+        Assert.Equal(new DateTime(1, 1, 1, 23, 6, 7), (DateTime)(PgSqlTime)Prepared(connection, "SELECT '01:06:07+02'::timetz", r => r.GetPgSqlTime(0)));
       }
     }
 
@@ -54,6 +56,13 @@ namespace Provider.Tests
       {
         Assert.Equal("25:30:00", Pg.Scalar(connection, "SELECT '25:30:00'::interval::text"));
         Assert.Equal(new TimeSpan(1, 1, 30, 0), Pg.Scalar(connection, "SELECT '25:30:00'::interval"));
+        Assert.Equal(TimeSpan.FromDays(365 + 180), Pg.Scalar(connection, "SELECT '1 year 6 months'::interval"));
+        using (PgSqlCommand command = new PgSqlCommand("SELECT '12:34:56.789+02'::timetz", connection))
+        using (PgSqlDataReader reader = command.ExecuteReader())
+        {
+          Assert.True(reader.Read());
+          Assert.Equal(789, reader.GetDateTimeOffset(0).Millisecond);
+        }
         Assert.Equal("$30,000,000.25", Pg.Scalar(connection, "SELECT 30000000.25::money::text"));
         Assert.Equal(30000000.25m, Pg.Scalar(connection, "SELECT 30000000.25::money"));
       }

@@ -1363,10 +1363,10 @@ namespace CryptoTransforms
             if (zoneSeconds != int.MaxValue)
             {
                 // The parsed zone is in seconds with the opposite sign to the offset wanted, so it
-                // is negated; fractional seconds are passed as milliseconds truncated to an int.
-                return new DateTimeOffset(2000, 1, day, (int)timeParts[0], (int)timeParts[1], (int)timeParts[2], (int)fractionalSeconds, new TimeSpan(0, 0, -1 * zoneSeconds));
+                // is negated; the fraction of a second is scaled to milliseconds and truncated.
+                return new DateTimeOffset(2000, 1, day, (int)timeParts[0], (int)timeParts[1], (int)timeParts[2], (int)(fractionalSeconds * 1000), new TimeSpan(0, 0, -1 * zoneSeconds));
             }
-            return new DateTime(2000, 1, day, (int)timeParts[0], (int)timeParts[1], (int)timeParts[2], (int)fractionalSeconds);
+            return new DateTime(2000, 1, day, (int)timeParts[0], (int)timeParts[1], (int)timeParts[2], (int)(fractionalSeconds * 1000));
         }
 
         protected virtual PgSqlInterval ReadInterval(byte[] buffer, int offset, int length)

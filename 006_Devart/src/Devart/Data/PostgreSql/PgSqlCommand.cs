@@ -154,15 +154,13 @@ namespace Devart.Data.PostgreSql
 			int unnamedIndex = 0;
 
 			// Single pass over the text that tracks comment, string-literal and quoted-name state,
-			// so prefixes inside them are never taken as parameters. A newline or tab ends a line
-			// comment.
+			// so prefixes inside them are never taken as parameters. A newline ends a line comment.
 			while (pos < length)
 			{
 				ch = builder[pos];
 				switch (ch)
 				{
 					case '\n':
-					case '\t':
 						inLineComment = false;
 						break;
 					case '"':

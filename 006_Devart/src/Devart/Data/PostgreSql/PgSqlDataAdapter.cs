@@ -513,7 +513,7 @@ using System.Data.Common;
     
     /// <summary>
     /// On protocol 3.0 without unprepared execution, or with an undefined protocol, each command
-    /// runs separately. The value returned in that case is the count from the last command only.
+    /// runs separately, and the value returned is the sum of their counts.
     /// Otherwise all the statements are joined with ';' into one unprepared command, taking the
     /// execution mode from the first command.
     /// </summary>
@@ -533,7 +533,7 @@ using System.Data.Common;
         int rowsAffected = 0;
         foreach (IDbCommand command in this.batchCommands) {
           try {
-            rowsAffected = command.ExecuteNonQuery();
+            rowsAffected += command.ExecuteNonQuery();
           } catch (Exception exception) {
             // The failure is logged on the open session and reported to the monitor before it is
             // rethrown. Rethrowing with "throw exception" resets the stack trace.

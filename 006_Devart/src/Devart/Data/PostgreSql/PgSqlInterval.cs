@@ -604,9 +604,9 @@ namespace Devart.Data.PostgreSql
         return TimeSpan.MinValue;
 
       long days = value.days;
-      // A month counts as nothing unless it makes up a whole year, and a year counts as 365 days,
-      // so 11 months map to zero days.
-      days += value.months / 12 * 365;
+      // A year counts as 365 days and each month left over as 30 days, so 11 months map to 330
+      // days.
+      days += value.months / 12 * 365 + value.months % 12 * 30;
 
       // Checked in double so the product cannot wrap the long before it is compared with the
       // TimeSpan bounds.

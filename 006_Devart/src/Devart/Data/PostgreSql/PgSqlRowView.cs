@@ -448,7 +448,7 @@ namespace Devart.Data.PostgreSql
 
     #region Internal methods
 
-    internal void SetValue(CryptoTransforms.RowFieldDescriptor propertyDescriptor, object value)
+    internal void SetValue(PropertyDescriptor propertyDescriptor, object value)
     {
       // Any write enters edit mode, even without BeginEdit. Reads then return the cached copy.
       if (!inEditMode)
@@ -542,7 +542,7 @@ namespace Devart.Data.PostgreSql
       }
     }
 
-    internal object GetValue(CryptoTransforms.RowFieldDescriptor propertyDescriptor)
+    internal object GetValue(PropertyDescriptor propertyDescriptor)
     {
       PgSqlRow pgSqlRow = Value as PgSqlRow;
       if (pgSqlRow != null)

@@ -370,10 +370,11 @@ namespace Devart.Data.PostgreSql
       if (x.IsNull)
         throw new OverflowException("Value was either too large or too small for an TimeSpan.");
 
-      // With a time zone the offset is added to the clock time. For example, 10:00 at +02:00
-      // becomes 12:00 on day one. Without one, the clock time is used as is.
+      // With a time zone the offset is taken from the clock time, as Equals does, and the result
+      // kept within day one. For example, 10:00 at +02:00 becomes 08:00 and 01:00 at +02:00
+      // becomes 23:00. Without one, the clock time is used as is.
       if (x.WithTimeZone)
-        return new DateTime(x.timeTicks * 10 + x.TimeZone.Ticks);
+        return new DateTime((x.timeTicks * 10 - x.TimeZone.Ticks + TimeSpan.TicksPerDay) % TimeSpan.TicksPerDay);
       else
         return new DateTime(x.timeTicks * 10);
     }
