@@ -762,11 +762,14 @@
 				
 				if (backtracking == 0)
 				{
-				    // A second RawText marker is emitted after the CTE prefix, so the main
-				    // statement gets its own delimiter scope. Only one EndRawText is emitted in
-				    // finally, at the end of the rule.
+				    // After the CTE prefix its RawText scope is ended and a new one entered, so the
+				    // main statement gets its own delimiter scope, which finally ends.
 				    if (mustCloseWith)
 				    {Do(
+				                                       (uint)UberStatementFlag.EndRawText,new object[]{
+				                                       		(ScriptScopeType)Delimiter,
+				                                       		true});
+				    Do(
 				                                       (uint)UberStatementFlag.RawText,new object[]{
 				                                       		(ScriptScopeType)Delimiter,
 				                                       		true});}
