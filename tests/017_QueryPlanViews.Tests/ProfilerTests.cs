@@ -83,6 +83,9 @@ namespace Tests017
                         Assert.Null(profiler.Profile(connection, "select * from no_such_table", PgSqlProfilingParameters.Fast));
                         Assert.Contains("no_such_table", errors.Single());
                         Assert.Equal(1, Convert.ToInt32(Scalar(connection, "select 1")));
+
+                        // Parameters without options still give a plan.
+                        Assert.NotNull(container.Resolve<IQueryProfiler>().Profile(connection, "select 1", new PgSqlProfilingParameters { Format = ProfilingFormat.Xml }));
                     }
                 }
                 finally

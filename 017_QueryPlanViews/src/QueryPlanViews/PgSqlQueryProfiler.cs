@@ -111,8 +111,8 @@ namespace QueryPlanViews
 		private string BuildExplainCommand()
 		{
 			PgSqlProfilingParameters parameters = (PgSqlProfilingParameters)base.Parameters;
-			string options = string.Join(", ", EnumExtensions.GetFlags<ProfilingOption>(parameters.Options).Select((ProfilingOption option) => option.ToString().ToUpper()));
-			return string.Format(CultureInfo.InvariantCulture, "EXPLAIN ({0}, FORMAT XML) {1}", options, this.parameterManager.ApplyParameters(this.queryText, parameters.QueryParameters));
+			string options = string.Join(", ", EnumExtensions.GetFlags<ProfilingOption>(parameters.Options).Select((ProfilingOption option) => option.ToString().ToUpper()).Concat(new[] { "FORMAT XML" }));
+			return string.Format(CultureInfo.InvariantCulture, "EXPLAIN ({0}) {1}", options, this.parameterManager.ApplyParameters(this.queryText, parameters.QueryParameters));
 		}
 
 		/// <summary>
